@@ -1,0 +1,11 @@
+using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Data.Domain;
+
+namespace Talneto.BaselineZ.Client.Core.Processing.Preview;
+
+/// <summary>
+/// Uses the base behaviour unchanged: one model per matching blob.
+/// </summary>
+internal class ImagePreview : ModelPreviewBase<GeoReferencedImageT, ImageModel>
+{
+}

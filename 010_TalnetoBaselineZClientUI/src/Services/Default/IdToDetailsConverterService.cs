@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Talneto.BaselineZ.Client.Data.Query;
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Client.Application.Services;
+using Talneto.BaselineZ.Client.UI.ViewModels.Details;
+
+namespace Talneto.BaselineZ.Client.UI.Services.Default;
+
+public sealed class IdToDetailsConverterService : IIdToDetailsConverterService
+{
+    private IServiceResolver locator;
+    private IModelResolverService resolver;
+
+    public IdToDetailsConverterService(IServiceResolver locator, IModelResolverService resolver)
+    {
+        this.locator = locator;
+        this.resolver = resolver;
+    }
+
+    public object Convert(IIdentifiable id)
+    {
+        var model = id as IModelBase;
+
+        if (model == null)
+        {
+            var res = resolver.Get<IModelBase>(id);
+            // Blocks the calling thread until the model resolves; called from the UI thread, it
+            // freezes the UI for the duration.
+            res.Wait();
+            model = res.Result;
+        }
+
+        if (model == null) return null;
+
+        var modelType = model.GetType();
+        object vm = null;
+
+        // Without a registered details view model for the model's runtime type, a
+        // GenericDetailsViewModel wrapping the model is returned.
+        if (locator.TryResolve(typeof(IDetailsViewModel<>).MakeGenericType(modelType), out var obj))
+        {
+            var vmType = obj.GetType();
+
+            locator.TryResolve(typeof(IEnumerable<>).MakeGenericType(typeof(IDetailsResolver<>).MakeGenericType(vmType)), out var details);
+            // DetailsRunner is built by reflection because the model and view model types are
+            // known only at runtime.
+            vm = ((IDetailsGetter)Activator.CreateInstance(typeof(DetailsRunner<,>).MakeGenericType(modelType, vmType), obj, details)).GetDetails(id);
+        }
+
+        var result = vm ?? new GenericDetailsViewModel { Model = model };
+
+        return result;
+    }
+
+    private class DetailsRunner<T, TVm> : IDetailsGetter
+        where T : IModelBase
+        where TVm : IDetailsViewModel<T>
+    {
+        private TVm vm;
+        private IEnumerable<IDetailsResolver<TVm>> details;
+
+        public DetailsRunner(TVm vm, IEnumerable<IDetailsResolver<TVm>> details)
+        {
+            this.vm = vm;
+            this.details = details;
+        }
+
+        public IDetailsViewModel GetDetails(IIdentifiable model)
+        {
+            // Casts the passed id rather than the resolved model, so this requires the id itself
+            // to be a T.
+            vm.Model = (T)model;
+            // Resolvers run in enumeration order, each filling the same view model; none
+            // registered is allowed.
+            foreach (var provider in details ?? Enumerable.Empty<IDetailsResolver<TVm>>())
+            {
+                provider.GetDetails(vm);
+            }
+            return vm;
+        }
+    }
+
+    private interface IDetailsGetter
+    {
+        IDetailsViewModel GetDetails(IIdentifiable model);
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+using Talneto.BaselineZ.Client.Data.Query;
+
+namespace Talneto.BaselineZ.Client.UI.ViewModels.Details
+{
+    public class FolderDetailsViewModel : GenericDetailsViewModel<CollectionModel>
+    {
+        /// <summary>
+        /// Always zero; it does not count anything.
+        /// </summary>
+        public static int NrOfItems => 0;
+    }
+}

@@ -1,0 +1,6 @@
+namespace Talneto.BaselineZ.Cores.UI.ColorSets;
+
+public interface IColorSetImporter
+{
+    IEnumerable<ColorSet> ImportXml();
+}

@@ -1,0 +1,69 @@
+using ReactiveUI;
+using Talneto.BaselineZ.Client.Infrastructure.UI;
+using Talneto.BaselineZ.Cores.UI.Controls.Generic;
+using Talneto.BaselineZ.Cores.UI.Workflows.ImageTools;
+using Talneto.BaselineZ.Cores.UI.Workflows.WellboreTd;
+using System.Reactive.Linq;
+using System.Reactive;
+
+namespace Talneto.BaselineZ.Cores.UI.Controls.ImageTools;
+
+/// <summary>
+/// Last wizard step. It moves the output folder between the folder control and the workflow dto,
+/// then starts the export.
+/// </summary>
+public class ExportImageToolsUserControlModel : ReactiveObject, IImageToolsWorkflowStep
+{
+    public BrowseFolderBatchUserControlModel FolderUserControlModel { get; }
+
+    public SummaryUserControlModel SummaryUserControlModel { get; }
+
+    public IImageToolsWorkflow Workflow { get; }
+
+    public ICommand<Unit, IRoutableViewModel> GoBack { get; }
+
+    public ICommand<Unit, Unit> Export { get; }
+
+    public string? UrlPathSegment => "Export ImageTools";
+
+    public IScreen HostScreen { get; }
+
+    public void Store()
+    {
+        Workflow.Dto.OutputPath = FolderUserControlModel.FolderPath;
+    }
+
+    public void Reconcile()
+    {
+        FolderUserControlModel.FolderPath = Workflow.Dto.OutputPath;
+        // The summary is rebuilt from the workflow dto every time this step is reconciled.
+        SummaryUserControlModel.Reconcile(Workflow.Dto.SummaryDto);
+    }
+
+    private void DoExport()
+    {
+        // Copies the chosen folder into the dto first, so the export reads the path currently
+        // shown.
+        Store();
+        Workflow.DoExportAsync();
+    }
+
+    public ExportImageToolsUserControlModel(
+        IImageToolsScreen screen,
+        IImageToolsWorkflow workflow,
+        BrowseFolderBatchUserControlModel browseFolderUserControlModel,
+        SummaryUserControlModel summaryUserControlModel)
+    {
+        Workflow = workflow;
+        HostScreen = screen;
+        SummaryUserControlModel = summaryUserControlModel;
+        FolderUserControlModel = browseFolderUserControlModel;
+        FolderUserControlModel.FolderPathLabel = "Output Folder";
+        // Export is enabled only while the folder path is non-null and non-empty. A path of only
+        // spaces still enables it.
+        var canExport = this.WhenAnyValue(x => x.FolderUserControlModel.FolderPath)
+            .Select(x => !string.IsNullOrEmpty(x));
+        Export = Command.Create(DoExport, canExport);
+        GoBack = Command.CreateAsync(async () => await screen.Router.NavigateBack.Execute());
+    }
+}

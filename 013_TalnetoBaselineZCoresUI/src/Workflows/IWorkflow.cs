@@ -1,0 +1,16 @@
+using System.Threading.Tasks;
+
+namespace Talneto.BaselineZ.Cores.UI.Workflows;
+
+/// <summary>
+/// Steps of one import workflow; analysis reports whether export may go ahead.
+/// </summary>
+public interface IWorkflow
+{
+    string Name { get; }
+    Task OnResetAsync();
+    Task OnImportAsync();
+    Task<bool> OnAnalyzeAsync();
+    Task OnExportAsync();
+    Task DoExportAsync();
+}

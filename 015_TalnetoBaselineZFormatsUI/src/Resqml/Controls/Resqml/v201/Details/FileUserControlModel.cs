@@ -1,0 +1,46 @@
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Client.UI.Controls.Coordinates;
+using Talneto.BaselineZ.Client.UI.Converters.Iso19115;
+using Talneto.BaselineZ.Client.UI.Services;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
+using reqsml.v201;
+using System.Linq;
+
+namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details;
+
+public class FileUserControlModel : Talneto.BaselineZ.Client.Infrastructure.Dynamic.DynamicBase
+{
+    private Local3dCrsUserControlModel local3dCrsUserControlModel;
+    private readonly IServiceResolver m_serviceResolver;
+    private readonly IAbstractObjectHelper m_abstractObjectHelper;
+
+    public FileUserControlModel( 
+        IServiceResolver serviceResolver,
+        IAbstractObjectHelper abstractObjectHelper)
+    {
+        m_serviceResolver = serviceResolver;
+        m_abstractObjectHelper = abstractObjectHelper;
+    }
+
+    /// <summary>
+    /// Shows the package's local 3D CRS. SingleOrDefault throws when more than one
+    /// AbstractLocal3dCrs is present. When none is present, the earlier CRS view model is left in
+    /// place rather than cleared.
+    /// </summary>
+    public void Reconcile()
+    {
+        var local3dCrs = m_abstractObjectHelper.AbstractObjects.OfType<AbstractLocal3dCrs>().SingleOrDefault();
+        if (local3dCrs != null)
+        {
+            Local3dCrsUserControlModel =  m_serviceResolver.Resolve<Local3dCrsUserControlModel>();
+            Local3dCrsUserControlModel.Reconcile(local3dCrs);
+        }
+    }
+
+    public Local3dCrsUserControlModel Local3dCrsUserControlModel
+    {
+        get => local3dCrsUserControlModel;
+        set => this.RaiseAndSetIfChanged(ref local3dCrsUserControlModel, value);
+    }
+}

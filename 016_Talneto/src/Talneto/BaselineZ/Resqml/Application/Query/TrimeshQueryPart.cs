@@ -1,0 +1,23 @@
+using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Client.Data.Query;
+using Talneto.BaselineZ.Resqml.Application.Models;
+using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
+
+using reqsml.v201;
+
+namespace Talneto.BaselineZ.Resqml.Application.Query
+{
+    /// <summary>
+    /// Lists triangulated sets as surface models under the "Tri-meshes" group.
+    /// </summary>
+    internal class TrimeshQueryPart : ModelQueryPartBase<
+        obj_TriangulatedSetRepresentation, SurfaceModel>
+    {
+        public TrimeshQueryPart(IAbstractObjectHelper abstractObjectHelper)
+            : base(abstractObjectHelper)
+        {
+        }
+
+        protected override string GetGroupName(obj_TriangulatedSetRepresentation source) => "Tri-meshes";
+    }
+}

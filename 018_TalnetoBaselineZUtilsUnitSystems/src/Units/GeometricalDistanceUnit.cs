@@ -1,0 +1,11 @@
+namespace Talneto.BaselineZ.Utils.UnitSystems.Units
+{
+    public enum GeometricalDistanceUnit
+    {
+        Undefined = 0,
+        Centimeter = 1,
+        Foot = 2,
+        Inch = 3,
+        Meter = 4,
+    }
+}

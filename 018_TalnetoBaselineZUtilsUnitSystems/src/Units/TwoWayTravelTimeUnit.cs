@@ -1,0 +1,17 @@
+namespace Talneto.BaselineZ.Utils.UnitSystems.Units
+{
+    /// <summary>
+    /// Units for the quantity Two Way Travel Time.
+    /// </summary>
+    public enum TwoWayTravelTimeUnit
+    {
+        /// <summary>
+        /// Same names and numbers as OneWayTravelTimeUnit, but a distinct type.
+        /// </summary>
+        Undefined = 0,
+        Microsecond = 1,
+        Millisecond = 2,
+        Minute = 3,
+        Second = 4,
+    }
+}

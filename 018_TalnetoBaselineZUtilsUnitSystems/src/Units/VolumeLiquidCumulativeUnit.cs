@@ -1,0 +1,24 @@
+namespace Talneto.BaselineZ.Utils.UnitSystems.Units
+{
+    /// <summary>
+    /// Units for the quantity Volume Liquid Cumulative.
+    /// </summary>
+    public enum VolumeLiquidCumulativeUnit
+    {
+        /// <summary>
+        /// Mirrors VolumeFluidCumulativeUnit; VolumeGasCumulativeUnit numbers the same names
+        /// differently.
+        /// </summary>
+        Undefined = 0,
+        Barrel = 1,
+        BillionCubicFeet = 2,
+        CubicFoot = 3,
+        CubicMeter = 4,
+        MillionBarrels = 5,
+        MillionCubicMeter = 6,
+        MillionStandardCubicFeet = 7,
+        ThousandBarrels = 8,
+        ThousandStandardCubicFeet = 9,
+        TrillionCubicFoot = 10,
+    }
+}

@@ -1,0 +1,22 @@
+using UnitsNet.InternalHelpers;
+
+// ReSharper disable once CheckNamespace
+namespace UnitsNet.Units
+{
+    // Disable missing XML comment warnings for the generated unit enums.
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// Units for the quantity CoefficientOfThermalExpansion.
+    /// </summary>
+    public enum CoefficientOfThermalExpansionUnit
+    {
+        /// <summary>
+        /// Zero is the enum default, so an unset unit reads as Undefined.
+        /// </summary>
+        Undefined = 0,
+        InverseDegreeCelsius = 1,
+        InverseDegreeFahrenheit = 2,
+        InverseKelvin = 3,
+    }
+}
