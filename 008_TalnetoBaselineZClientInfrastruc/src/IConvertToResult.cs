@@ -1,3 +1,5 @@
+using Talneto.BaselineZ.Contracts;
+
 namespace Talneto.BaselineZ.Client.Infrastructure
 {
     /// <summary>
