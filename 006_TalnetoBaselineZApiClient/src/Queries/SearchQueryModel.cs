@@ -1,3 +1,5 @@
+using Talneto.BaselineZ.Contracts.Queries;
+
 namespace Talneto.BaselineZ.ApiClient.Queries;
 
 /// <summary>

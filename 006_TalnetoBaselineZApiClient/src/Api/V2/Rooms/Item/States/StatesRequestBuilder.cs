@@ -6,6 +6,7 @@ using Talneto.BaselineZ.ApiClient.Api.V2.Rooms.Item.States.Item;
 using Talneto.BaselineZ.ApiClient.Api.V2.Rooms.Item.States.Latest;
 using Talneto.BaselineZ.ApiClient.Models;
 using Microsoft.Kiota.Abstractions;
+using Microsoft.Kiota.Abstractions.Extensions;
 using Microsoft.Kiota.Abstractions.Serialization;
 using System.Threading;
 namespace Talneto.BaselineZ.ApiClient.Api.V2.Rooms.Item.States {

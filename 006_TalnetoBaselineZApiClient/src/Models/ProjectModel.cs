@@ -1,0 +1,88 @@
+#pragma warning disable CS0618
+using Microsoft.Kiota.Abstractions;
+using Microsoft.Kiota.Abstractions.Extensions;
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace Talneto.BaselineZ.ApiClient.Models {
+    /// <summary>
+    /// The ProjectModel type.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public class ProjectModel : IAdditionalDataHolder, IParsable {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+#nullable enable
+        /// <summary>The description property</summary>
+        public string? Description { get; set; }
+#nullable restore
+#nullable enable
+        /// <summary>The id property</summary>
+        public string? Id { get; set; }
+#nullable restore
+        /// <summary>The isDemo property</summary>
+        public bool? IsDemo { get; set; }
+        /// <summary>The lastViewedTime property</summary>
+        public DateTimeOffset? LastViewedTime { get; set; }
+#nullable enable
+        /// <summary>The name property</summary>
+        public string? Name { get; set; }
+#nullable restore
+        /// <summary>The nrOfNotifications property</summary>
+        public int? NrOfNotifications { get; set; }
+        /// <summary>The start property</summary>
+        public DateTimeOffset? Start { get; set; }
+#nullable enable
+        /// <summary>The videoUrl property</summary>
+        public string? VideoUrl { get; set; }
+#nullable restore
+        /// <summary>
+        /// Instantiates a new <see cref="global::Talneto.BaselineZ.ApiClient.Models.ProjectModel"/> and sets the default values.
+        /// </summary>
+        public ProjectModel() {
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::Talneto.BaselineZ.ApiClient.Models.ProjectModel"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static global::Talneto.BaselineZ.ApiClient.Models.ProjectModel CreateFromDiscriminatorValue(IParseNode parseNode) {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            return new global::Talneto.BaselineZ.ApiClient.Models.ProjectModel();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers() {
+            return new Dictionary<string, Action<IParseNode>> {
+                {"description", n => { Description = n.GetStringValue(); } },
+                {"id", n => { Id = n.GetStringValue(); } },
+                {"isDemo", n => { IsDemo = n.GetBoolValue(); } },
+                {"lastViewedTime", n => { LastViewedTime = n.GetDateTimeOffsetValue(); } },
+                {"name", n => { Name = n.GetStringValue(); } },
+                {"nrOfNotifications", n => { NrOfNotifications = n.GetIntValue(); } },
+                {"start", n => { Start = n.GetDateTimeOffsetValue(); } },
+                {"videoUrl", n => { VideoUrl = n.GetStringValue(); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer) {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            writer.WriteStringValue("description", Description);
+            writer.WriteStringValue("id", Id);
+            writer.WriteBoolValue("isDemo", IsDemo);
+            writer.WriteDateTimeOffsetValue("lastViewedTime", LastViewedTime);
+            writer.WriteStringValue("name", Name);
+            writer.WriteIntValue("nrOfNotifications", NrOfNotifications);
+            writer.WriteDateTimeOffsetValue("start", Start);
+            writer.WriteStringValue("videoUrl", VideoUrl);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}
+#pragma warning restore CS0618
