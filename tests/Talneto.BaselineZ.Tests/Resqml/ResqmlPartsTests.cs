@@ -1,0 +1,82 @@
+using reqsml.v201;
+using reqsml.v201.contenttypes;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
+using Xunit;
+
+namespace Talneto.BaselineZ.Tests.Resqml;
+
+public class ResqmlPartsTests
+{
+    private const string Head =
+        "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<resqml2:{0} xmlns:resqml2=\"http://www.energistics.org/energyml/data/resqmlv2\" " +
+        "xmlns:eml=\"http://www.energistics.org/energyml/data/commonv2\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" " +
+        "xsi:type=\"resqml2:obj_{0}\" schemaVersion=\"2.0\" uuid=\"{1}\"><eml:Citation><eml:Title>{2}</eml:Title>" +
+        "<eml:Originator>test</eml:Originator><eml:Creation>2024-01-02T03:04:05Z</eml:Creation><eml:Format>test</eml:Format></eml:Citation>";
+
+    private const string Crs =
+        "<resqml2:YOffset>6500000</resqml2:YOffset><resqml2:ZOffset>0</resqml2:ZOffset>" +
+        "<resqml2:ArealRotation uom=\"rad\">0.25</resqml2:ArealRotation><resqml2:ProjectedAxisOrder>easting northing</resqml2:ProjectedAxisOrder>" +
+        "<resqml2:ProjectedUom>m</resqml2:ProjectedUom><resqml2:VerticalUom>m</resqml2:VerticalUom><resqml2:XOffset>420000</resqml2:XOffset>" +
+        "<resqml2:ZIncreasingDownward>true</resqml2:ZIncreasingDownward>" +
+        "<resqml2:VerticalCrs xsi:type=\"eml:VerticalUnknownCrs\"><eml:Unknown>MSL</eml:Unknown></resqml2:VerticalCrs>" +
+        "<resqml2:ProjectedCrs xsi:type=\"eml:ProjectedCrsEpsgCode\"><eml:EpsgCode>23031</eml:EpsgCode></resqml2:ProjectedCrs>";
+
+    private const string Triangles =
+        "<resqml2:RepresentedInterpretation><eml:ContentType>application/x-resqml+xml;version=2.0;type=obj_HorizonInterpretation</eml:ContentType>" +
+        "<eml:Title>Top</eml:Title><eml:UUID>00000000-0000-0000-0000-00000000000a</eml:UUID></resqml2:RepresentedInterpretation>" +
+        "<resqml2:SurfaceRole>map</resqml2:SurfaceRole><resqml2:TrianglePatch><resqml2:PatchIndex>0</resqml2:PatchIndex><resqml2:Count>2</resqml2:Count>" +
+        "<resqml2:NodeCount>4</resqml2:NodeCount><resqml2:Triangles xsi:type=\"resqml2:IntegerHdf5Array\"><resqml2:NullValue>-1</resqml2:NullValue>" +
+        "<resqml2:Values><eml:PathInHdfFile>/RESQML/tri/triangles</eml:PathInHdfFile></resqml2:Values></resqml2:Triangles>" +
+        "<resqml2:Geometry xsi:type=\"resqml2:PointGeometry\"><resqml2:LocalCrs><eml:UUID>00000000-0000-0000-0000-000000000001</eml:UUID></resqml2:LocalCrs>" +
+        "<resqml2:Points xsi:type=\"resqml2:Point3dHdf5Array\"><resqml2:Coordinates><eml:PathInHdfFile>/RESQML/tri/points</eml:PathInHdfFile>" +
+        "</resqml2:Coordinates></resqml2:Points></resqml2:Geometry></resqml2:TrianglePatch>";
+
+    [Fact]
+    public void Content_items_deserialize_resqml_parts_into_their_schema_classes_and_skip_other_parts()
+    {
+        var folder = Directory.CreateTempSubdirectory("resqml-parts");
+        try
+        {
+            File.WriteAllText(Path.Combine(folder.FullName, "crs.xml"),
+                string.Format(Head, "LocalDepth3dCrs", "00000000-0000-0000-0000-000000000001", "Local CRS") + Crs + "</resqml2:LocalDepth3dCrs>");
+            File.WriteAllText(Path.Combine(folder.FullName, "tri.xml"),
+                string.Format(Head, "TriangulatedSetRepresentation", "00000000-0000-0000-0000-000000000002", "Horizon") + Triangles +
+                "</resqml2:TriangulatedSetRepresentation>");
+            var types = new Types
+            {
+                Items = new object[]
+                {
+                    new TypesDefault { Extension = "xml", ContentType = "application/xml" },
+                    Override("/crs.xml", "obj_LocalDepth3dCrs"),
+                    Override("/tri.xml", "obj_TriangulatedSetRepresentation"),
+                    new TypesOverride { PartName = "/hdf.xml", ContentType = "application/x-eml+xml;version=2.0;type=obj_EpcExternalPartReference" },
+                },
+            };
+
+            var items = ContentItemsReader.ReadContentItems(types, folder).ToList();
+
+            Assert.Equal(new[] { "crs.xml", "tri.xml" }, items.Select(x => x.XmlFileName));
+            var crs = Assert.IsType<obj_LocalDepth3dCrs>(items[0].ContentItem);
+            Assert.Equal(("Local CRS", 420000d, 6500000d, 0.25, PlaneAngleUom.rad), (crs.Citation.Title, crs.XOffset, crs.YOffset, crs.ArealRotation.Value, crs.ArealRotation.uom));
+            Assert.Equal((AxisOrder2d.eastingnorthing, LengthUom.m, true), (crs.ProjectedAxisOrder, crs.VerticalUom, crs.ZIncreasingDownward));
+            Assert.Equal("23031", Assert.IsType<ProjectedCrsEpsgCode>(crs.ProjectedCrs).EpsgCode);
+            Assert.Equal("MSL", Assert.IsType<VerticalUnknownCrs>(crs.VerticalCrs).Unknown);
+
+            var tri = Assert.IsType<obj_TriangulatedSetRepresentation>(items[1].ContentItem);
+            Assert.Equal("00000000-0000-0000-0000-000000000002", tri.uuid);
+            Assert.Equal("00000000-0000-0000-0000-00000000000a", tri.RepresentedInterpretation.UUID);
+            var patch = Assert.Single(tri.TrianglePatch);
+            Assert.Equal(("0", "4"), (patch.PatchIndex, patch.NodeCount));
+            Assert.Equal("/RESQML/tri/triangles", Assert.IsType<IntegerHdf5Array>(patch.Triangles).Values.PathInHdfFile);
+            Assert.Equal(crs.uuid, patch.Geometry.LocalCrs.UUID);
+            Assert.Equal("/RESQML/tri/points", Assert.IsType<Point3dHdf5Array>(patch.Geometry.Points).Coordinates.PathInHdfFile);
+        }
+        finally
+        {
+            folder.Delete(true);
+        }
+    }
+
+    private static TypesOverride Override(string part, string type) =>
+        new() { PartName = part, ContentType = "application/x-resqml+xml;version=2.0;type=" + type };
+}
