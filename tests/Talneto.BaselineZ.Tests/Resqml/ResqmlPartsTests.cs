@@ -31,6 +31,14 @@ public class ResqmlPartsTests
         "<resqml2:Points xsi:type=\"resqml2:Point3dHdf5Array\"><resqml2:Coordinates><eml:PathInHdfFile>/RESQML/tri/points</eml:PathInHdfFile>" +
         "</resqml2:Coordinates></resqml2:Points></resqml2:Geometry></resqml2:TrianglePatch>";
 
+    private const string Property =
+        "<resqml2:Count>1</resqml2:Count><resqml2:IndexableElement>cells</resqml2:IndexableElement>" +
+        "<resqml2:SupportingRepresentation><eml:UUID>00000000-0000-0000-0000-000000000002</eml:UUID></resqml2:SupportingRepresentation>" +
+        "<resqml2:PropertyKind xsi:type=\"resqml2:StandardPropertyKind\"><resqml2:Kind>porosity</resqml2:Kind></resqml2:PropertyKind>" +
+        "<resqml2:PatchOfValues><resqml2:RepresentationPatchIndex>0</resqml2:RepresentationPatchIndex><resqml2:Values xsi:type=\"resqml2:DoubleHdf5Array\">" +
+        "<resqml2:Values><eml:PathInHdfFile>/RESQML/poro</eml:PathInHdfFile></resqml2:Values></resqml2:Values></resqml2:PatchOfValues>" +
+        "<resqml2:UOM>m3/m3</resqml2:UOM>";
+
     [Fact]
     public void Content_items_deserialize_resqml_parts_into_their_schema_classes_and_skip_other_parts()
     {
@@ -42,6 +50,8 @@ public class ResqmlPartsTests
             File.WriteAllText(Path.Combine(folder.FullName, "tri.xml"),
                 string.Format(Head, "TriangulatedSetRepresentation", "00000000-0000-0000-0000-000000000002", "Horizon") + Triangles +
                 "</resqml2:TriangulatedSetRepresentation>");
+            File.WriteAllText(Path.Combine(folder.FullName, "poro.xml"),
+                string.Format(Head, "ContinuousProperty", "00000000-0000-0000-0000-000000000003", "Porosity") + Property + "</resqml2:ContinuousProperty>");
             var types = new Types
             {
                 Items = new object[]
@@ -49,13 +59,14 @@ public class ResqmlPartsTests
                     new TypesDefault { Extension = "xml", ContentType = "application/xml" },
                     Override("/crs.xml", "obj_LocalDepth3dCrs"),
                     Override("/tri.xml", "obj_TriangulatedSetRepresentation"),
+                    Override("/poro.xml", "obj_ContinuousProperty"),
                     new TypesOverride { PartName = "/hdf.xml", ContentType = "application/x-eml+xml;version=2.0;type=obj_EpcExternalPartReference" },
                 },
             };
 
             var items = ContentItemsReader.ReadContentItems(types, folder).ToList();
 
-            Assert.Equal(new[] { "crs.xml", "tri.xml" }, items.Select(x => x.XmlFileName));
+            Assert.Equal(new[] { "crs.xml", "tri.xml", "poro.xml" }, items.Select(x => x.XmlFileName));
             var crs = Assert.IsType<obj_LocalDepth3dCrs>(items[0].ContentItem);
             Assert.Equal(("Local CRS", 420000d, 6500000d, 0.25, PlaneAngleUom.rad), (crs.Citation.Title, crs.XOffset, crs.YOffset, crs.ArealRotation.Value, crs.ArealRotation.uom));
             Assert.Equal((AxisOrder2d.eastingnorthing, LengthUom.m, true), (crs.ProjectedAxisOrder, crs.VerticalUom, crs.ZIncreasingDownward));
@@ -70,6 +81,11 @@ public class ResqmlPartsTests
             Assert.Equal("/RESQML/tri/triangles", Assert.IsType<IntegerHdf5Array>(patch.Triangles).Values.PathInHdfFile);
             Assert.Equal(crs.uuid, patch.Geometry.LocalCrs.UUID);
             Assert.Equal("/RESQML/tri/points", Assert.IsType<Point3dHdf5Array>(patch.Geometry.Points).Coordinates.PathInHdfFile);
+
+            var poro = Assert.IsType<obj_ContinuousProperty>(items[2].ContentItem);
+            Assert.Equal((IndexableElements.cells, tri.uuid, ResqmlUom.m3m3), (poro.IndexableElement, poro.SupportingRepresentation.UUID, poro.UOM));
+            Assert.Equal(ResqmlPropertyKind.porosity, Assert.IsType<StandardPropertyKind>(poro.PropertyKind).Kind);
+            Assert.Equal("/RESQML/poro", Assert.IsType<DoubleHdf5Array>(Assert.Single(poro.PatchOfValues).Values).Values.PathInHdfFile);
         }
         finally
         {
