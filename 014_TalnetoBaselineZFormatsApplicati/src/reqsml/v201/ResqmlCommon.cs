@@ -96,22 +96,6 @@ namespace reqsml.v201 {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.energistics.org/energyml/data/resqmlv2")]
-    public partial class GeologicTime {
-        /// <remarks/>
-        public long AgeOffsetAttribute { get; set; }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool AgeOffsetAttributeSpecified { get; set; }
-
-        /// <remarks/>
-        public Timestamp DateTime { get; set; }
-    }
-
-    /// <remarks/>
-    [System.SerializableAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.energistics.org/energyml/data/resqmlv2")]
     public partial class TimeSeriesParentage {
         /// <remarks/>
         public bool HasOverlap { get; set; }
