@@ -5,7 +5,7 @@ using System.Windows.Controls;
 
 namespace ReactiveUI;
 
-public class ReactiveUserControl<TViewModel> : UserControl, IViewFor<TViewModel>
+public class ReactiveUserControl<TViewModel> : ReactiveUserControl, IViewFor<TViewModel>
     where TViewModel : class
 {
     public static readonly DependencyProperty ViewModelProperty = DependencyProperty.Register(
@@ -21,5 +21,14 @@ public class ReactiveUserControl<TViewModel> : UserControl, IViewFor<TViewModel>
     {
         get => ViewModel;
         set => ViewModel = (TViewModel?)value;
+    }
+}
+
+// The non-generic name lets XAML name the control's own properties on a generic root
+// (<rxui:ReactiveUserControl.Resources>), as 013's ResizeableRectangleControl does.
+public abstract class ReactiveUserControl : UserControl
+{
+    private protected ReactiveUserControl()
+    {
     }
 }
