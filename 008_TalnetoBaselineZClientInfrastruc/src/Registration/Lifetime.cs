@@ -7,5 +7,13 @@ public enum Lifetime
     /// </summary>
     Default,
     Scoped,
-    Singleton
+    Singleton,
+    /// <summary>
+    /// A new instance on every resolve, as Default gives.
+    /// </summary>
+    Transient,
+    /// <summary>
+    /// One instance that every consumer shares, as Singleton gives.
+    /// </summary>
+    Shared
 }

@@ -1,0 +1,53 @@
+using LightInject;
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using IServiceContainer = Talneto.BaselineZ.Client.Infrastructure.Registration.IServiceContainer;
+using IServiceResolver = Talneto.BaselineZ.Client.Infrastructure.Registration.IServiceResolver;
+
+namespace Talneto.BaselineZ.Client.Registration.LightInject;
+
+/// <summary>
+/// Resolves through a LightInject scope (or the container itself).
+/// </summary>
+internal sealed class Resolver(IServiceFactory factory, global::LightInject.ServiceContainer container) : IServiceScope
+{
+    public T Resolve<T>() => (T)factory.GetInstance(typeof(T));
+
+    public object Resolve(Type type) => factory.GetInstance(type);
+
+    public bool CanResolve(Type type) => container.CanGetInstance(type, string.Empty);
+
+    public IServiceScope BeginScope() => new Resolver(factory.BeginScope(), container);
+
+    public void Dispose() => (factory as IDisposable)?.Dispose();
+}
+
+/// <summary>
+/// The container: resolves through its root scope, so a Scoped service resolved outside any other
+/// scope is one per application. Disposing it disposes that scope, then the container.
+/// </summary>
+internal sealed class Container : IServiceContainer
+{
+    private readonly global::LightInject.ServiceContainer m_container;
+    private readonly Resolver m_root;
+
+    public Container(global::LightInject.ServiceContainer container)
+    {
+        m_container = container;
+        m_root = new Resolver(container.BeginScope(), container);
+    }
+
+    public T Resolve<T>() => m_root.Resolve<T>();
+
+    public object Resolve(Type type) => m_root.Resolve(type);
+
+    public bool CanResolve(Type type) => m_root.CanResolve(type);
+
+    public IServiceScope BeginScope() => m_root.BeginScope();
+
+    public void Dispose()
+    {
+        ServiceRoot.Clear(this);
+        m_root.Dispose();
+        m_container.Dispose();
+    }
+}
