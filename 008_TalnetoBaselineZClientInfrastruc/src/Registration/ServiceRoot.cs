@@ -15,11 +15,10 @@ public static class ServiceRoot
 
     public static bool CanResolve<T>() => s_resolver?.CanResolve(typeof(T)) ?? false;
 
-    /// <summary>
-    /// Sets the root resolver; a null clears it only when it is still the given one.
-    /// </summary>
+    /// <summary>Sets the root resolver, replacing any earlier one.</summary>
     public static void Set(IServiceResolver resolver) => s_resolver = resolver;
 
+    /// <summary>Clears the root resolver, if it is still the given one.</summary>
     public static void Clear(IServiceResolver resolver) => Interlocked.CompareExchange(ref s_resolver, null, resolver);
 
     private static IServiceResolver Resolver
