@@ -6,9 +6,10 @@ using IServiceResolver = Talneto.BaselineZ.Client.Infrastructure.Registration.IS
 namespace Talneto.BaselineZ.Client.Registration.LightInject;
 
 /// <summary>
-/// Resolves through a LightInject scope (or the container itself).
+/// Resolves through a LightInject scope (or the container itself). It is not disposable, so the
+/// scope that hands it out does not dispose it.
 /// </summary>
-internal sealed class Resolver(IServiceFactory factory, global::LightInject.ServiceContainer container) : IServiceScope
+internal class Resolver(IServiceFactory factory, global::LightInject.ServiceContainer container) : IServiceResolver
 {
     public T Resolve<T>() => (T)factory.GetInstance(typeof(T));
 
@@ -16,9 +17,15 @@ internal sealed class Resolver(IServiceFactory factory, global::LightInject.Serv
 
     public bool CanResolve(Type type) => container.CanGetInstance(type, string.Empty);
 
-    public IServiceScope BeginScope() => new Resolver(factory.BeginScope(), container);
+    public IServiceScope BeginScope() => new ResolverScope(factory.BeginScope(), container);
+}
 
-    public void Dispose() => (factory as IDisposable)?.Dispose();
+/// <summary>
+/// A scope begun by BeginScope; disposing it ends the LightInject scope.
+/// </summary>
+internal sealed class ResolverScope(Scope scope, global::LightInject.ServiceContainer container) : Resolver(scope, container), IServiceScope
+{
+    public void Dispose() => scope.Dispose();
 }
 
 /// <summary>
@@ -28,12 +35,12 @@ internal sealed class Resolver(IServiceFactory factory, global::LightInject.Serv
 internal sealed class Container : IServiceContainer
 {
     private readonly global::LightInject.ServiceContainer m_container;
-    private readonly Resolver m_root;
+    private readonly ResolverScope m_root;
 
     public Container(global::LightInject.ServiceContainer container)
     {
         m_container = container;
-        m_root = new Resolver(container.BeginScope(), container);
+        m_root = new ResolverScope(container.BeginScope(), container);
     }
 
     public T Resolve<T>() => m_root.Resolve<T>();
