@@ -8,7 +8,7 @@ namespace Talneto.BaselineZ.Client.Infrastructure.Registration;
 /// <summary>
 /// The application modules (see AddApplicationModule), ordered by their Order. A module is enabled
 /// and visible unless it has been made unavailable, as the licence gate does; an id that names no
-/// module counts as enabled and visible.
+/// module, or a null id, counts as enabled and visible.
 /// </summary>
 public sealed class ModuleCatalog : IModuleCatalog, IDisposable
 {
@@ -27,9 +27,9 @@ public sealed class ModuleCatalog : IModuleCatalog, IDisposable
     /// <summary>The module with this id; null for none, or for a null id.</summary>
     public ModuleDescriptor Find(string moduleId) => All.FirstOrDefault(x => moduleId is not null && x.Id == moduleId);
 
-    public bool IsEnabled(string moduleId) => !m_unavailable.ContainsKey(moduleId);
+    public bool IsEnabled(string moduleId) => moduleId is null || !m_unavailable.ContainsKey(moduleId);
 
-    public bool IsVisible(string moduleId) => !m_unavailable.TryGetValue(moduleId, out var state) || state != ModuleAvailability.Hidden;
+    public bool IsVisible(string moduleId) => moduleId is null || !m_unavailable.TryGetValue(moduleId, out var state) || state != ModuleAvailability.Hidden;
 
     /// <summary>
     /// Sets which modules are unavailable, and how; the others become available. Changed fires
