@@ -1,7 +1,6 @@
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using DynamicData;
-using Talneto.BaselineZ.Client.Infrastructure.DataBinding;
 using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Disposables;
 using Talneto.BaselineZ.Client.Application.Client;

@@ -1,5 +1,6 @@
 using Talneto.BaselineZ.Client.Infrastructure.UI;
 using DynamicData;
+using System.Reactive;
 
 namespace Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 
@@ -21,6 +22,11 @@ public interface IDynamicCache
 public interface IDynamicCache<T> : IDynamicCache
     where T : class
 {
+    /// <summary>
+    /// Command to reload all items.
+    /// </summary>
+    ICommand<CancellationToken, Unit> Refresh { get; }
+
     /// <summary>
     /// Command to reload an item.
     /// </summary>

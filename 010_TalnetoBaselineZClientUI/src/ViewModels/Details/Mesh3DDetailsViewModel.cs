@@ -8,7 +8,6 @@ using Talneto.BaselineZ.Client.Application.Visualizations;
 using Talneto.BaselineZ.Client.Domain.Surfaces;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.Enums;
-using Talneto.BaselineZ.Client.Infrastructure.Market;
 using Talneto.BaselineZ.Contracts;
 
 namespace Talneto.BaselineZ.Client.UI.ViewModels.Details;

@@ -13,7 +13,6 @@ using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Client.Infrastructure.Disposables;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
-using Talneto.BaselineZ.Client.Infrastructure.Observables;
 using Talneto.BaselineZ.Client.Infrastructure.UI;
 using Talneto.BaselineZ.Client.UI.Properties;
 using Talneto.BaselineZ.Client.UI.Routing;

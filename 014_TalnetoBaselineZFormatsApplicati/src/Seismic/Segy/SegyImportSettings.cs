@@ -1,4 +1,3 @@
-using Talneto.BaselineZ.Client.Infrastructure.Primitives;
 
 namespace Talneto.BaselineZ.Formats.Application.Seismic.Segy;
 

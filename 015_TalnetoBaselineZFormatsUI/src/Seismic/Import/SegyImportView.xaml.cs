@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Talneto.BaselineZ.Client.Infrastructure.Messaging;
 using Talneto.BaselineZ.Client.UI.Views;
 
 namespace Talneto.BaselineZ.Formats.UI.Seismic.Import;

@@ -114,7 +114,7 @@ internal static class AssimpFileValidator
         return new ValidateMeshFileResult(
             file,
             importer.Name.Replace("Importer", $"({ext} file)"),
-            new Infrastructure.Geometry.Index3D(1, 3, 2),
+            new Simplifiers.Grid3D.Index3D(1, 3, 2),
             new System.Numerics.Vector3(1, 1, -1),
             usedMaterials);
     }

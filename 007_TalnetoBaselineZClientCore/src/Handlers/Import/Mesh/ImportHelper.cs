@@ -1,7 +1,7 @@
 using Talneto.BaselineZ.Client.Application.Commands.Import;
 using Talneto.BaselineZ.Client.Application.UnitSystem;
 using Talneto.BaselineZ.Client.Data.Repository;
-using Talneto.BaselineZ.Client.Infrastructure.Geometry;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry;
 using System.Drawing;

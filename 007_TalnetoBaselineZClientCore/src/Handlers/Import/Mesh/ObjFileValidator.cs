@@ -1,5 +1,5 @@
 using Talneto.BaselineZ.Client.Application.Commands.Import;
-using Talneto.BaselineZ.Client.Infrastructure.Geometry;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Contracts;
 using System.Globalization;
 using System.Numerics;

@@ -1,0 +1,31 @@
+namespace Talneto.BaselineZ.Client.Infrastructure.UI;
+
+/// <summary>
+/// A bindable command: its results are observable, and it is a plain
+/// <see cref="System.Windows.Input.ICommand"/> for views.
+/// </summary>
+/// <typeparam name="TParam">The parameter type.</typeparam>
+/// <typeparam name="TResult">The result type.</typeparam>
+public interface ICommand<in TParam, out TResult> : IObservable<TResult>, System.Windows.Input.ICommand
+{
+    /// <summary>
+    /// Whether the command can run now: false while it runs or while its condition is false.
+    /// </summary>
+    new IObservable<bool> CanExecute { get; }
+
+    /// <summary>
+    /// Is the command running?
+    /// </summary>
+    bool IsExecuting { get; }
+
+    /// <summary>
+    /// The errors thrown by the command's body.
+    /// </summary>
+    IObservable<Exception> OnError { get; }
+
+    /// <summary>
+    /// Starts the command at once; the returned observable gives its result (or its error) to
+    /// every subscriber, and can be awaited.
+    /// </summary>
+    IObservable<TResult> Execute(TParam parameter = default!);
+}
