@@ -1,12 +1,10 @@
 namespace Talneto.BaselineZ.Client.Infrastructure.UI;
 
 /// <summary>
-/// A bindable command: its results are observable, and it is a plain
-/// <see cref="System.Windows.Input.ICommand"/> for views.
+/// A bindable command: a plain <see cref="System.Windows.Input.ICommand"/> for views that also
+/// tells when it can run, whether it runs and what it threw.
 /// </summary>
-/// <typeparam name="TParam">The parameter type.</typeparam>
-/// <typeparam name="TResult">The result type.</typeparam>
-public interface ICommand<in TParam, out TResult> : IObservable<TResult>, System.Windows.Input.ICommand
+public interface ICommand : System.Windows.Input.ICommand
 {
     /// <summary>
     /// Whether the command can run now: false while it runs or while its condition is false.
@@ -22,7 +20,15 @@ public interface ICommand<in TParam, out TResult> : IObservable<TResult>, System
     /// The errors thrown by the command's body.
     /// </summary>
     IObservable<Exception> OnError { get; }
+}
 
+/// <summary>
+/// A command whose results are observable.
+/// </summary>
+/// <typeparam name="TParam">The parameter type.</typeparam>
+/// <typeparam name="TResult">The result type.</typeparam>
+public interface ICommand<in TParam, out TResult> : ICommand, IObservable<TResult>
+{
     /// <summary>
     /// Starts the command at once; the returned observable gives its result (or its error) to
     /// every subscriber, and can be awaited.
