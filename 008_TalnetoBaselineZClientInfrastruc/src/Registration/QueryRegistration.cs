@@ -6,18 +6,13 @@ namespace Talneto.BaselineZ.Client.Infrastructure.Registration;
 public static class QueryRegistration
 {
     /// <summary>
-    /// Registers a request handler under each IRequestHandler&lt;TRequest, TResult&gt; it
-    /// implements, so a query finds it for those requests.
+    /// Registers a request handler among the IRequestHandler services that the query hands each
+    /// request to.
     /// </summary>
     public static IServiceRegistration AddRequest<THandler>(this IServiceRegistration registration, Lifetime lifetime = Lifetime.Default)
+        where THandler : IRequestHandler
     {
-        foreach (var service in typeof(THandler).GetInterfaces()
-                     .Where(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IRequestHandler<,>)))
-        {
-            registration.Register(service, typeof(THandler), lifetime);
-        }
-
-        return registration;
+        return registration.Register(typeof(IRequestHandler), typeof(THandler), lifetime);
     }
 
     /// <summary>
