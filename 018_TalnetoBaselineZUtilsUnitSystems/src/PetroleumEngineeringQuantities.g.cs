@@ -6,7 +6,7 @@ using UnitsNet.Units;
 // ReSharper disable once CheckNamespace
 namespace Talneto.BaselineZ.Utils.UnitSystems
 {
-    public static class PetroleumEngineeringQuantities
+    public static partial class PetroleumEngineeringQuantities
     {
         public static readonly IDictionary<string, QuantityInfo> ByName = new Dictionary<string, QuantityInfo>
         {

@@ -40,6 +40,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct AcousticImpedance : IQuantity<AcousticImpedanceUnit>,
         IEquatable<AcousticImpedance>, IComparable, IComparable<AcousticImpedance>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -66,7 +70,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<AcousticImpedanceUnit>(AcousticImpedanceUnit.KilopascalSecondPerMeter, BaseUnits.Undefined),
                     new UnitInfo<AcousticImpedanceUnit>(AcousticImpedanceUnit.NewtonSecondPerCubicMeter, BaseUnits.Undefined),
                     new UnitInfo<AcousticImpedanceUnit>(AcousticImpedanceUnit.PascalSecondPerMeter, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
         /// <summary>
         /// Creates the quantity with the given numeric value and unit.

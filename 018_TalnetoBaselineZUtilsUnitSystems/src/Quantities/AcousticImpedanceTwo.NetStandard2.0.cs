@@ -23,6 +23,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </remarks>
     public struct AcousticImpedanceTwo : IQuantity<AcousticImpedanceTwoUnit>, IQuantity, IFormattable, IEquatable<AcousticImpedanceTwo>, IComparable, IComparable<AcousticImpedanceTwo>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The default base unit of AcousticImpedanceTwo.
         /// </summary>
@@ -77,7 +81,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<AcousticImpedanceTwoUnit>(AcousticImpedanceTwoUnit.KilopascalSecondPerMeter, BaseUnits.Undefined ),
                     new UnitInfo<AcousticImpedanceTwoUnit>(AcousticImpedanceTwoUnit.NewtonSecondPerCubicMeter, BaseUnits.Undefined ),
                     new UnitInfo<AcousticImpedanceTwoUnit>(AcousticImpedanceTwoUnit.PascalSecondPerMeter, BaseUnits.Undefined ),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
         
         /// <summary>

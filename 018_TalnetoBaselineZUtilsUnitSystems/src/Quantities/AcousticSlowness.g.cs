@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct AcousticSlowness : UnitsNet.IQuantity<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>, UnitsNet.IQuantity, IFormattable, IEquatable<AcousticSlowness>, IComparable, IComparable<AcousticSlowness>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         private readonly Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit? _unit;
 
@@ -26,34 +30,34 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             BaseDimensions = new UnitsNet.BaseDimensions(-1, 0, 1, 0, 0, 0, 0);
             Info = new UnitsNet.QuantityInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>("AcousticSlowness",
                 new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>[] {
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.CentimeterPerHourEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.CentimeterPerMicrosecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.CentimeterPerMillisecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.CentimeterPerSecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.DayPerFoot, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.DayPerKilometer, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.DayPerMeter, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.FootPerHourEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.FootPerMicrosecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.FootPerMillisecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.FootPerSecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.KilometerPerHourEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.KilometerPerSecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MeterPerHourEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MeterPerMicrosecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MeterPerMillisecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MeterPerSecondEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MicrosecondPerCentimeter, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MicrosecondPerFoot, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MicrosecondPerMeter, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MilePerHourEq, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MillisecondPerCentimeter, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MillisecondPerFoot, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MillisecondPerMeter, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.SecondPerCentimeter, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.SecondPerFoot, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.SecondPerMeter, UnitsNet.BaseUnits.Undefined)
-                }, BaseUnit, Zero, BaseDimensions, QuantityType);
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.CentimeterPerHourEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.CentimeterPerMicrosecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.CentimeterPerMillisecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.CentimeterPerSecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.DayPerFoot, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.DayPerKilometer, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.DayPerMeter, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.FootPerHourEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.FootPerMicrosecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.FootPerMillisecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.FootPerSecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.KilometerPerHourEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.KilometerPerSecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MeterPerHourEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MeterPerMicrosecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MeterPerMillisecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MeterPerSecondEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MicrosecondPerCentimeter, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MicrosecondPerFoot, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MicrosecondPerMeter, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MilePerHourEq, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MillisecondPerCentimeter, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MillisecondPerFoot, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.MillisecondPerMeter, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.SecondPerCentimeter, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.SecondPerFoot, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.AcousticSlownessUnit.SecondPerMeter, UnitsNet.BaseUnits.Undefined)
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

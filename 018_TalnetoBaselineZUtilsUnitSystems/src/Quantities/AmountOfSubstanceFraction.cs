@@ -23,6 +23,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         ,IComparable
 #endif
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -42,7 +46,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<AmountOfSubstanceFractionUnit>(AmountOfSubstanceFractionUnit.MolePerMole, BaseUnits.Undefined),
                     new UnitInfo<AmountOfSubstanceFractionUnit>(AmountOfSubstanceFractionUnit.One, BaseUnits.Undefined),
                     new UnitInfo<AmountOfSubstanceFractionUnit>(AmountOfSubstanceFractionUnit.Percent, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
 
             MaxValue = new AmountOfSubstanceFraction(double.MaxValue, BaseUnit);
             MinValue = new AmountOfSubstanceFraction(double.MinValue, BaseUnit);

@@ -11,6 +11,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 {
     public struct AxialVelocity : IQuantity<AxialVelocityUnit>, IQuantity, IFormattable, IEquatable<AxialVelocity>, IComparable, IComparable<AxialVelocity>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// _unit is nullable so that default(AxialVelocity), which never runs a constructor, still
         /// reports a usable unit. Unit falls back to BaseUnit when it is null, so the default
@@ -52,7 +56,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<AxialVelocityUnit>(AxialVelocityUnit.MeterPerHour, BaseUnits.Undefined),
                     new UnitInfo<AxialVelocityUnit>(AxialVelocityUnit.MeterPerSecond, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

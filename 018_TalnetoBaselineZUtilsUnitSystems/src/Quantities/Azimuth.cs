@@ -10,6 +10,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
     public struct Azimuth : IQuantity<AzimuthUnit>, IQuantity, IFormattable, IEquatable<Azimuth>, IComparable, IComparable<Azimuth>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         /// <summary>
         /// The unit is nullable so that default(Azimuth), which never runs a constructor, still has
@@ -37,9 +41,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             // Both units use BaseUnits.Undefined, so a lookup by UnitSystem only finds a unit if
             // the system's base units match that.
             Info = new QuantityInfo<AzimuthUnit>("Azimuth", new UnitInfo<AzimuthUnit>[] {
-                new UnitInfo<AzimuthUnit>(AzimuthUnit.Degrees, global::UnitsNet.BaseUnits.Undefined),
-                new UnitInfo<AzimuthUnit>(AzimuthUnit.Radian, global::UnitsNet.BaseUnits.Undefined),
-            }, BaseUnit, Zero, BaseDimensions, global::UnitsNet.QuantityType.Undefined);
+                new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<AzimuthUnit>(AzimuthUnit.Degrees, global::UnitsNet.BaseUnits.Undefined),
+                new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<AzimuthUnit>(AzimuthUnit.Radian, global::UnitsNet.BaseUnits.Undefined),
+            }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <param name="value">The numeric value this quantity was constructed with.</param>

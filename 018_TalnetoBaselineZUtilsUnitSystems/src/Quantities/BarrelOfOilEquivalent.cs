@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct BarrelOfOilEquivalent : IQuantity<BarrelOfOilEquivalentUnit>, IEquatable<BarrelOfOilEquivalent>, IComparable, IComparable<BarrelOfOilEquivalent>, IConvertible, IFormattable
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		/// <summary>
 		///     The numeric value this quantity was constructed with.
 		/// </summary>
@@ -58,7 +62,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
 			// Only the first matching unit is used when several match. When none match, the throw
 			// on the next lines leaves the struct unassigned.
-			UnitInfo<BarrelOfOilEquivalentUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+			UnitsNet.UnitInfo<BarrelOfOilEquivalentUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 
 			_value = Guard.EnsureValidNumber(value, nameof(value));
 			_unit = firstUnitInfo?.Value ?? throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
@@ -624,7 +628,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 			if (unitSystem == null)
 				throw new ArgumentNullException(nameof(unitSystem));
 
-			UnitInfo<BarrelOfOilEquivalentUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+			UnitsNet.UnitInfo<BarrelOfOilEquivalentUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 			if (unitInfo == null)
 				throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 
@@ -643,7 +647,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 			if (unitSystem == null)
 				throw new ArgumentNullException(nameof(unitSystem));
 
-			UnitInfo<BarrelOfOilEquivalentUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+			UnitsNet.UnitInfo<BarrelOfOilEquivalentUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 			if (unitInfo == null)
 				throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 
@@ -685,7 +689,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 					new UnitInfo<BarrelOfOilEquivalentUnit>(BarrelOfOilEquivalentUnit.MillionBarrelsOfOilEquivalent, BaseUnits.Undefined),
 					new UnitInfo<BarrelOfOilEquivalentUnit>(BarrelOfOilEquivalentUnit.ThousandBarrelsOfOilEquivalent, BaseUnits.Undefined),
 				},
-				BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+				BaseUnit, Zero, BaseDimensions);
 		}
 
 		/// <summary>

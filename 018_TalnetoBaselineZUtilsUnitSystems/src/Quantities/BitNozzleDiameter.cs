@@ -20,6 +20,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IComparable<BitNozzleDiameter>,
         IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -124,7 +128,7 @@ new UnitInfo<BitNozzleDiameterUnit>(BitNozzleDiameterUnit.Inch, BaseUnits.Undefi
 new UnitInfo<BitNozzleDiameterUnit>(BitNozzleDiameterUnit.InchBy3Two, BaseUnits.Undefined),
 new UnitInfo<BitNozzleDiameterUnit>(BitNozzleDiameterUnit.Meter, BaseUnits.Undefined),
 new UnitInfo<BitNozzleDiameterUnit>(BitNozzleDiameterUnit.Millimeter, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
 
         #region Properties
 

@@ -19,6 +19,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </remarks>
     public struct ChronoStratigraphy : IQuantity<ChronoStratigraphyUnit>, IQuantity, IFormattable, IEquatable<ChronoStratigraphy>, IComparable, IComparable<ChronoStratigraphy>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
 
         private readonly ChronoStratigraphyUnit? _unit;
@@ -38,7 +42,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<ChronoStratigraphyUnit>(ChronoStratigraphyUnit.MillionYears, BaseUnits.Undefined)
                     ,new UnitInfo<ChronoStratigraphyUnit>(ChronoStratigraphyUnit.Second, BaseUnits.Undefined)
                 }, 
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Compressibility : IQuantity<CompressibilityUnit>, IEquatable<Compressibility>, IComparable, IComparable<Compressibility>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -54,7 +58,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<CompressibilityUnit>(CompressibilityUnit.PerPascal, BaseUnits.Undefined),
                     new UnitInfo<CompressibilityUnit>(CompressibilityUnit.PerPoundForcePerSquareInch, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>
@@ -385,7 +389,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             out Compressibility result)
         {
             // Failure is reported through the return value, with result left at its default.
-            return QuantityParser.Default.TryParse(
+            return QuantityParser.Default.TryParse<Compressibility, CompressibilityUnit>(
                 str,
                 provider,
                 From,

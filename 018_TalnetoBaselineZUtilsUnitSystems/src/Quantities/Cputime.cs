@@ -18,6 +18,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Cputime : IQuantity<CputimeUnit>, IEquatable<Cputime>, IComparable, IComparable<Cputime>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         private readonly CputimeUnit? _unit;
 
@@ -45,7 +49,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<CputimeUnit>(CputimeUnit.Minute, BaseUnits.Undefined),
                     new UnitInfo<CputimeUnit>(CputimeUnit.Second, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -15,6 +15,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct CriticalMolarVolume : IQuantity<CriticalMolarVolumeUnit>, IQuantity, IFormattable, IEquatable<CriticalMolarVolume>, IComparable, IComparable<CriticalMolarVolume>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -59,7 +63,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<CriticalMolarVolumeUnit>(CriticalMolarVolumeUnit.CubicMeterPerMole, BaseUnits.Undefined),
                     new UnitInfo<CriticalMolarVolumeUnit>(CriticalMolarVolumeUnit.LiterPerKilomole, BaseUnits.Undefined),
                     new UnitInfo<CriticalMolarVolumeUnit>(CriticalMolarVolumeUnit.LiterPerMole, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

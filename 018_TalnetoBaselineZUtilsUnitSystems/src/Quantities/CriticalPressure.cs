@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
    /// </summary>
    public struct CriticalPressure : IQuantity<CriticalPressureUnit>, IEquatable<CriticalPressure>, IComparable, IComparable<CriticalPressure>, IConvertible, IFormattable
    {
+       UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+       bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
        /// <summary>
        ///     The numeric value this quantity was constructed with.
        /// </summary>
@@ -65,7 +69,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<CriticalPressureUnit>(CriticalPressureUnit.PoundForcePerSquareFeet, BaseUnits.Undefined),
                     new UnitInfo<CriticalPressureUnit>(CriticalPressureUnit.PoundForcePerSquareInch, BaseUnits.Undefined),
                     new UnitInfo<CriticalPressureUnit>(CriticalPressureUnit.Torr, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
        /// <summary>

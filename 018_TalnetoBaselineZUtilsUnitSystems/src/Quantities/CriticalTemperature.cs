@@ -19,6 +19,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct CriticalTemperature
         : IQuantity<CriticalTemperatureUnit>, IEquatable<CriticalTemperature>, IComparable, IComparable<CriticalTemperature>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -59,7 +63,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<CriticalTemperatureUnit>(CriticalTemperatureUnit.Kelvin, BaseUnits.Undefined)
 ,
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -27,6 +27,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct Curvature : IQuantity<CurvatureUnit>, // UnitsNet.IQuantity
         IEquatable<Curvature>, IComparable, IComparable<Curvature>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// Unit storage is that of a double
         /// </summary>
@@ -53,7 +57,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<CurvatureUnit>(CurvatureUnit.DegreePerThirtyMeter, BaseUnits.Undefined),
                 new UnitInfo<CurvatureUnit>(CurvatureUnit.RadianPerFoot, BaseUnits.Undefined),
                 new UnitInfo<CurvatureUnit>(CurvatureUnit.RadianPerMeter, BaseUnits.Undefined),
-            }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -15,6 +15,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct DepthAndElevation : IQuantity<DepthAndElevationUnit>, IFormattable, IEquatable<DepthAndElevation>, IComparable, IComparable<DepthAndElevation>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -54,7 +58,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<DepthAndElevationUnit>(DepthAndElevationUnit.Meter, UnitsNet.BaseUnits.Undefined),
                 new UnitInfo<DepthAndElevationUnit>(DepthAndElevationUnit.UsSurveyFoot, UnitsNet.BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -9,6 +9,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 {
     public struct Diffusion : IQuantity<DiffusionUnit>, IQuantity, IFormattable, IEquatable<Diffusion>, IComparable, IComparable<Diffusion>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
 
         /// <summary>
@@ -42,7 +46,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<DiffusionUnit>(DiffusionUnit.SquareCentimeterPerSecond, UnitsNet.BaseUnits.Undefined),
                 new UnitInfo<DiffusionUnit>(DiffusionUnit.SquareFootPerSecond, UnitsNet.BaseUnits.Undefined),
                 new UnitInfo<DiffusionUnit>(DiffusionUnit.SquareMeterPerSecond, UnitsNet.BaseUnits.Undefined)
-            }, BaseUnit, (IQuantity<DiffusionUnit>)Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+            }, BaseUnit, (IQuantity<DiffusionUnit>)Zero, BaseDimensions);
         }
 
         public static QuantityInfo<DiffusionUnit> Info { get; }
@@ -105,7 +109,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 throw new ArgumentNullException(nameof(unitSystem));
             // The first unit whose base units match is used. With the Info built above, none
             // match, so this throws.
-            UnitInfo<DiffusionUnit> unitInfo = Diffusion.Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault<UnitInfo<DiffusionUnit>>();
+            UnitsNet.UnitInfo<DiffusionUnit> unitInfo = Diffusion.Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault<UnitsNet.UnitInfo<DiffusionUnit>>();
             this._value = UnitsNet.InternalHelpers.Guard.EnsureValidNumber(value, nameof(value));
             this._unit = unitInfo == null ? throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem)) : new DiffusionUnit?(unitInfo.Value);
         }
@@ -239,7 +243,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if (unitSystem == null)
                 throw new ArgumentNullException(nameof(unitSystem));
-            UnitInfo<DiffusionUnit> unitInfo = this.QuantityInfo.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault<UnitInfo<DiffusionUnit>>();
+            UnitsNet.UnitInfo<DiffusionUnit> unitInfo = this.QuantityInfo.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault<UnitsNet.UnitInfo<DiffusionUnit>>();
             return unitInfo == null ? throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem)) : this.As(unitInfo.Value);
         }
 
@@ -260,7 +264,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if (unitSystem == null)
                 throw new ArgumentNullException(nameof(unitSystem));
-            UnitInfo<DiffusionUnit> unitInfo = this.QuantityInfo.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault<UnitInfo<DiffusionUnit>>();
+            UnitsNet.UnitInfo<DiffusionUnit> unitInfo = this.QuantityInfo.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault<UnitsNet.UnitInfo<DiffusionUnit>>();
             return unitInfo == null ? throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem)) : this.ToUnit(unitInfo.Value);
         }
 

@@ -20,6 +20,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                                 IComparable<Dip>,
                                 IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
 
         /// <summary>
@@ -44,7 +48,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<DipUnit>(DipUnit.Degrees, BaseUnits.Undefined),
                     new UnitInfo<DipUnit>(DipUnit.Radian, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
 
             // These are stored in radians. Converting MaxValue to degrees divides by about
             // 0.01745, which overflows to infinity.

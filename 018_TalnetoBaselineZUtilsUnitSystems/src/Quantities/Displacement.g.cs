@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Displacement : IQuantity<DisplacementUnit>, IEquatable<Displacement>, IComparable, IComparable<Displacement>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -43,7 +47,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<DisplacementUnit>(DisplacementUnit.Meter, BaseUnits.Undefined),
                     new UnitInfo<DisplacementUnit>(DisplacementUnit.Millimeter, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
     
         /// <summary>

@@ -25,6 +25,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	public struct Distance : IQuantity<DistanceUnit>,
 		IEquatable<Distance>, IComparable, IComparable<Distance>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -127,7 +131,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<DistanceUnit>( DistanceUnit.UsSurveyFoot, BaseUnits.Undefined),
                     new UnitInfo<DistanceUnit>( DistanceUnit.Yard, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
 
 		#endregion
 

@@ -17,6 +17,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct DogLegSeverity : IQuantity<DogLegSeverityUnit>, IFormattable, IEquatable<DogLegSeverity>, IComparable, IComparable<DogLegSeverity>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -59,7 +63,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<DogLegSeverityUnit>(DogLegSeverityUnit.DegreePerThirtyMeter, BaseUnits.Undefined),
                     new UnitInfo<DogLegSeverityUnit>(DogLegSeverityUnit.RadianPerFoot, BaseUnits.Undefined),
                     new UnitInfo<DogLegSeverityUnit>(DogLegSeverityUnit.RadianPerMeter, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -13,6 +13,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// <inheritdoc />
 	public struct DrillingExponent : IQuantity<DrillingExponentUnit>, IQuantity, IComparable,  IComparable<DrillingExponent>, IEquatable<DrillingExponent>, IFormattable, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// Numeric value in the unit held by _unit; never NaN or infinity when set through a
         /// constructor, since both constructors pass it through Guard.EnsureValidNumber.
@@ -50,7 +54,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<DrillingExponentUnit>[] {
                     new UnitInfo<DrillingExponentUnit>(DrillingExponentUnit.One, BaseUnits.Undefined), 
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

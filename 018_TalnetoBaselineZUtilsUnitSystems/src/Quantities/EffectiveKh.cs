@@ -17,6 +17,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct EffectiveKh : IQuantity<EffectiveKhUnit>, IEquatable<EffectiveKh>, IComparable, IComparable<EffectiveKh>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -53,7 +57,7 @@ new UnitInfo<EffectiveKhUnit>(EffectiveKhUnit.MillidarcyFoot, BaseUnits.Undefine
 new UnitInfo<EffectiveKhUnit>(EffectiveKhUnit.MillidarcyMeter, BaseUnits.Undefined),
 new UnitInfo<EffectiveKhUnit>(EffectiveKhUnit.SquareMicrometerMeter, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -18,6 +18,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
     /// Custom ratio quantity.
     /// </summary>
     public struct EffectiveStressRatio : IQuantity<EffectiveStressRatioUnit>, System.IEquatable<EffectiveStressRatio>, System.IComparable, System.IComparable<EffectiveStressRatio>, System.IConvertible, System.IFormattable {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 
         /// <summary>
         /// Information about the EffectiveStressRatio quantity and its units.
@@ -73,12 +77,12 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
             // unit chosen for a UnitSystem.
             Info = new QuantityInfo<EffectiveStressRatioUnit>("EffectiveStressRatio",
                 new UnitInfo<EffectiveStressRatioUnit>[] {
-                    new UnitInfo<EffectiveStressRatioUnit>(EffectiveStressRatioUnit.One, BaseUnits.Undefined),
-                    new UnitInfo<EffectiveStressRatioUnit>(EffectiveStressRatioUnit.PascalPerPascal, BaseUnits.Undefined),
-                    new UnitInfo<EffectiveStressRatioUnit>(EffectiveStressRatioUnit.Percent, BaseUnits.Undefined),
-                    new UnitInfo<EffectiveStressRatioUnit>(EffectiveStressRatioUnit.PoundForcePerSquareInchPerPoundForcePerSquareInch, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<EffectiveStressRatioUnit>(EffectiveStressRatioUnit.One, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<EffectiveStressRatioUnit>(EffectiveStressRatioUnit.PascalPerPascal, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<EffectiveStressRatioUnit>(EffectiveStressRatioUnit.Percent, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<EffectiveStressRatioUnit>(EffectiveStressRatioUnit.PoundForcePerSquareInchPerPoundForcePerSquareInch, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         #region Properties

@@ -19,6 +19,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Enthalpy : IQuantity<EnthalpyUnit>, IQuantity, IFormattable, IEquatable<Enthalpy>, IComparable, IComparable<Enthalpy>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// Always a valid number, because every constructor passes it through
         /// Guard.EnsureValidNumber.
@@ -84,7 +88,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             Zero = new Enthalpy(0, BaseUnit);
             // The order of units in this list decides which unit FirstOrDefault returns in the
             // unit-system lookups.
-            Info = new QuantityInfo<EnthalpyUnit>("Enthalpy", new UnitInfo<EnthalpyUnit>[] {new UnitInfo<EnthalpyUnit>(EnthalpyUnit.BritishThermalUnit, BaseUnits.Undefined), new UnitInfo<EnthalpyUnit>(EnthalpyUnit.Joule, BaseUnits.Undefined), }, BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+            Info = new QuantityInfo<EnthalpyUnit>("Enthalpy", new UnitInfo<EnthalpyUnit>[] {new UnitInfo<EnthalpyUnit>(EnthalpyUnit.BritishThermalUnit, BaseUnits.Undefined), new UnitInfo<EnthalpyUnit>(EnthalpyUnit.Joule, BaseUnits.Undefined), }, BaseUnit, Zero, BaseDimensions);
             QuantityType = UnitsNet.QuantityType.Undefined;
             MaxValue = new Enthalpy(double.MaxValue, BaseUnit);
             MinValue = new Enthalpy(double.MinValue, BaseUnit);

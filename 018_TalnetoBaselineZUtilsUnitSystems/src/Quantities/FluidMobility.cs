@@ -11,6 +11,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
   ///     Fluid mobility is defined as the ratio of relative permeability to viscosity (Ref 1 - http://petrowiki.org/PEH:Properties_of_Black_Oil)
   /// </summary>
 	public struct FluidMobility : IQuantity<FluidMobilityUnit>, IEquatable<FluidMobility>, IComparable, IComparable<FluidMobility>, IConvertible {
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
     private readonly double _value;
 
     /// <summary>
@@ -60,7 +64,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
               new UnitInfo<FluidMobilityUnit>(FluidMobilityUnit.MillidarcyPerCentipoise, BaseUnits.Undefined),
               new UnitInfo<FluidMobilityUnit>(FluidMobilityUnit.MillidarcyPerPascalSecond, BaseUnits.Undefined),
               new UnitInfo<FluidMobilityUnit>(FluidMobilityUnit.SquareMeterPerPascalSecond, BaseUnits.Undefined),
-          }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+          }, BaseUnit, Zero, BaseDimensions);
     }
 
     /// <summary>

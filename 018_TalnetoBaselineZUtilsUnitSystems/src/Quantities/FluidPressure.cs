@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct FluidPressure : UnitsNet.IQuantity<FluidPressureUnit>, IEquatable<FluidPressure>, IComparable, IComparable<FluidPressure>, IConvertible, IFormattable
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		/// <summary>
 		///     The numeric value this quantity was constructed with.
 		/// </summary>
@@ -35,7 +39,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 			BaseUnit = FluidPressureUnit.Pascal;
 			MaxValue = new FluidPressure(double.MaxValue, BaseUnit);
 			MinValue = new FluidPressure(double.MinValue, BaseUnit);
-			QuantityType = QuantityType.Undefined;
+			QuantityType = UnitsNet.QuantityType.Undefined;
 			// Units lists every enum member except Undefined, so it grows automatically when the
 			// enum grows, but the conversion switches and the Info list do not.
 			Units = Enum.GetValues(typeof(FluidPressureUnit)).Cast<FluidPressureUnit>().Except(new FluidPressureUnit[]{ FluidPressureUnit.Undefined }).ToArray();
@@ -46,13 +50,13 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 			// Info is built after Zero and BaseDimensions because it takes both; moving it above
 			// them would pass their default values.
 			Info = new UnitsNet.QuantityInfo<FluidPressureUnit>( "FluidPressure", new UnitsNet.UnitInfo<FluidPressureUnit>[] {
-					new UnitsNet.UnitInfo<FluidPressureUnit>(FluidPressureUnit.GramForcePerHundredSquareCentimeter, UnitsNet.BaseUnits.Undefined),
-					new UnitsNet.UnitInfo<FluidPressureUnit>(FluidPressureUnit.Kilopascal, UnitsNet.BaseUnits.Undefined),
-					new UnitsNet.UnitInfo<FluidPressureUnit>(FluidPressureUnit.Pascal, UnitsNet.BaseUnits.Undefined),
-					new UnitsNet.UnitInfo<FluidPressureUnit>(FluidPressureUnit.PoundForcePerHundredSquareFoot, UnitsNet.BaseUnits.Undefined),
-					new UnitsNet.UnitInfo<FluidPressureUnit>(FluidPressureUnit.PoundForcePerSquareInch, UnitsNet.BaseUnits.Undefined),
+					new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<FluidPressureUnit>(FluidPressureUnit.GramForcePerHundredSquareCentimeter, UnitsNet.BaseUnits.Undefined),
+					new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<FluidPressureUnit>(FluidPressureUnit.Kilopascal, UnitsNet.BaseUnits.Undefined),
+					new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<FluidPressureUnit>(FluidPressureUnit.Pascal, UnitsNet.BaseUnits.Undefined),
+					new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<FluidPressureUnit>(FluidPressureUnit.PoundForcePerHundredSquareFoot, UnitsNet.BaseUnits.Undefined),
+					new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<FluidPressureUnit>(FluidPressureUnit.PoundForcePerSquareInch, UnitsNet.BaseUnits.Undefined),
 				},
-				BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+				BaseUnit, Zero, BaseDimensions);
 		}
 
 		/// <summary>

@@ -22,6 +22,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
   /// </summary>
   public struct FluidVolume : IQuantity<Talneto.BaselineZ.Utils.UnitSystems.Units.FluidVolumeUnit>, IEquatable<FluidVolume>, IComparable, IComparable<FluidVolume>, IConvertible, IFormattable
   {
+      UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+      bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
     /// <summary>
     /// Stored in whatever unit the quantity was created with. Nothing converts it to the base unit
     /// on construction.
@@ -75,7 +79,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                   new UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.FluidVolumeUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.FluidVolumeUnit.ThousandBarrels, BaseUnits.Undefined),
                   new UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.FluidVolumeUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.FluidVolumeUnit.ThousandStandardCubicFeet, BaseUnits.Undefined),
                   new UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.FluidVolumeUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.FluidVolumeUnit.TrillionCubicFoot, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
     }
 
     /// <summary>

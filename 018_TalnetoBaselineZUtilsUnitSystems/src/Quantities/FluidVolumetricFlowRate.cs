@@ -30,6 +30,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IComparable<FluidVolumetricFlowRate>,
         IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary> 
@@ -59,7 +63,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<FluidVolumetricFlowRateUnit>(FluidVolumetricFlowRateUnit.MillionStandardCubicFeetPerDay, BaseUnits.Undefined),
                     new UnitInfo<FluidVolumetricFlowRateUnit>(FluidVolumetricFlowRateUnit.ThousandBarrelPerDay, BaseUnits.Undefined),
                     new UnitInfo<FluidVolumetricFlowRateUnit>(FluidVolumetricFlowRateUnit.ThousandStandardCubicFeetPerDay, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Fraction : IQuantity<FractionUnit>, IQuantity, IFormattable, IEquatable<Fraction>, IComparable, IComparable<Fraction>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary> 
@@ -41,7 +45,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<FractionUnit>(FractionUnit.PartsPerMillion, BaseUnits.Undefined),
                     new UnitInfo<FractionUnit>(FractionUnit.PartsPerTrillion, BaseUnits.Undefined),
                     new UnitInfo<FractionUnit>(FractionUnit.Percent, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>
@@ -66,7 +70,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if (unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<FractionUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<FractionUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 
             
             _value = Guard.EnsureValidNumber(value, nameof(value));
@@ -560,7 +564,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if (unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<FractionUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<FractionUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             if (firstUnitInfo == null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 
@@ -603,7 +607,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if (unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<FractionUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<FractionUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             if (firstUnitInfo == null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 

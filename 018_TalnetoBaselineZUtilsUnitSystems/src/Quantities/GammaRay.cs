@@ -19,6 +19,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     
         IEquatable<GammaRay>, IComparable, IComparable<GammaRay>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 
         /// <summary>
         /// Raw magnitude in whatever unit the instance was created with; it is never normalized to
@@ -63,8 +67,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     },
                 BaseUnit,                               
                 Zero,
-                BaseDimensions,
-                QuantityType.Undefined);
+                BaseDimensions);
         }
 
         /// <summary>

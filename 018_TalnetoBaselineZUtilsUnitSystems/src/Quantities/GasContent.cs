@@ -15,6 +15,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
     public struct GasContent : IQuantity<GasContentUnit>,
         IEquatable<GasContent>, IComparable, IComparable<GasContent>,
         IConvertible  {
+            UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+            bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 
         /// <summary>
         ///     The numeric value this quantity was constructed with.
@@ -121,7 +125,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
                     new UnitInfo<GasContentUnit>(GasContentUnit.StandardCubicFootPerLongTonne, BaseUnits.Undefined),
                     new UnitInfo<GasContentUnit>(GasContentUnit.StandardCubicFootPerTonne, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
 
         /// <summary>
         ///     The <see cref="UnitsNet.QuantityType" /> of this quantity.

@@ -22,6 +22,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IComparable<GasDensity>,
         IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -56,15 +60,15 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             // find no match, and the UnitSystem overloads throw ArgumentException.
             Info = new UnitsNet.QuantityInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>("GasDensity",
                 new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>[] {
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.BarPerMeterEq, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.GramPerCubicCentimeter, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.KilogramPerCubicMeter, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.KilopascalPerMeterEq, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.PoundForcePerSquareInchPerFoot, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.PoundPerCubicFoot, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.PoundPerCubicInch, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.SpecificGravityToAir, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.BarPerMeterEq, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.GramPerCubicCentimeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.KilogramPerCubicMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.KilopascalPerMeterEq, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.PoundForcePerSquareInchPerFoot, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.PoundPerCubicFoot, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.PoundPerCubicInch, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit.SpecificGravityToAir, BaseUnits.Undefined),
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

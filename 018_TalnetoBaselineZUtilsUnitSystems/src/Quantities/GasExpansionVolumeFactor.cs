@@ -21,6 +21,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                                                      IEquatable<GasExpansionVolumeFactor>, IComparable,
                                                      IComparable<GasExpansionVolumeFactor>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -40,7 +44,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             Units = Enum.GetValues(typeof(GasExpansionVolumeFactorUnit)).Cast<GasExpansionVolumeFactorUnit>().Except(new GasExpansionVolumeFactorUnit[]{ GasExpansionVolumeFactorUnit.Undefined }).ToArray();
             Zero = new GasExpansionVolumeFactor(0, BaseUnit);
             BaseDimensions = BaseDimensions.Dimensionless;
-            Info = new QuantityInfo<GasExpansionVolumeFactorUnit>("GasExpansionVolumeFactor", new UnitInfo<GasExpansionVolumeFactorUnit>[] {new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.CubicFootPerCubicFoot, BaseUnits.Undefined),new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.CubicMeterPerCubicMeter, BaseUnits.Undefined),new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.MillionStandardCubicFeetPerReservoirBarrel, BaseUnits.Undefined),new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.One, BaseUnits.Undefined),new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.StandardCubicFootPerReservoirBarrel, BaseUnits.Undefined), }, BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+            Info = new QuantityInfo<GasExpansionVolumeFactorUnit>("GasExpansionVolumeFactor", new UnitInfo<GasExpansionVolumeFactorUnit>[] {new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.CubicFootPerCubicFoot, BaseUnits.Undefined),new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.CubicMeterPerCubicMeter, BaseUnits.Undefined),new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.MillionStandardCubicFeetPerReservoirBarrel, BaseUnits.Undefined),new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.One, BaseUnits.Undefined),new UnitInfo<GasExpansionVolumeFactorUnit>(GasExpansionVolumeFactorUnit.StandardCubicFootPerReservoirBarrel, BaseUnits.Undefined), }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

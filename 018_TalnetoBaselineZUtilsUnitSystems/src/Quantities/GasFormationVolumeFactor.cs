@@ -9,6 +9,10 @@ using Talneto.BaselineZ.Utils.UnitSystems.Units;
 namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
     public struct GasFormationVolumeFactor : IQuantity<GasFormationVolumeFactorUnit>, IQuantity, IFormattable, IEquatable<GasFormationVolumeFactor>, IComparable, IComparable<GasFormationVolumeFactor>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         /// <summary>
         /// This is nullable so that the all-zero default instance can be told apart from one built
@@ -66,7 +70,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
                     new UnitInfo<GasFormationVolumeFactorUnit>(GasFormationVolumeFactorUnit.One, BaseUnits.Undefined),
                     new UnitInfo<GasFormationVolumeFactorUnit>(GasFormationVolumeFactorUnit.ReservoirBarrelPerStandardCubicFoot, BaseUnits.Undefined),
                     new UnitInfo<GasFormationVolumeFactorUnit>(GasFormationVolumeFactorUnit.ReservoirBarrelPerThousandStandardCubicFeet, BaseUnits.Undefined),
-                    }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                    }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct GasLiquidRatio : IQuantity<GasLiquidRatioUnit>, IQuantity, IFormattable, IEquatable<GasLiquidRatio>, IComparable, IComparable<GasLiquidRatio>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -51,7 +55,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<GasLiquidRatioUnit>(GasLiquidRatioUnit.One, UnitsNet.BaseUnits.Undefined),
                     new UnitInfo<GasLiquidRatioUnit>(GasLiquidRatioUnit.StandardCubicFootPerStockTankBarrel, UnitsNet.BaseUnits.Undefined),
                     new UnitInfo<GasLiquidRatioUnit>(GasLiquidRatioUnit.ThousandStandardCubicFeetPerStockTankBarrel, UnitsNet.BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
 

@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct GasOilRatio : 
         IQuantity<Utils.UnitSystems.Units.GasOilRatioUnit>, IFormattable, IEquatable<GasOilRatio>, IComparable, IComparable<GasOilRatio>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///   The numeric value this quantity was constructed with.
         /// </summary>
@@ -33,14 +37,14 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             Zero = new GasOilRatio(0, BaseUnit);
             Info = new UnitsNet.QuantityInfo<Utils.UnitSystems.Units.GasOilRatioUnit>("GasOilRatio",
                 new UnitsNet.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>[] {
-                    new UnitsNet.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.CubicCentimeterPerCubicCentimeter, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.CubicFootPerCubicFoot, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.CubicMeterPerCubicMeter, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.One, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.StandardCubicFootPerStockTankBarrel, BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.ThousandStandardCubicFeetPerStockTankBarrel, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.CubicCentimeterPerCubicCentimeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.CubicFootPerCubicFoot, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.CubicMeterPerCubicMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.One, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.StandardCubicFootPerStockTankBarrel, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Utils.UnitSystems.Units.GasOilRatioUnit>(Utils.UnitSystems.Units.GasOilRatioUnit.ThousandStandardCubicFeetPerStockTankBarrel, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -20,6 +20,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IEquatable<GasProductivityIndex>, IComparable, IComparable<GasProductivityIndex>,
         IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -46,7 +50,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<GasProductivityIndexUnit>(GasProductivityIndexUnit.CubicMeterPerDayPerKilopascal, BaseUnits.Undefined),
                     new UnitInfo<GasProductivityIndexUnit>(GasProductivityIndexUnit.CubicMeterPerSecondPerPascal, BaseUnits.Undefined),
                     new UnitInfo<GasProductivityIndexUnit>(GasProductivityIndexUnit.StandardCubicFootPerDayPerPoundForcePerSquareInch, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
 
             MaxValue = new GasProductivityIndex(double.MaxValue, BaseUnit);
             MinValue = new GasProductivityIndex(double.MinValue, BaseUnit);

@@ -17,6 +17,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct GasVolume : IQuantity<GasVolumeUnit>, IEquatable<GasVolume>, IComparable, IComparable<GasVolume>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -78,7 +82,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             // of these units therefore depends only on how GetUnitInfosFor treats undefined base
             // units. The UnitSystem constructor, As(UnitSystem) and ToUnit(UnitSystem) all rely on
             // that lookup and throw when it returns nothing.
-            Info = new QuantityInfo<GasVolumeUnit>("GasVolume", new UnitInfo<GasVolumeUnit>[] { new UnitInfo<GasVolumeUnit>(GasVolumeUnit.BillionCubicFeet, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.CubicFoot, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.CubicMeter, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.MillionCubicMeter, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.MillionStandardCubicFeet, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.ThousandStandardCubicFeet, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.TrillionCubicFoot, BaseUnits.Undefined), }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            Info = new QuantityInfo<GasVolumeUnit>("GasVolume", new UnitInfo<GasVolumeUnit>[] { new UnitInfo<GasVolumeUnit>(GasVolumeUnit.BillionCubicFeet, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.CubicFoot, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.CubicMeter, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.MillionCubicMeter, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.MillionStandardCubicFeet, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.ThousandStandardCubicFeet, BaseUnits.Undefined),new UnitInfo<GasVolumeUnit>(GasVolumeUnit.TrillionCubicFoot, BaseUnits.Undefined), }, BaseUnit, Zero, BaseDimensions);
             MaxValue = new GasVolume(double.MaxValue, BaseUnit);
             MinValue = new GasVolume(double.MinValue, BaseUnit);
             QuantityType = QuantityType.Undefined;
@@ -650,8 +654,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
             // As in the UnitSystem constructor, only the first matching unit is used, and an empty
             // match throws instead of falling back to the base unit.
-            UnitInfo<GasVolumeUnit>[] units = Info.GetUnitInfosFor(unitSystem.BaseUnits);
-            UnitInfo<GasVolumeUnit> firstUnitInfo = units.FirstOrDefault();
+            var units = Info.GetUnitInfosFor(unitSystem.BaseUnits);
+            UnitsNet.UnitInfo<GasVolumeUnit> firstUnitInfo = units.FirstOrDefault();
             if (firstUnitInfo == null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 
@@ -704,8 +708,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if(unitSystem is null) throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<GasVolumeUnit>[] units = Info.GetUnitInfosFor(unitSystem.BaseUnits);
-            UnitInfo<GasVolumeUnit> firstUnitInfo = units.FirstOrDefault();
+            var units = Info.GetUnitInfosFor(unitSystem.BaseUnits);
+            UnitsNet.UnitInfo<GasVolumeUnit> firstUnitInfo = units.FirstOrDefault();
             if (firstUnitInfo == null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 

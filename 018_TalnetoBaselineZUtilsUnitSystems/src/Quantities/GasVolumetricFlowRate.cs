@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct GasVolumetricFlowRate : IQuantity<GasVolumetricFlowRateUnit>, IQuantity, IFormattable,
         IEquatable<GasVolumetricFlowRate>, IComparable, IComparable<GasVolumetricFlowRate>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -50,7 +54,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<GasVolumetricFlowRateUnit>(GasVolumetricFlowRateUnit.MillionStandardCubicFeetPerDay, BaseUnits.Undefined),
                     new UnitInfo<GasVolumetricFlowRateUnit>(GasVolumetricFlowRateUnit.ThousandCubicFootPerDay, BaseUnits.Undefined),
                     new UnitInfo<GasVolumetricFlowRateUnit>(GasVolumetricFlowRateUnit.ThousandStandardCubicFeetPerDay, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -26,6 +26,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         IComparable<GeometricalDistance>,
         IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
 
         /// <summary>
@@ -60,7 +64,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
                     new UnitInfo<GeometricalDistanceUnit>( GeometricalDistanceUnit.Foot, BaseUnits.Undefined),
                     new UnitInfo<GeometricalDistanceUnit>( GeometricalDistanceUnit.Inch, BaseUnits.Undefined),
                     new UnitInfo<GeometricalDistanceUnit>( GeometricalDistanceUnit.Meter, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>
@@ -94,7 +98,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
             // Picks the first unit registered for the system's base units; with all units
             // registered as undefined base units, no match is the usual outcome and the
             // constructor throws.
-            UnitInfo<GeometricalDistanceUnit>? firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<GeometricalDistanceUnit>? firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 
             _value = InternalHelpers.Guard.EnsureValidNumber(value, nameof(value));
             // The value is validated before the unit lookup fails, so a NaN value with an
@@ -592,7 +596,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
 
             // Same first-match lookup as the UnitSystem constructor; a system whose base units
             // match no registered unit throws ArgumentException.
-            UnitInfo<GeometricalDistanceUnit>? firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<GeometricalDistanceUnit>? firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             if (firstUnitInfo == null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 
@@ -914,7 +918,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
 
             // Uses the first unit matching the system's base units and throws when none match, the
             // same rule as As(UnitSystem).
-            UnitInfo<GeometricalDistanceUnit>? firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<GeometricalDistanceUnit>? firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             return firstUnitInfo != null
                 ? ToUnit(firstUnitInfo.Value)
                 : throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));

@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     [System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "HeuristicUnreachableCode")]
     public struct Gravity : IQuantity<GravityUnit>, IEquatable<Gravity>, IComparable, IComparable<Gravity>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
 
         /// <summary>
@@ -44,7 +48,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<GravityUnit>(GravityUnit.DApi, BaseUnits.Undefined),
                     new UnitInfo<GravityUnit>(GravityUnit.One, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct HeatCapacity : IQuantity<HeatCapacityUnit>, IEquatable<HeatCapacity>, IComparable, IComparable<HeatCapacity>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
 
         private readonly HeatCapacityUnit? _unit;
@@ -33,7 +37,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<HeatCapacityUnit>(HeatCapacityUnit.BritishThermalUnitPerDegreeRankin, BaseUnits.Undefined),
                     new UnitInfo<HeatCapacityUnit>(HeatCapacityUnit.JoulePerKelvin, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -10,6 +10,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     using UnitsNet.Units;
     public struct HoleDensity : IQuantity<HoleDensityUnit>, IQuantity, IFormattable, IEquatable<HoleDensity>, IComparable, IComparable<HoleDensity>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// A default(HoleDensity) skips the constructors, so _unit is null. Unit then reports
         /// BaseUnit, and such a value acts as zero reciprocal meters.
@@ -40,14 +44,13 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             Info = new QuantityInfo<HoleDensityUnit>("HoleDensity",
                 new UnitInfo<HoleDensityUnit>[3]
                 {
-                        new UnitInfo<HoleDensityUnit>(HoleDensityUnit.HolesPerFoot, BaseUnits.Undefined),
-                        new UnitInfo<HoleDensityUnit>(HoleDensityUnit.HolesPerMeter, BaseUnits.Undefined),
-                        new UnitInfo<HoleDensityUnit>(HoleDensityUnit.ReciprocalMeter, BaseUnits.Undefined)
+                        new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<HoleDensityUnit>(HoleDensityUnit.HolesPerFoot, BaseUnits.Undefined),
+                        new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<HoleDensityUnit>(HoleDensityUnit.HolesPerMeter, BaseUnits.Undefined),
+                        new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<HoleDensityUnit>(HoleDensityUnit.ReciprocalMeter, BaseUnits.Undefined)
                 },
                 BaseUnit,
                 Zero,
-                BaseDimensions,
-                QuantityType.Undefined);
+                BaseDimensions);
         }
 
         public HoleDensity(double value, HoleDensityUnit unit)

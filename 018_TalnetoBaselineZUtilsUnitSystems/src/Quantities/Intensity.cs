@@ -13,6 +13,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
            System.IEquatable<Intensity>, System.IComparable, System.IComparable<Intensity>,
            System.IConvertible, System.IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -47,11 +51,11 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             Info = new UnitsNet.QuantityInfo<IntensityUnit>("Intensity",
                 new UnitsNet.UnitInfo<IntensityUnit>[]
                 {
-                    new UnitsNet.UnitInfo<IntensityUnit>(IntensityUnit.KilowattPerSquareMeter, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<IntensityUnit>(IntensityUnit.MechanicalHorsepowerPerSquareInch, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<IntensityUnit>(IntensityUnit.WattPerSquareMeter, UnitsNet.BaseUnits.Undefined),
-                    new UnitsNet.UnitInfo<IntensityUnit>(IntensityUnit.WattPerSquareMillimeter, UnitsNet.BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType);
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<IntensityUnit>(IntensityUnit.KilowattPerSquareMeter, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<IntensityUnit>(IntensityUnit.MechanicalHorsepowerPerSquareInch, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<IntensityUnit>(IntensityUnit.WattPerSquareMeter, UnitsNet.BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<IntensityUnit>(IntensityUnit.WattPerSquareMillimeter, UnitsNet.BaseUnits.Undefined),
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -24,6 +24,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// <inheritdoc />
     public struct InterfacialTension : IQuantity<InterfacialTensionUnit>, IQuantity, IFormattable, IEquatable<InterfacialTension>, IComparable, IComparable<InterfacialTension>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -81,7 +85,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<InterfacialTensionUnit>(InterfacialTensionUnit.PascalMeter, BaseUnits.Undefined),
                     new UnitInfo<InterfacialTensionUnit>(InterfacialTensionUnit.PoundForcePerSquareInchFoot, BaseUnits.Undefined),
                     new UnitInfo<InterfacialTensionUnit>(InterfacialTensionUnit.PoundForcePerSquareInchMeter, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
 
             
             MaxValue = new InterfacialTension(double.MaxValue, BaseUnit);

@@ -13,6 +13,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct InversePressure : IQuantity<InversePressureUnit>, IEquatable<InversePressure>, IComparable, IComparable<InversePressure>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// Kept exactly as supplied. It is converted only when another unit is asked for, so
         /// reading it back in its own unit gives the number that went in.
@@ -60,7 +64,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<InversePressureUnit>(InversePressureUnit.PerPoundForcePerSquareFoot, BaseUnits.Undefined),
                     new UnitInfo<InversePressureUnit>(InversePressureUnit.PerPoundForcePerSquareInch, BaseUnits.Undefined),
                     new UnitInfo<InversePressureUnit>(InversePressureUnit.PerTorr0C, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
         /// <summary>
         ///     Creates the quantity with a value in the specified unit.

@@ -29,6 +29,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IConvertible, IFormattable
         
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
 
         private readonly Talneto.BaselineZ.Utils.UnitSystems.Units.InverseVelocityUnit? _unit;
@@ -69,7 +73,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.InverseVelocityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.InverseVelocityUnit.SecondPerFoot, BaseUnits.Undefined),
                     new UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.InverseVelocityUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.InverseVelocityUnit.SecondPerMeter, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
 
             MaxValue = new InverseVelocity(double.MaxValue, BaseUnit);
             MinValue = new InverseVelocity(double.MinValue, BaseUnit);

@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct JetImpactForce : IQuantity<JetImpactForceUnit>, IFormattable, IEquatable<JetImpactForce>, IComparable, IComparable<JetImpactForce>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -54,7 +58,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<JetImpactForceUnit>(JetImpactForceUnit.NewtonPerSquareMeter, BaseUnits.Undefined), 
                     new UnitInfo<JetImpactForceUnit>(JetImpactForceUnit.Pascal, BaseUnits.Undefined), 
                     new UnitInfo<JetImpactForceUnit>(JetImpactForceUnit.PoundForcePerSquareInch, BaseUnits.Undefined), 
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct JouleThomsonCoefficient : IQuantity<JouleThomsonCoefficientUnit>, IEquatable<JouleThomsonCoefficient>, IComparable,
         IComparable<JouleThomsonCoefficient>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -53,7 +57,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<JouleThomsonCoefficientUnit>(JouleThomsonCoefficientUnit.KelvinPerBar, BaseUnits.Undefined),
                     new UnitInfo<JouleThomsonCoefficientUnit>(JouleThomsonCoefficientUnit.KelvinPerMegapascal, BaseUnits.Undefined),
                     new UnitInfo<JouleThomsonCoefficientUnit>(JouleThomsonCoefficientUnit.KelvinPerPascal, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -13,6 +13,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct KFactor : IQuantity<KFactorUnit>, IEquatable<KFactor>, IComparable, IComparable<KFactor>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this measurement was constructed with, in terms of the unit it was constructed with.
         /// </summary>
@@ -47,7 +51,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<KFactorUnit>(KFactorUnit.PerMillisecond, BaseUnits.Undefined),
                     new UnitInfo<KFactorUnit>(KFactorUnit.PerSecond, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -18,6 +18,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct KFactorTime : IQuantity<KFactorTimeUnit>,
         IEquatable<KFactorTime>, IComparable, IComparable<KFactorTime>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -63,7 +67,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<KFactorTimeUnit>(KFactorTimeUnit.MeterPerSecondPerMillisecond, BaseUnits.Undefined),
                     new UnitInfo<KFactorTimeUnit>(KFactorTimeUnit.MeterPerSecondPerSecond, BaseUnits.Undefined),
                     new UnitInfo<KFactorTimeUnit>(KFactorTimeUnit.MeterPerSecondSquared, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -24,6 +24,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IEquatable<LateralVelocity>,
         IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		private readonly double _value;
 		private readonly LateralVelocityUnit? _unit;
 
@@ -55,7 +59,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<LateralVelocityUnit>(LateralVelocityUnit.MeterPerSecond, BaseUnits.Undefined),
                     new UnitInfo<LateralVelocityUnit>(LateralVelocityUnit.MeterPerYear, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
 	    /// <summary>
@@ -84,7 +88,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if(unitSystem is null) throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<LateralVelocityUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<LateralVelocityUnit> firstUnitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 
             _value = Guard.EnsureValidNumber(value, nameof(value));
             _unit = firstUnitInfo is null ? throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem)) : firstUnitInfo.Value;

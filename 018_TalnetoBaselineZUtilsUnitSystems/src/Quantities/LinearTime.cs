@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
     ///    LinearTime: the temporal distance between events
     /// </summary>
     public struct LinearTime : IQuantity<LinearTimeUnit>, IEquatable<LinearTime>, IComparable, IComparable<LinearTime>, IConvertible, IFormattable {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///    The numeric value this quantity was constructed with.
         /// </summary>
@@ -41,7 +45,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
             BaseDimensions = new BaseDimensions(0, 0, 1, 0, 0, 0, 0);
             // Both units are registered with BaseUnits.Undefined, and GetUnitInfosFor in the
             // UnitSystem overloads searches this list.
-            Info = new QuantityInfo<LinearTimeUnit>("LinearTime", new UnitInfo<LinearTimeUnit>[] { new UnitInfo<LinearTimeUnit>(LinearTimeUnit.Day, BaseUnits.Undefined), new UnitInfo<LinearTimeUnit>(LinearTimeUnit.Second, BaseUnits.Undefined), }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            Info = new QuantityInfo<LinearTimeUnit>("LinearTime", new UnitInfo<LinearTimeUnit>[] { new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<LinearTimeUnit>(LinearTimeUnit.Day, BaseUnits.Undefined), new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<LinearTimeUnit>(LinearTimeUnit.Second, BaseUnits.Undefined), }, BaseUnit, Zero, BaseDimensions);
         }
     
         /// <summary>

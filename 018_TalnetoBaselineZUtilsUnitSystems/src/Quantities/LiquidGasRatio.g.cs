@@ -22,6 +22,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct LiquidGasRatio : IQuantity<LiquidGasRatioUnit>, IQuantity, IFormattable, IEquatable<LiquidGasRatio>, IComparable, IComparable<LiquidGasRatio>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -55,7 +59,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<LiquidGasRatioUnit>(LiquidGasRatioUnit.StockTankBarrelPerMillionStandardCubicFeet, BaseUnits.Undefined),
                     new UnitInfo<LiquidGasRatioUnit>(LiquidGasRatioUnit.StockTankBarrelPerStandardCubicFoot, BaseUnits.Undefined),
                     new UnitInfo<LiquidGasRatioUnit>(LiquidGasRatioUnit.StockTankBarrelPerThousandStandardCubicFeet, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -14,12 +14,16 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct LiquidVolume : IQuantity<LiquidVolumeUnit>, IQuantity, IFormattable, IEquatable<LiquidVolume>, IComparable, IComparable<LiquidVolume>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         private readonly LiquidVolumeUnit? _unit;
 
         static LiquidVolume()
         {
-            BaseDimensions = new BaseDimensions(L: 3);
+            BaseDimensions = new BaseDimensions(3, 0, 0, 0, 0, 0, 0);
             BaseUnit = LiquidVolumeUnit.CubicMeter;
             // Undefined is left out so that Units lists only the units that can actually be
             // constructed. The constructor rejects Undefined.
@@ -46,7 +50,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<LiquidVolumeUnit>(LiquidVolumeUnit.ThousandBarrels, BaseUnits.Undefined),
                     new UnitInfo<LiquidVolumeUnit>(LiquidVolumeUnit.ThousandStandardCubicFeet, BaseUnits.Undefined),
                     new UnitInfo<LiquidVolumeUnit>(LiquidVolumeUnit.TrillionCubicFoot, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

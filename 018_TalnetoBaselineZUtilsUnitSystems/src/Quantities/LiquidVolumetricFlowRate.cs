@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
        /// </summary>
        public struct LiquidVolumetricFlowRate : IQuantity<LiquidVolumetricFlowRateUnit>, IComparable, IComparable<LiquidVolumetricFlowRate>, IEquatable<LiquidVolumetricFlowRate>, IConvertible
        {
+           UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+           bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
              /// <summary>
              ///     The numeric value this quantity was constructed with.
              /// </summary>
@@ -64,7 +68,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                         new UnitInfo<LiquidVolumetricFlowRateUnit>(LiquidVolumetricFlowRateUnit.ReservoirBarrelPerDay, BaseUnits.Undefined),
                         new UnitInfo<LiquidVolumetricFlowRateUnit>(LiquidVolumetricFlowRateUnit.ThousandBarrelPerDay, BaseUnits.Undefined),
                         new UnitInfo<LiquidVolumetricFlowRateUnit>(LiquidVolumetricFlowRateUnit.ThousandReservoirBarrelPerDay, BaseUnits.Undefined),
-                   }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                   }, BaseUnit, Zero, BaseDimensions);
              }
 
              /// <summary>

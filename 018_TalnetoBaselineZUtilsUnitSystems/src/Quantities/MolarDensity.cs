@@ -13,6 +13,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct MolarDensity : IQuantity<MolarDensityUnit>, IEquatable<MolarDensity>, IComparable, IComparable<MolarDensity>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// This is always finite, because every constructor path passes it through
         /// Guard.EnsureValidNumber. A default struct holds 0.
@@ -55,7 +59,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<MolarDensityUnit>(MolarDensityUnit.MolesPerLiter, BaseUnits.Undefined),
                     new UnitInfo<MolarDensityUnit>(MolarDensityUnit.PoundMolePerCubicFoot, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

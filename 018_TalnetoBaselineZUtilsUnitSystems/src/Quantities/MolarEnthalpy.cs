@@ -11,6 +11,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 {
 	public struct MolarEnthalpy : IQuantity<MolarEnthalpyUnit>, IQuantity, IFormattable, IEquatable<MolarEnthalpy>, IComparable, IComparable<MolarEnthalpy>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		private readonly double _value;
 		/// <summary>
 		/// Nullable so that a default-constructed struct, which never runs a constructor, still
@@ -45,7 +49,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<MolarEnthalpyUnit>[] {
                     new UnitInfo<MolarEnthalpyUnit>(MolarEnthalpyUnit.BritishThermalUnitPerPoundMole, BaseUnits.Undefined),
                     new UnitInfo<MolarEnthalpyUnit>(MolarEnthalpyUnit.JoulePerMole, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
 		}
 
 		/// <summary>

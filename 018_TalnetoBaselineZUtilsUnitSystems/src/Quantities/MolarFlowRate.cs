@@ -13,6 +13,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct MolarFlowRate : IQuantity<Units.MolarFlowRateUnit>, IQuantity, IFormattable, IEquatable<MolarFlowRate>, IComparable, IComparable<MolarFlowRate>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		/// <summary>
 		///     Creates the quantity with a value in the base unit MolePerSecond.
 		/// </summary>
@@ -61,7 +65,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 			if(unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
 			// The first matching unit wins. If no unit matches, the conditional below throws only
 			// after the value has been validated.
-			UnitInfo<Units.MolarFlowRateUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+			UnitsNet.UnitInfo<Units.MolarFlowRateUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 
 			_value = Guard.EnsureValidNumber(value, nameof(value));
 			_unit = unitInfo == null ? throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem))
@@ -601,7 +605,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		{
 			if (unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
 
-			UnitInfo<Units.MolarFlowRateUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+			UnitsNet.UnitInfo<Units.MolarFlowRateUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 			return unitInfo == null ? throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem))
 					: As(unitInfo.Value);
 		}
@@ -637,7 +641,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		{
 			if (unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
 
-			UnitInfo<Units.MolarFlowRateUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+			UnitsNet.UnitInfo<Units.MolarFlowRateUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
 			return unitInfo == null ? throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem))
 					: ToUnit(unitInfo.Value);
 		}
@@ -872,7 +876,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<Units.MolarFlowRateUnit>(MolarFlowRateUnit.PoundMolePerDay, BaseUnits.Undefined),
                     new UnitInfo<Units.MolarFlowRateUnit>(MolarFlowRateUnit.PoundMolePerSecond, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
     }
 }

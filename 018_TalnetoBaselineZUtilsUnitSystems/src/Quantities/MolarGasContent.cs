@@ -11,6 +11,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct MolarGasContent : IQuantity<MolarGasContentUnit>, IQuantity, IFormattable, IEquatable<MolarGasContent>, IComparable, IComparable<MolarGasContent>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -49,7 +53,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<MolarGasContentUnit>(MolarGasContentUnit.MolePerKilogram, BaseUnits.Undefined),
                     new UnitInfo<MolarGasContentUnit>(MolarGasContentUnit.MolePerPound, BaseUnits.Undefined),
                     new UnitInfo<MolarGasContentUnit>(MolarGasContentUnit.PoundMolePerPound, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -17,6 +17,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct MolarHeatOfCombustion : IQuantity<MolarHeatOfCombustionUnit>, IQuantity, IFormattable, IEquatable<MolarHeatOfCombustion>, IComparable, IComparable<MolarHeatOfCombustion>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -46,7 +50,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<MolarHeatOfCombustionUnit>(MolarHeatOfCombustionUnit.KilocalorieThermochemicalPerMole, BaseUnits.Undefined),
                     new UnitInfo<MolarHeatOfCombustionUnit>(MolarHeatOfCombustionUnit.KilojoulePerMole, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct MolarInternalEnergy : IQuantity<MolarInternalEnergyUnit>, IQuantity, IFormattable, IEquatable<MolarInternalEnergy>, IComparable, IComparable<MolarInternalEnergy>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 
         private readonly double _value;
 
@@ -34,7 +38,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<MolarInternalEnergyUnit>(MolarInternalEnergyUnit.BritishThermalUnitPerPoundMole, BaseUnits.Undefined),
                     new UnitInfo<MolarInternalEnergyUnit>(MolarInternalEnergyUnit.JoulePerMole, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

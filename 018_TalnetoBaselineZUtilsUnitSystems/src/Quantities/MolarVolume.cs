@@ -23,6 +23,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct MolarVolume : IQuantity<MolarVolumeUnit>, IEquatable<MolarVolume>, IComparable, IComparable<MolarVolume>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 
         private readonly double _value;
         private readonly MolarVolumeUnit? _unit;
@@ -87,7 +91,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<MolarVolumeUnit>(MolarVolumeUnit.CubicMeterPerMole, BaseUnits.Undefined),
                     new UnitInfo<MolarVolumeUnit>(MolarVolumeUnit.LiterPerKilomole, BaseUnits.Undefined),
                     new UnitInfo<MolarVolumeUnit>(MolarVolumeUnit.LiterPerMole, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

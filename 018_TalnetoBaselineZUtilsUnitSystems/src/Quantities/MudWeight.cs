@@ -19,6 +19,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct MudWeight : IQuantity<MudWeightUnit>, IEquatable<MudWeight>, IComparable, IComparable<MudWeight>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// Kept in whatever unit the instance was built with, not normalised. Equality, ordering
         /// and arithmetic therefore convert the other operand before they compare or combine.
@@ -151,7 +155,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<MudWeightUnit>(MudWeightUnit.PoundPerUSGallon, BaseUnits.Undefined),
                 new UnitInfo<MudWeightUnit>(MudWeightUnit.SpecificGravity, BaseUnits.Undefined),
             },
-            BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            BaseUnit, Zero, BaseDimensions);
         #endregion
 
         #region Properties

@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 {
     public struct NormalizedFluidDiffusivity : IQuantity<NormalizedFluidDiffusivityUnit>, IEquatable<NormalizedFluidDiffusivity>, IComparable, IComparable<NormalizedFluidDiffusivity>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -37,7 +41,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<NormalizedFluidDiffusivityUnit>[]
                 {
                     new UnitInfo<NormalizedFluidDiffusivityUnit>(NormalizedFluidDiffusivityUnit.PerSecond, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

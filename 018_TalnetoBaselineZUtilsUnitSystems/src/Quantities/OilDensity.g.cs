@@ -17,6 +17,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct OilDensity : IQuantity<OilDensityUnit>, IFormattable, IEquatable<OilDensity>, IComparable, IComparable<OilDensity>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -49,7 +53,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<OilDensityUnit>(OilDensityUnit.PoundPerCubicInch, BaseUnits.Undefined),
                     new UnitInfo<OilDensityUnit>(OilDensityUnit.PoundPerGallon, BaseUnits.Undefined),
                     new UnitInfo<OilDensityUnit>(OilDensityUnit.SpecificGravityApiDef, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>
@@ -77,7 +81,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         public OilDensity(double value, UnitSystem unitSystem)
         {
             if(unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
-            UnitInfo<OilDensityUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<OilDensityUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             
             _value = Guard.EnsureValidNumber(value, nameof(value));
             _unit = unitInfo != null ? unitInfo.Value : throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
@@ -563,7 +567,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             if(unitSystem == null)
                 throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<OilDensityUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<OilDensityUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             if(unitInfo == null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 
@@ -605,7 +609,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             if(unitSystem == null)
                 throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<OilDensityUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<OilDensityUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             if(unitInfo == null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 

@@ -23,6 +23,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct OilFormationVolumeFactor : IQuantity<OilFormationVolumeFactorUnit>, IEquatable<OilFormationVolumeFactor>, IComparable, IComparable<OilFormationVolumeFactor>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -50,7 +54,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<OilFormationVolumeFactorUnit>(OilFormationVolumeFactorUnit.CubicMeterPerCubicMeter, BaseUnits.Undefined),
                     new UnitInfo<OilFormationVolumeFactorUnit>(OilFormationVolumeFactorUnit.One, BaseUnits.Undefined),
                     new UnitInfo<OilFormationVolumeFactorUnit>(OilFormationVolumeFactorUnit.ReservoirBarrelPerStockTankBarrel, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
 	/// </summary>
     [JetBrains.Annotations.PublicAPI]
     public struct OilGasRatio : IQuantity<OilGasRatioUnit>, IEquatable<OilGasRatio>, IComparable, IComparable<OilGasRatio>, IConvertible {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         private readonly OilGasRatioUnit? _unit;
 
@@ -34,7 +38,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
                 new UnitInfo<OilGasRatioUnit>(OilGasRatioUnit.One, BaseUnits.Undefined),
                 new UnitInfo<OilGasRatioUnit>(OilGasRatioUnit.StandardCubicFootPerStockTankBarrel, BaseUnits.Undefined),
                 new UnitInfo<OilGasRatioUnit>(OilGasRatioUnit.ThousandStandardCubicFeetPerStockTankBarrel, BaseUnits.Undefined),
-            }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -17,6 +17,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         , IEquatable<OneWayTravelTime>
 #endif
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -42,7 +46,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<OneWayTravelTimeUnit>(OneWayTravelTimeUnit.Millisecond, UnitsNet.BaseUnits.Undefined),
                     new UnitInfo<OneWayTravelTimeUnit>(OneWayTravelTimeUnit.Minute, UnitsNet.BaseUnits.Undefined),
                     new UnitInfo<OneWayTravelTimeUnit>(OneWayTravelTimeUnit.Second, UnitsNet.BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

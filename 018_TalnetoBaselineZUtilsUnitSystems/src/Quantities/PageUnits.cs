@@ -18,6 +18,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct PageUnits : 
         IQuantity<PageUnitsUnit>, IQuantity, IFormattable, IEquatable<PageUnits>, IComparable, IComparable<PageUnits>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -60,7 +64,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<PageUnitsUnit>(PageUnitsUnit.Millimeter, BaseUnits.Undefined),
                 new UnitInfo<PageUnitsUnit>(PageUnitsUnit.Pixels, BaseUnits.Undefined),
                 new UnitInfo<PageUnitsUnit>(PageUnitsUnit.Points, BaseUnits.Undefined),
-            }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -15,6 +15,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Percentage : IQuantity<PercentageUnit>, IQuantity, IFormattable, IEquatable<Percentage>, IComparable, IComparable<Percentage>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         /// <summary>
         /// This is nullable so that default(Percentage) can be told apart from an explicit unit;
@@ -46,7 +50,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 {
                     new UnitInfo<PercentageUnit>(PercentageUnit.One, BaseUnits.Undefined),
                     new UnitInfo<PercentageUnit>(PercentageUnit.Percent, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>
@@ -150,7 +154,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         ///     Gets an array of predefined enum values for this quantity, for example length units if this is
         ///     <see cref="PercentageUnit"/>.
         /// </summary>
-        PercentageUnit[] IQuantity<PercentageUnit>.QuantityUnits => Units;
+        public PercentageUnit[] QuantityUnits => Units;
 
         /// <summary>The greatest representable value for this quantity.</summary>
         [Obsolete("MaxValue and MinValue will be removed. Choose your own value or use nullability for unbounded lower/upper range checks. See discussion in https://github.com/angularsen/UnitsNet/issues/848.")]

@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IEquatable<PhotoelectricFactor>, IComparable, IComparable<PhotoelectricFactor>, IConvertible,
         IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -41,7 +45,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<PhotoelectricFactorUnit>(PhotoelectricFactorUnit.BarnsPerElectron, BaseUnits.Undefined),
                     new UnitInfo<PhotoelectricFactorUnit>(PhotoelectricFactorUnit.One, BaseUnits.Undefined)
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

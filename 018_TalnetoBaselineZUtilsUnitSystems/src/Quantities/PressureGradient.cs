@@ -17,6 +17,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct PressureGradient : IQuantity<PressureGradientUnit>, IEquatable<PressureGradient>, IComparable, IComparable<PressureGradient>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		/// <summary>
 		/// Stored exactly as given in _unit; all conversions are computed on demand from this pair.
 		/// </summary>
@@ -73,7 +77,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 			new UnitInfo<PressureGradientUnit>(PressureGradientUnit.PoundPerCubicFootEq, BaseUnits.Undefined),
 			new UnitInfo<PressureGradientUnit>(PressureGradientUnit.PoundPerCubicInchEq, BaseUnits.Undefined),
 			new UnitInfo<PressureGradientUnit>(PressureGradientUnit.TonPerCubicMeterEq, BaseUnits.Undefined),
-		}, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+		}, BaseUnit, Zero, BaseDimensions);
 		}
 
 		/// <summary>

@@ -15,6 +15,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// <inheritdoc cref="IQuantity{ProductivityIndexUnit}" />
     public struct ProductivityIndex : IQuantity<ProductivityIndexUnit>, IEquatable<ProductivityIndex>, IComparable, IComparable<ProductivityIndex>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -37,7 +41,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<ProductivityIndexUnit>(ProductivityIndexUnit.CubicMeterPerSecondPerPascal, BaseUnits.Undefined),
                     new UnitInfo<ProductivityIndexUnit>(ProductivityIndexUnit.StandardCubicFootPerDayPerPoundForcePerSquareInch, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
         
         /// <summary>

@@ -24,6 +24,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     ///
     public struct PumpPressure : IQuantity<PumpPressureUnit>, IEquatable<PumpPressure>, IComparable, IComparable<PumpPressure>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -51,7 +55,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<PumpPressureUnit>(PumpPressureUnit.Pascal, BaseUnits.Undefined),
                     new UnitInfo<PumpPressureUnit>(PumpPressureUnit.PoundForcePerSquareInch, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

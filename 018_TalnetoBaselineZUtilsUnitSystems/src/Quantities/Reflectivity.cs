@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Reflectivity : IQuantity<ReflectivityUnit>, IFormattable, IEquatable<Reflectivity>, IComparable, IComparable<Reflectivity>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         #region Fields
 
         /// <summary>
@@ -74,7 +78,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             {
                 new UnitInfo<ReflectivityUnit>(ReflectivityUnit.One, BaseUnits.Undefined ),
             },
-            BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            BaseUnit, Zero, BaseDimensions);
 
         #endregion
 
@@ -103,7 +107,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             // Picks the first unit whose base units match the system's. If none match, the
             // constructor throws instead of defaulting to One.
             var units = Info.GetUnitInfosFor(unitSystem.BaseUnits);
-            UnitInfo<ReflectivityUnit> firstUnitInfo = units.FirstOrDefault();
+            UnitsNet.UnitInfo<ReflectivityUnit> firstUnitInfo = units.FirstOrDefault();
 
             _value = Guard.EnsureValidNumber(value, nameof(value));
             // The throw expression runs after _value has been assigned, but a failed constructor
@@ -538,7 +542,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             if(unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
 
             var units = Info.GetUnitInfosFor(unitSystem.BaseUnits);
-            UnitInfo<ReflectivityUnit> firstUnitInfo = units.FirstOrDefault();
+            UnitsNet.UnitInfo<ReflectivityUnit> firstUnitInfo = units.FirstOrDefault();
 
             return firstUnitInfo != null ? As(firstUnitInfo.Value) : throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
         }
@@ -578,7 +582,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             if(unitSystem == null) throw new ArgumentNullException(nameof(unitSystem));
 
             var units = Info.GetUnitInfosFor(unitSystem.BaseUnits);
-            UnitInfo<ReflectivityUnit> firstUnitInfo = units.FirstOrDefault();
+            UnitsNet.UnitInfo<ReflectivityUnit> firstUnitInfo = units.FirstOrDefault();
 
             // Shares the unit system lookup with As(UnitSystem), so an unmatched system throws the
             // same ArgumentException.

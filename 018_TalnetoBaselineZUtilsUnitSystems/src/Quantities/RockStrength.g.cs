@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct RockStrength : IQuantity<RockStrengthUnit>,
         IEquatable<RockStrength>, IComparable, IComparable<RockStrength>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value of this quantity in terms of the unit type.
         /// </summary>
@@ -40,7 +44,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<RockStrengthUnit>(RockStrengthUnit.PoundForcePerSquareInch, BaseUnits.Undefined),
                     new UnitInfo<RockStrengthUnit>(RockStrengthUnit.ThousandPoundForcePerSquareInch, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
             MinValue = new RockStrength(double.MinValue, BaseUnit);
             MaxValue = new RockStrength(double.MaxValue, BaseUnit);
         }

@@ -10,6 +10,10 @@ using UnitsNet.Units;
 namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
   /// <inheritdoc />
   public partial struct SaltConcentration : IQuantity<SaltConcentrationUnit>, IComparable, IConvertible {
+      UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+      bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
     TypeCode IConvertible.GetTypeCode() {
       return TypeCode.Object;
     }
@@ -751,8 +755,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         },
         BaseUnit,
         Zero,
-        BaseDimensions,
-        QuantityType.Undefined);
+        BaseDimensions);
   }
 
   public partial struct SaltConcentration {

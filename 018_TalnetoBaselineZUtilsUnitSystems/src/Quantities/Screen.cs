@@ -23,6 +23,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Screen : IQuantity<ScreenUnit>, IFormattable, IEquatable<Screen>, IComparable, IComparable<Screen>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -50,8 +54,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 },
                 BaseUnit,
                 Zero,
-                BaseDimensions,
-                QuantityType.Undefined);
+                BaseDimensions);
         }
 
         /// <summary>

@@ -15,6 +15,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct SeismicAmplitude : IQuantity<SeismicAmplitudeUnit>, IEquatable<SeismicAmplitude>, IComparable, IComparable<SeismicAmplitude>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -97,8 +101,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             // Info is what the UnitSystem-based constructor, As and ToUnit search. It lists only
             // One, so those paths can never yield another unit even if the enum grows.
             Info = new UnitsNet.QuantityInfo<SeismicAmplitudeUnit>("SeismicAmplitude",
-                new [] { new UnitsNet.UnitInfo<SeismicAmplitudeUnit>(SeismicAmplitudeUnit.One, UnitsNet.BaseUnits.Undefined)},
-                BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                new [] { new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<SeismicAmplitudeUnit>(SeismicAmplitudeUnit.One, UnitsNet.BaseUnits.Undefined)},
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// <summary>Speed measures the distance traveled by an object and how fast it moves. It is a scalar quantity.</summary>
     public struct SeismicVelocity : IQuantity<SeismicVelocityUnit>, IComparable, IComparable<SeismicVelocity>, IConvertible, IEquatable<SeismicVelocity>, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// Value as given to the constructor, in the unit held by _unit; it is never normalised to
         /// the base unit, so 1 ft/ms stays 1 with FootPerMillisecond.
@@ -51,7 +55,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<SeismicVelocityUnit>(SeismicVelocityUnit.FootPerSecond, BaseUnits.Undefined),
                     new UnitInfo<SeismicVelocityUnit>(SeismicVelocityUnit.MeterPerMillisecond, BaseUnits.Undefined),
                     new UnitInfo<SeismicVelocityUnit>(SeismicVelocityUnit.MeterPerSecond, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -27,6 +27,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct SimulationTime : IQuantity<SimulationTimeUnit>, IQuantity, IFormattable, IEquatable<SimulationTime>, IComparable, IComparable<SimulationTime>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		// Unit representation.
 		private readonly SimulationTimeUnit? _unit;
 
@@ -151,7 +155,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 					new UnitInfo<SimulationTimeUnit>(SimulationTimeUnit.Week, BaseUnits.Undefined),
 					new UnitInfo<SimulationTimeUnit>(SimulationTimeUnit.Year, BaseUnits.Undefined),
 				},
-				BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+				BaseUnit, Zero, BaseDimensions);
 		}
 
 		/// <summary>

@@ -32,6 +32,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     // the code is regenerated.
     public struct SlotDensity : IQuantity<SlotDensityUnit>, IEquatable<SlotDensity>, IComparable, IComparable<SlotDensity>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -57,7 +61,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<SlotDensityUnit>(SlotDensityUnit.SlotsPerFoot, BaseUnits.Undefined),
                     new UnitInfo<SlotDensityUnit>(SlotDensityUnit.SlotsPerMeter, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -28,6 +28,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IEquatable<SpacialFrequency>
         
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -56,7 +60,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<SpacialFrequencyUnit>(SpacialFrequencyUnit.ShotsPerMeter, BaseUnits.Undefined),
                     new UnitInfo<SpacialFrequencyUnit>(SpacialFrequencyUnit.SlotsPerFoot, BaseUnits.Undefined),
                     new UnitInfo<SpacialFrequencyUnit>(SpacialFrequencyUnit.SlotsPerMeter, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);            
+                }, BaseUnit, Zero, BaseDimensions);            
         }
 
         /// <summary>

@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
   /// </summary>
 	public struct Strain : UnitsNet.IQuantity<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>, UnitsNet.IQuantity, IFormattable, IEquatable<Strain>, IComparable, IComparable<Strain>, IConvertible
   {
+      UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+      bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
     /// <summary>
     ///     The numeric value this quantity was constructed with.
     /// </summary>
@@ -43,16 +47,16 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
       // match units whose base units are undefined.
       Info = new UnitsNet.QuantityInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>("Strain",
                 new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>[] {
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.MeterPerMeter, UnitsNet.BaseUnits.Undefined),
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.Micro, UnitsNet.BaseUnits.Undefined),
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.MicrometerPerMeter, UnitsNet.BaseUnits.Undefined),
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.Milli, UnitsNet.BaseUnits.Undefined),
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.MillimeterPerMeter, UnitsNet.BaseUnits.Undefined),
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.Nano, UnitsNet.BaseUnits.Undefined),
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.NanometerPerMeter, UnitsNet.BaseUnits.Undefined),
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.One, UnitsNet.BaseUnits.Undefined),
-                  new UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.Percent, UnitsNet.BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.MeterPerMeter, UnitsNet.BaseUnits.Undefined),
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.Micro, UnitsNet.BaseUnits.Undefined),
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.MicrometerPerMeter, UnitsNet.BaseUnits.Undefined),
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.Milli, UnitsNet.BaseUnits.Undefined),
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.MillimeterPerMeter, UnitsNet.BaseUnits.Undefined),
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.Nano, UnitsNet.BaseUnits.Undefined),
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.NanometerPerMeter, UnitsNet.BaseUnits.Undefined),
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.One, UnitsNet.BaseUnits.Undefined),
+                  new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.StrainUnit.Percent, UnitsNet.BaseUnits.Undefined),
+                }, BaseUnit, Zero, BaseDimensions);
     }
 
     /// <summary>

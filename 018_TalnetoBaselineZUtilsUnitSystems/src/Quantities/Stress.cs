@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Stress : IComparable, IComparable<Stress>, IConvertible, IEquatable<Stress>, IFormattable, IQuantity<StressUnit>
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///   The numeric value this quantity was constructed with.
         /// </summary>
@@ -129,7 +133,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<StressUnit>(StressUnit.PoundForcePerSquareInch, BaseUnits.Undefined),
                 new UnitInfo<StressUnit>(StressUnit.ThousandPoundForcePerSquareInch, BaseUnits.Undefined),
             },
-            BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            BaseUnit, Zero, BaseDimensions);
 
         #endregion
 

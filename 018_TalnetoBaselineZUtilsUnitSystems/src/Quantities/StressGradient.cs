@@ -31,6 +31,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IEquatable<StressGradient>,
         IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
 
         private readonly StressGradientUnit? _unit;
@@ -99,7 +103,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<StressGradientUnit>(StressGradientUnit.PoundForcePerCubicFoot, BaseUnits.Undefined),
                 new UnitInfo<StressGradientUnit>(StressGradientUnit.PoundForcePerCubicInch, BaseUnits.Undefined),
                 new UnitInfo<StressGradientUnit>(StressGradientUnit.PoundForcePerSquareInchPerFoot, BaseUnits.Undefined),
-            }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            }, BaseUnit, Zero, BaseDimensions);
         }
 
         #endregion

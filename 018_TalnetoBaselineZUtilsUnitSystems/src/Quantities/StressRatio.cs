@@ -26,6 +26,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct StressRatio : IQuantity<StressRatioUnit>,
         IQuantity, IFormattable, IEquatable<StressRatio>, IComparable, IComparable<StressRatio>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -58,7 +62,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<StressRatioUnit>(StressRatioUnit.PascalPerPascal, BaseUnits.Undefined),
                     new UnitInfo<StressRatioUnit>(StressRatioUnit.Percent, BaseUnits.Undefined),
                     new UnitInfo<StressRatioUnit>(StressRatioUnit.PoundForcePerSquareInchPerPoundForcePerSquareInch, BaseUnits.Undefined)
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -15,6 +15,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct Strike : IQuantity<StrikeUnit>, IQuantity, IFormattable, IEquatable<Strike>, IComparable, IComparable<Strike>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// Information about the quantity type, such as unit values and names.
         /// </summary>
@@ -72,7 +76,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<StrikeUnit>(StrikeUnit.Degrees,  BaseUnits.Undefined),
                     new UnitInfo<StrikeUnit>(StrikeUnit.Radian,  BaseUnits.Undefined),
 
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

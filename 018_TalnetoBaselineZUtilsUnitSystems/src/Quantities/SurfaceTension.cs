@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     public struct SurfaceTension : IQuantity<SurfaceTensionUnit>, IEquatable<SurfaceTension>, IComparable,
         IComparable<SurfaceTension>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -105,7 +109,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                         BaseUnits.Undefined),
                     new UnitInfo<SurfaceTensionUnit>(SurfaceTensionUnit.NewtonPerMeter, BaseUnits.Undefined),
                     new UnitInfo<SurfaceTensionUnit>(SurfaceTensionUnit.PoundForcePerFoot, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
 
         /// <summary>
         ///     Creates a new instance of the <see cref="SurfaceTension" /> struct.

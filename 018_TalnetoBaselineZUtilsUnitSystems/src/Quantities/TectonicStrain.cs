@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
     /// </summary>
     public struct TectonicStrain : IQuantity<Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit>, IQuantity, IFormattable, IEquatable<TectonicStrain>, IComparable, IComparable<TectonicStrain>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         /// The numeric value this quantity was constructed with.
         /// </summary>
@@ -46,16 +50,16 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
             Info = new QuantityInfo<TectonicStrainUnit>("TectonicStrain",
                 new UnitInfo<TectonicStrainUnit>[]
                 {
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.MeterPerMeter, BaseUnits.Undefined),
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.Micro, BaseUnits.Undefined),
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.MicrometerPerMeter, BaseUnits.Undefined),
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.Milli, BaseUnits.Undefined),
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.MillimeterPerMeter, BaseUnits.Undefined),
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.Nano, BaseUnits.Undefined),
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.NanometerPerMeter, BaseUnits.Undefined),
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.One, BaseUnits.Undefined),
-                    new UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.Percent, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.MeterPerMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.Micro, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.MicrometerPerMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.Milli, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.MillimeterPerMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.Nano, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.NanometerPerMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.One, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TectonicStrainUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.TectonicStrainUnit.Percent, BaseUnits.Undefined),
+                }, BaseUnit, Zero, BaseDimensions);
                 
         }
 

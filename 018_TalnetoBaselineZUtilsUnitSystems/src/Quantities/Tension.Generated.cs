@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
   /// stored and reads as 0 in the base unit.
   /// </summary>
   public struct Tension : IQuantity<TensionUnit>, IEquatable<Tension>, IComparable, IComparable<Tension>, IConvertible {
+      UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+      bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
     private readonly double _value;
     /// <summary>
     /// This field is nullable so that default(Tension) can be told apart from an instance that was
@@ -39,13 +43,13 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
       BaseDimensions = new BaseDimensions(-2, 1, -2, 0, 0, 0, 0);
       Info = new QuantityInfo<TensionUnit>("Tension",
                       new UnitInfo<TensionUnit>[]{
-                                                                                              new UnitInfo<TensionUnit>(TensionUnit.DynePerCubicCentimeter, BaseUnits.Undefined),
-                                                                                              new UnitInfo<TensionUnit>(TensionUnit.KilopascalPerCentimeter, BaseUnits.Undefined),
-                                                                                              new UnitInfo<TensionUnit>(TensionUnit.PascalPerFoot, BaseUnits.Undefined),
-                                                                                              new UnitInfo<TensionUnit>(TensionUnit.PascalPerMeter, BaseUnits.Undefined),
-                                                                                              new UnitInfo<TensionUnit>(TensionUnit.PoundForcePerSquareInchPerFoot, BaseUnits.Undefined),
-                                                                                              new UnitInfo<TensionUnit>(TensionUnit.PoundForcePerSquareInchPerMeter, BaseUnits.Undefined),
-                                                                                        }, BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                                                                                              new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TensionUnit>(TensionUnit.DynePerCubicCentimeter, BaseUnits.Undefined),
+                                                                                              new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TensionUnit>(TensionUnit.KilopascalPerCentimeter, BaseUnits.Undefined),
+                                                                                              new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TensionUnit>(TensionUnit.PascalPerFoot, BaseUnits.Undefined),
+                                                                                              new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TensionUnit>(TensionUnit.PascalPerMeter, BaseUnits.Undefined),
+                                                                                              new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TensionUnit>(TensionUnit.PoundForcePerSquareInchPerFoot, BaseUnits.Undefined),
+                                                                                              new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TensionUnit>(TensionUnit.PoundForcePerSquareInchPerMeter, BaseUnits.Undefined),
+                                                                                        }, BaseUnit, Zero, BaseDimensions);
     }
 
     /// <summary>

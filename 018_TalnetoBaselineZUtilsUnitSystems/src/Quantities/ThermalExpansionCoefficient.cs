@@ -15,6 +15,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct ThermalExpansionCoefficient : IQuantity<ThermalExpansionCoefficientUnit>, IEquatable<ThermalExpansionCoefficient>, IComparable, IComparable<ThermalExpansionCoefficient>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -58,7 +62,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<ThermalExpansionCoefficientUnit>(ThermalExpansionCoefficientUnit.PerDegreeRankine, BaseUnits.Undefined),
                     new UnitInfo<ThermalExpansionCoefficientUnit>(ThermalExpansionCoefficientUnit.PerKelvin, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

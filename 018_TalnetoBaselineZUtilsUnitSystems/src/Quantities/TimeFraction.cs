@@ -18,6 +18,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct TimeFraction: IQuantity<TimeFractionUnit>, IQuantity, IComparable, IConvertible, IFormattable, IEquatable<TimeFraction>, IComparable<TimeFraction>
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         /// <summary>
         /// Nullable so that default(TimeFraction) is recognisable; a struct made by the default
@@ -45,12 +49,12 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             // is expected to find nothing, and the UnitSystem overloads then throw their "No units
             // were found" exception.
             Info = new UnitsNet.QuantityInfo<TimeFractionUnit>("TimeFraction", new UnitsNet.UnitInfo<TimeFractionUnit>[] {
-                new UnitsNet.UnitInfo<TimeFractionUnit>(TimeFractionUnit.DayPerDay, UnitsNet.BaseUnits.Undefined),
-                new UnitsNet.UnitInfo<TimeFractionUnit>(TimeFractionUnit.HourPerHour, UnitsNet.BaseUnits.Undefined),
-                new UnitsNet.UnitInfo<TimeFractionUnit>(TimeFractionUnit.One, UnitsNet.BaseUnits.Undefined),
-                new UnitsNet.UnitInfo<TimeFractionUnit>(TimeFractionUnit.Percent, UnitsNet.BaseUnits.Undefined),
-                new UnitsNet.UnitInfo<TimeFractionUnit>(TimeFractionUnit.SecondPerSecond, UnitsNet.BaseUnits.Undefined),
-            }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TimeFractionUnit>(TimeFractionUnit.DayPerDay, UnitsNet.BaseUnits.Undefined),
+                new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TimeFractionUnit>(TimeFractionUnit.HourPerHour, UnitsNet.BaseUnits.Undefined),
+                new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TimeFractionUnit>(TimeFractionUnit.One, UnitsNet.BaseUnits.Undefined),
+                new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TimeFractionUnit>(TimeFractionUnit.Percent, UnitsNet.BaseUnits.Undefined),
+                new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<TimeFractionUnit>(TimeFractionUnit.SecondPerSecond, UnitsNet.BaseUnits.Undefined),
+            }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

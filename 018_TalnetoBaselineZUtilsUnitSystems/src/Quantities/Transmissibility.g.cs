@@ -13,6 +13,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// <inheritdoc />
     public struct Transmissibility : IQuantity<TransmissibilityUnit>, IQuantity, IFormattable, IEquatable<Transmissibility>, IComparable, IComparable<Transmissibility>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         private readonly double _value;
         private readonly TransmissibilityUnit? _unit;
 
@@ -36,7 +40,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<TransmissibilityUnit>(TransmissibilityUnit.MillidarcyMeter, BaseUnits.Undefined),
                     new UnitInfo<TransmissibilityUnit>(TransmissibilityUnit.SquareMicrometerMeter, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
 
             // Using obsolete members is the only simple way to avoid duplication or complexity here :-(
             #pragma warning disable 0618

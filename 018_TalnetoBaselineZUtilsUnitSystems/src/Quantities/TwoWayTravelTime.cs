@@ -21,6 +21,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
 	public struct TwoWayTravelTime : IQuantity<TwoWayTravelTimeUnit>, IQuantity, IFormattable, IEquatable<TwoWayTravelTime>, IComparable, IComparable<TwoWayTravelTime>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		/// <summary>
 		///     The numeric value this quantity was constructed with.
 		/// </summary>
@@ -69,8 +73,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 				                                             new UnitInfo<TwoWayTravelTimeUnit>(TwoWayTravelTimeUnit.Second, UnitsNet.BaseUnits.Undefined)
 
 			                                             },
-			                                             BaseUnit, Zero, BaseDimensions,
-			                                             UnitsNet.QuantityType.Undefined);
+			                                             BaseUnit, Zero, BaseDimensions);
 			// ReSharper restore CompareOfFloatsByEqualityOperator
 		}
 

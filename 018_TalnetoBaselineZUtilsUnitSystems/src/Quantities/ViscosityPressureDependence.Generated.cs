@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct ViscosityPressureDependence : IQuantity<ViscosityPressureDependenceUnit>, System.IEquatable<ViscosityPressureDependence>, System.IComparable, System.IComparable<ViscosityPressureDependence>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -96,7 +100,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                 new UnitInfo<ViscosityPressureDependenceUnit>(ViscosityPressureDependenceUnit.CentipoisePerPoundForcePerSquareInch, BaseUnits.Undefined),
                 new UnitInfo<ViscosityPressureDependenceUnit>(ViscosityPressureDependenceUnit.MillipascalSecondPerKilopascal, BaseUnits.Undefined),
                 new UnitInfo<ViscosityPressureDependenceUnit>(ViscosityPressureDependenceUnit.PascalSecondPerPascal, BaseUnits.Undefined),
-            }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            }, BaseUnit, Zero, BaseDimensions);
 
         }
 

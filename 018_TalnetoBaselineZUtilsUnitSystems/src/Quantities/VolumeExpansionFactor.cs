@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     // ReSharper disable once PartialTypeWithSinglePart
     public partial struct VolumeExpansionFactor : IQuantity<VolumeExpansionFactorUnit>, IEquatable<VolumeExpansionFactor>, IComparable, IComparable<VolumeExpansionFactor>, IConvertible, IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -48,7 +52,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<VolumeExpansionFactorUnit>(VolumeExpansionFactorUnit.StandardCubicFootPerReservoirCubicFoot, BaseUnits.Undefined),
                     new UnitInfo<VolumeExpansionFactorUnit>(VolumeExpansionFactorUnit.StockTankBarrelPerReservoirBarrel, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         #region Constructors

@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct VolumeFluidCumulative : IQuantity<VolumeFluidCumulativeUnit>, IEquatable<VolumeFluidCumulative>, IComparable, IComparable<VolumeFluidCumulative>, IConvertible, IFormattable
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		/// <summary>
 		///     The numeric value this quantity was constructed with.
 		/// </summary>
@@ -163,7 +167,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 					new UnitInfo<VolumeFluidCumulativeUnit>(VolumeFluidCumulativeUnit.ThousandStandardCubicFeet, BaseUnits.Undefined),
 					new UnitInfo<VolumeFluidCumulativeUnit>(VolumeFluidCumulativeUnit.TrillionCubicFoot, BaseUnits.Undefined),
 
-				}, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+				}, BaseUnit, Zero, BaseDimensions);
 
 		#endregion
 

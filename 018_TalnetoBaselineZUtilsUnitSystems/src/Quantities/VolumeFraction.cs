@@ -16,6 +16,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct VolumeFraction : IQuantity<VolumeFractionUnit>, IQuantity, IFormattable, IEquatable<VolumeFraction>, IComparable, IComparable<VolumeFraction>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		/// <summary>
 		/// The numeric value this quantity was constructed with.
 		/// </summary>
@@ -52,7 +56,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 					new UnitInfo<VolumeFractionUnit>(VolumeFractionUnit.CubicMeterPerCubicMeter, BaseUnits.Undefined), 
 					new UnitInfo<VolumeFractionUnit>(VolumeFractionUnit.One, BaseUnits.Undefined), 
 					new UnitInfo<VolumeFractionUnit>(VolumeFractionUnit.Percent, BaseUnits.Undefined),
-				}, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+				}, BaseUnit, Zero, BaseDimensions);
 		}
 
 

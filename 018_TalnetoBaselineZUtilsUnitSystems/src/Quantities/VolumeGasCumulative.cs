@@ -11,6 +11,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     
     public struct VolumeGasCumulative : IQuantity<VolumeGasCumulativeUnit>, IQuantity, IFormattable, IEquatable<VolumeGasCumulative>, IComparable, IComparable<VolumeGasCumulative>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -50,7 +54,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<VolumeGasCumulativeUnit>(VolumeGasCumulativeUnit.MillionStandardCubicFeet, BaseUnits.Undefined),
                     new UnitInfo<VolumeGasCumulativeUnit>(VolumeGasCumulativeUnit.ThousandStandardCubicFeet, BaseUnits.Undefined),
                     new UnitInfo<VolumeGasCumulativeUnit>(VolumeGasCumulativeUnit.TrillionCubicFoot, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, UnitsNet.QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

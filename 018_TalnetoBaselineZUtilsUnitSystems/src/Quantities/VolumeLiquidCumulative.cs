@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
 	/// </summary>
 	public struct VolumeLiquidCumulative : IQuantity<VolumeLiquidCumulativeUnit>, IQuantity, IFormattable, IEquatable<VolumeLiquidCumulative>, IComparable, IComparable<VolumeLiquidCumulative>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
 		/// <summary>
 		///     The numeric value this quantity was constructed with.
 		/// </summary>
@@ -55,17 +59,17 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
             Info = new QuantityInfo<VolumeLiquidCumulativeUnit>("VolumeLiquidCumulative",
                 new UnitInfo<VolumeLiquidCumulativeUnit>[]
                 {
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.Barrel, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.BillionCubicFeet, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.CubicFoot, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.CubicMeter, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.MillionBarrels, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.MillionCubicMeter, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.MillionStandardCubicFeet, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.ThousandBarrels, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.ThousandStandardCubicFeet, BaseUnits.Undefined),
-                    new UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.TrillionCubicFoot, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.Barrel, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.BillionCubicFeet, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.CubicFoot, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.CubicMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.MillionBarrels, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.MillionCubicMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.MillionStandardCubicFeet, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.ThousandBarrels, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.ThousandStandardCubicFeet, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<VolumeLiquidCumulativeUnit>(VolumeLiquidCumulativeUnit.TrillionCubicFoot, BaseUnits.Undefined),
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

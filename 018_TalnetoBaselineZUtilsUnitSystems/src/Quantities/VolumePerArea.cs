@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct VolumePerArea : IQuantity<UnitSystems.Units.VolumePerAreaUnit>, IQuantity, IFormattable, IEquatable<VolumePerArea>, IComparable, IComparable<VolumePerArea>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -64,7 +68,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<VolumePerAreaUnit>(VolumePerAreaUnit.ThousandCubicFeetPerAcre, BaseUnits.Undefined),
                     new UnitInfo<VolumePerAreaUnit>(VolumePerAreaUnit.ThousandCubicFeetPerSquareKilometer, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -22,6 +22,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct VolumetricFlowRateInTools : IQuantity<Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit>, IQuantity, IFormattable, IEquatable<VolumetricFlowRateInTools>, IComparable, IComparable<VolumetricFlowRateInTools>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -45,7 +49,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
               new UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit.CubicCentimeterPerSecond, BaseUnits.Undefined),
               new UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit.CubicInchPerSecond, BaseUnits.Undefined),
               new UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit>(Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit.CubicMeterPerSecond, BaseUnits.Undefined),
-            }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+            }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>
@@ -511,7 +515,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if(unitSystem is null) throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             if(unitInfo is null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 
@@ -551,7 +555,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             if(unitSystem is null) throw new ArgumentNullException(nameof(unitSystem));
 
-            UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
+            UnitsNet.UnitInfo<Talneto.BaselineZ.Utils.UnitSystems.Units.VolumetricFlowRateInToolsUnit> unitInfo = Info.GetUnitInfosFor(unitSystem.BaseUnits).FirstOrDefault();
             if(unitInfo is null)
                 throw new ArgumentException("No units were found for the given UnitSystem.", nameof(unitSystem));
 

@@ -21,6 +21,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 	/// </summary>
 	public struct WaterFormationVolumeFactor : IQuantity<WaterFormationVolumeFactorUnit>, IEquatable<WaterFormationVolumeFactor>, IComparable, IComparable<WaterFormationVolumeFactor>, IConvertible
 	{
+		UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+		bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The <see cref="WaterFormationVolumeFactorUnit" /> which is considered the base unit for this quantity.
         /// </summary>
@@ -70,7 +74,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 					new UnitInfo<WaterFormationVolumeFactorUnit>(WaterFormationVolumeFactorUnit.CubicMeterPerCubicMeter, BaseUnits.Undefined),
 					new UnitInfo<WaterFormationVolumeFactorUnit>(WaterFormationVolumeFactorUnit.One, BaseUnits.Undefined),
 					new UnitInfo<WaterFormationVolumeFactorUnit>(WaterFormationVolumeFactorUnit.ReservoirBarrelPerStockTankBarrel, BaseUnits.Undefined),
-		}, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+		}, BaseUnit, Zero, BaseDimensions);
 
         /// <summary>
         ///     The numeric value this quantity was constructed with.

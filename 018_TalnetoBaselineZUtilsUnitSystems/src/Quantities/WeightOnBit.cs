@@ -14,6 +14,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct WeightOnBit : IQuantity<WeightOnBitUnit>, IComparable, IComparable<WeightOnBit>, IEquatable<WeightOnBit>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -54,7 +58,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<WeightOnBitUnit>(WeightOnBitUnit.Newton, BaseUnits.Undefined),
                     new UnitInfo<WeightOnBitUnit>(WeightOnBitUnit.PoundForce, BaseUnits.Undefined),
                     new UnitInfo<WeightOnBitUnit>(WeightOnBitUnit.TonneForce, BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         
         }
 

@@ -23,6 +23,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IComparable<WeightPerLength>,
         IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -38,11 +42,11 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             Info = new QuantityInfo<WeightPerLengthUnit>("WeightPerLength",
                 new UnitInfo<WeightPerLengthUnit>[]
                 {
-                    new UnitInfo<WeightPerLengthUnit>(WeightPerLengthUnit.KilogramForcePerMeter, BaseUnits.Undefined),
-                    new UnitInfo<WeightPerLengthUnit>(WeightPerLengthUnit.NewtonPerMeter, BaseUnits.Undefined),
-                    new UnitInfo<WeightPerLengthUnit>(WeightPerLengthUnit.PoundForcePerFoot, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<WeightPerLengthUnit>(WeightPerLengthUnit.KilogramForcePerMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<WeightPerLengthUnit>(WeightPerLengthUnit.NewtonPerMeter, BaseUnits.Undefined),
+                    new Talneto.BaselineZ.Utils.UnitSystems.UnitInfo<WeightPerLengthUnit>(WeightPerLengthUnit.PoundForcePerFoot, BaseUnits.Undefined),
                 },
-                BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

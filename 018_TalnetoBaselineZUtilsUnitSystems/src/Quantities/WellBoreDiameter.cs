@@ -12,6 +12,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     public struct WellBoreDiameter : IQuantity<WellBoreDiameterUnit>, IEquatable<WellBoreDiameter>, IComparable, IComparable<WellBoreDiameter>, IConvertible
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -46,7 +50,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<WellBoreDiameterUnit>(WellBoreDiameterUnit.Inch, UnitsNet.BaseUnits.Undefined),
                     new UnitInfo<WellBoreDiameterUnit>(WellBoreDiameterUnit.Meter, UnitsNet.BaseUnits.Undefined),
                     new UnitInfo<WellBoreDiameterUnit>(WellBoreDiameterUnit.Millimeter, UnitsNet.BaseUnits.Undefined),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

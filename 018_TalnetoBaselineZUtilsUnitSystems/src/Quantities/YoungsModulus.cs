@@ -19,6 +19,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         IConvertible,
         IFormattable
     {
+        UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+        bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
         /// <summary>
         ///     The numeric value this quantity was constructed with.
         /// </summary>
@@ -63,7 +67,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
                     new UnitInfo<YoungsModulusUnit>( YoungsModulusUnit.PoundForcePerSquareFeet, new UnitsNet.BaseUnits( )),
                     new UnitInfo<YoungsModulusUnit>( YoungsModulusUnit.PoundForcePerSquareFoot, new UnitsNet.BaseUnits( )),
                     new UnitInfo<YoungsModulusUnit>( YoungsModulusUnit.PoundForcePerSquareInch, new UnitsNet.BaseUnits( )),
-                }, BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                }, BaseUnit, Zero, BaseDimensions);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System;
 
-namespace UnitsNet
+namespace UnitsNet.Legacy
 {
     /// <summary>
     /// Represents a quantity for physical values, scalars, as a combination of a value in a particular unit with a measurement type.

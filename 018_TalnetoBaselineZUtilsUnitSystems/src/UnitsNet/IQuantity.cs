@@ -1,6 +1,6 @@
 using System;
 
-namespace UnitsNet
+namespace UnitsNet.Legacy
 {
     /// <summary>
     ///     Quantity types expose this as an external interface for the purpose of

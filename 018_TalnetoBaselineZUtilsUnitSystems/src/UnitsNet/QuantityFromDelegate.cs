@@ -1,6 +1,6 @@
 using System;
 
-namespace UnitsNet
+namespace UnitsNet.Legacy
 {
     /// <summary>
     /// Construct a quantity from the numeric value and the unit type it represents.

@@ -23,6 +23,10 @@ namespace Talneto.BaselineZ.Utils
         // ReSharper disable once RedundantNameQualifier
         public struct TemperatureGradient : IQuantity<TemperatureGradientUnit>, IQuantity, IFormattable, IEquatable<TemperatureGradient>, IComparable, IComparable<TemperatureGradient>, IConvertible
         {
+            UnitsNet.QuantityValue UnitsNet.IQuantity.Value => Value;
+
+            bool UnitsNet.IQuantity.Equals(UnitsNet.IQuantity other, UnitsNet.IQuantity tolerance) => QuantityTolerance.Equals(this, other, tolerance);
+
             /// <summary>
             ///   The numeric value this quantity was constructed with.
             /// </summary>
@@ -56,7 +60,7 @@ namespace Talneto.BaselineZ.Utils
                         new UnitInfo<TemperatureGradientUnit>(TemperatureGradientUnit.DegreeRankinPerFoot, BaseUnits.Undefined),
                         new UnitInfo<TemperatureGradientUnit>(TemperatureGradientUnit.KelvinPerMeter, BaseUnits.Undefined),
                     },
-                    BaseUnit, Zero, BaseDimensions, QuantityType.Undefined);
+                    BaseUnit, Zero, BaseDimensions);
             }
 
             #region Constructors

@@ -2902,7 +2902,7 @@ namespace Talneto.BaselineZ.Utils.PropertyTemplates
                 Name = "Viscosity",
                 Guid = new System.Guid(4007568205, 23612, 18546, 149, 142, 86, 12, 169, 75, 165, 208),
                 ScaleType = PropertyScaleType.Linear,
-                Quantity = UnitsNet.KinematicViscosity.Info,
+                Quantity = UnitsNet.DynamicViscosity.Info,
                 ValueType = PropertyValueType.Float64,
                 PropertyType = PropertyType.Continuous,
                 UseRange = false,
