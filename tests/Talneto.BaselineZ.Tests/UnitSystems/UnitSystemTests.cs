@@ -1,0 +1,58 @@
+using System.Globalization;
+using Talneto.BaselineZ.Client.Application.UnitSystem;
+using Talneto.BaselineZ.Utils.UnitSystems;
+using Talneto.BaselineZ.Utils.UnitSystems.Quantities;
+using Talneto.BaselineZ.Utils.UnitSystems.Units;
+using Xunit;
+
+namespace Talneto.BaselineZ.Tests.UnitSystems;
+
+public class UnitSystemTests
+{
+    private static readonly CultureInfo English = CultureInfo.GetCultureInfo("en-US");
+
+    public UnitSystemTests() => UnitAbbreviationsRegistration.EnsureRegistered();
+
+    [Fact]
+    public void Petroleum_quantity_is_parsed_from_its_abbreviation_and_converted()
+    {
+        var compressibility = Compressibility.Parse("2 1/bar", English);
+
+        Assert.Equal(CompressibilityUnit.PerBar, compressibility.Unit);
+        Assert.Equal(2e-5, compressibility.As(CompressibilityUnit.PerPascal), 12);
+        Assert.Equal(2e-2, compressibility.ToUnit(CompressibilityUnit.PerKilopascal).Value, 12);
+    }
+
+    [Fact]
+    public void Jewel_unit_system_gives_the_unit_of_a_quantity()
+    {
+        Assert.Equal(DepthAndElevationUnit.Foot, JewelUnitSystems.FindJewelUnitSystem("field").GetUnit(DepthAndElevation.Info));
+        Assert.Equal(DepthAndElevationUnit.Meter, JewelUnitSystems.FindJewelUnitSystem("Metric").GetUnit(DepthAndElevation.Info));
+        Assert.Null(JewelUnitSystems.FindJewelUnitSystem("Imperial"));
+    }
+
+    [Fact]
+    public void Jewel_property_template_is_found_by_name_and_an_unknown_name_is_not()
+    {
+        var service = new UnitSystemService();
+
+        var depth = service.FindTemplate(WellKnownTemplates.Depth);
+
+        Assert.Equal("Depth", depth.Name);
+        Assert.Equal("m", depth.SiUnit.Symbol);
+        Assert.Contains(depth.Units, unit => unit.Symbol == "ft");
+        Assert.Null(service.FindTemplate("No Such Template"));
+    }
+
+    [Fact]
+    public void Depth_in_feet_is_shown_in_metres()
+    {
+        var service = new UnitSystemService { ActiveUnitSystem = "Metric" };
+        var depth = service.FindTemplate(WellKnownTemplates.Depth);
+        var feet = depth.Units.Single(unit => unit.Symbol == "ft");
+
+        Assert.Equal("m", depth.DisplayUnit.Symbol);
+        Assert.Equal(304.8, depth.GetConverter(feet, depth.DisplayUnit).Convert(1000), 9);
+        Assert.Equal(1000, depth.GetSiConverter(feet).Convert(3280.84), 2);
+    }
+}
