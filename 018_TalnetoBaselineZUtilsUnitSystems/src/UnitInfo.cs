@@ -6,7 +6,7 @@ using UnitsNet;
 
 namespace Talneto.BaselineZ.Utils.UnitSystems
 {
-    public class UnitInfo<TUnit> : UnitsNet.UnitInfo<TUnit>
+    internal class UnitInfo<TUnit> : UnitsNet.UnitInfo<TUnit>
         where TUnit : struct, Enum
     {
         public UnitInfo(TUnit value, BaseUnits baseUnits)

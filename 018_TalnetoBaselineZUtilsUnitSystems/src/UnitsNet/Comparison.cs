@@ -4,7 +4,7 @@ using System;
 
 namespace UnitsNet
 {
-    public static class Comparison
+    internal static class Comparison
     {
         /// <summary>
         /// Relative: the difference is at most tolerance times |value1|.

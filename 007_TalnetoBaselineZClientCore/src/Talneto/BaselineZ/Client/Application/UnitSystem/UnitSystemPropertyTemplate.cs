@@ -55,9 +55,10 @@ internal sealed class UnitSystemPropertyTemplate : IPropertyTemplate
 
         var unit = system.GetUnit(m_quantity) ?? m_quantity.BaseUnitInfo.Value;
         // A unit system may name a unit through an enum of the same name from another assembly:
-        // the quantity's own unit enum is the one it converts.
-        if (unit.GetType() != m_quantity.UnitType && Enum.TryParse(m_quantity.UnitType, unit.ToString(), out var own))
-            unit = (Enum)own;
+        // the quantity's own unit enum is the one it converts. A unit the quantity does not have
+        // (UnitsNet 5 has no pound per square foot of area density) gives way to the base unit.
+        if (unit.GetType() != m_quantity.UnitType)
+            unit = Enum.TryParse(m_quantity.UnitType, unit.ToString(), out var own) ? (Enum)own : m_quantity.BaseUnitInfo.Value;
         return TemplateUnit.Of(unit);
     }
 
