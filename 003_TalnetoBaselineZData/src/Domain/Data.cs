@@ -9,24 +9,6 @@ using global::System;
 using global::System.Collections.Generic;
 using global::Google.FlatBuffers;
 
-public static class OutcropVerify
-{
-  static public bool Verify(Google.FlatBuffers.Verifier verifier, uint tablePos)
-  {
-    return verifier.VerifyTableStart(tablePos)
-      && verifier.VerifyVectorOfTables(tablePos, 4 /*OutcropTrimesh*/, OutcropTrimeshVerify.Verify, false)
-      && verifier.VerifyTableEnd(tablePos);
-  }
-}
-
-}
-namespace Talneto.BaselineZ.Data.Domain
-{
-
-using global::System;
-using global::System.Collections.Generic;
-using global::Google.FlatBuffers;
-
 public static class PropertyClassesVerify
 {
   static public bool Verify(Google.FlatBuffers.Verifier verifier, uint tablePos)
@@ -299,6 +281,8 @@ public enum InformationPointType : byte
   NONE = 0,
   WellboreInformationPoint = 1,
   GenericInformationPoint = 2,
+  WellborePoint = WellboreInformationPoint,
+  GenericPoint = GenericInformationPoint,
 };
 
 }
@@ -350,6 +334,18 @@ public enum DataType : sbyte
   Float16 = 17,
   Float32 = 18,
   Float64 = 19,
+  Boolean = Bool,
+  SignedInteger8Bit = Int8,
+  SignedInteger16Bit = Int16,
+  SignedInteger24Bit = 11,
+  SignedInteger32Bit = Int32,
+  SignedInteger64Bit = 12,
+  UnsignedInteger8Bit = 24,
+  UnsignedInteger16Bit = 25,
+  SByte = Int8,
+  Short = Int16,
+  Int = Int32,
+  Float = Float32,
 };
 
 }
@@ -365,6 +361,9 @@ public enum TrajectoryAlgorithm : sbyte
   Undefined = 0,
   MinimumCurvature = 1,
   XYZ = 2,
+  ArcTangent = 3,
+  WellDesign = 4,
+  NaturalCurvatures = 5,
 };
 
 }
@@ -401,6 +400,9 @@ public enum ShapeType : byte
   Polyline = 6,
   PointSet = 7,
   PolylineSet = 8,
+  Radial = 9,
+  Rays = 10,
+  Inclined = 11,
 };
 
 }

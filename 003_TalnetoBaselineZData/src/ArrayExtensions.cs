@@ -1,0 +1,24 @@
+using System.Runtime.InteropServices;
+
+namespace Talneto.BaselineZ.Data
+{
+    /// <summary>
+    /// Raw copies of primitive arrays to and from bytes, in the machine's byte order and with no
+    /// header: the element type comes from the content type it is stored under.
+    /// </summary>
+    public static class ArrayExtensions
+    {
+        public static byte[] SerializeToBinaryUnsafe<T>(this T[] array) where T : unmanaged
+        {
+            return MemoryMarshal.AsBytes(array.AsSpan()).ToArray();
+        }
+
+        /// <summary>
+        /// Trailing bytes that do not fill a whole element are dropped.
+        /// </summary>
+        public static T[] DeserializeFromBinaryUnsafe<T>(this byte[] data) where T : unmanaged
+        {
+            return MemoryMarshal.Cast<byte, T>(data).ToArray();
+        }
+    }
+}
