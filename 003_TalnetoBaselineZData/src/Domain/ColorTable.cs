@@ -16,7 +16,7 @@ public struct ColorTable : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static ColorTable GetRootAsColorTable(ByteBuffer _bb) { return GetRootAsColorTable(_bb, new ColorTable()); }
   public static ColorTable GetRootAsColorTable(ByteBuffer _bb, ColorTable obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyColorTable(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, ColorTableVerify.Verify); }
+  public static bool VerifyColorTable(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, ColorTableVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public ColorTable __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

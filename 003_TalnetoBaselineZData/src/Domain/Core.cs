@@ -16,7 +16,7 @@ public struct Core : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Core GetRootAsCore(ByteBuffer _bb) { return GetRootAsCore(_bb, new Core()); }
   public static Core GetRootAsCore(ByteBuffer _bb, Core obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyCore(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, CoreVerify.Verify); }
+  public static bool VerifyCore(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, CoreVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Core __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

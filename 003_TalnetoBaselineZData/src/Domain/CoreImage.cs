@@ -16,7 +16,7 @@ public struct CoreImage : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static CoreImage GetRootAsCoreImage(ByteBuffer _bb) { return GetRootAsCoreImage(_bb, new CoreImage()); }
   public static CoreImage GetRootAsCoreImage(ByteBuffer _bb, CoreImage obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyCoreImage(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, CoreImageVerify.Verify); }
+  public static bool VerifyCoreImage(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, CoreImageVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public CoreImage __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -16,7 +16,7 @@ public struct CoreSet : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static CoreSet GetRootAsCoreSet(ByteBuffer _bb) { return GetRootAsCoreSet(_bb, new CoreSet()); }
   public static CoreSet GetRootAsCoreSet(ByteBuffer _bb, CoreSet obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyCoreSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, CoreSetVerify.Verify); }
+  public static bool VerifyCoreSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, CoreSetVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public CoreSet __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

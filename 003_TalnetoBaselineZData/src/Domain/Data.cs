@@ -34,7 +34,7 @@ public struct PropertyStatistics : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static PropertyStatistics GetRootAsPropertyStatistics(ByteBuffer _bb) { return GetRootAsPropertyStatistics(_bb, new PropertyStatistics()); }
   public static PropertyStatistics GetRootAsPropertyStatistics(ByteBuffer _bb, PropertyStatistics obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyPropertyStatistics(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, PropertyStatisticsVerify.Verify); }
+  public static bool VerifyPropertyStatistics(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, PropertyStatisticsVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PropertyStatistics __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
@@ -150,7 +150,7 @@ public struct StandAloneProperty : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static StandAloneProperty GetRootAsStandAloneProperty(ByteBuffer _bb) { return GetRootAsStandAloneProperty(_bb, new StandAloneProperty()); }
   public static StandAloneProperty GetRootAsStandAloneProperty(ByteBuffer _bb, StandAloneProperty obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyStandAloneProperty(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, StandAlonePropertyVerify.Verify); }
+  public static bool VerifyStandAloneProperty(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, StandAlonePropertyVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public StandAloneProperty __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
@@ -313,6 +313,8 @@ public enum Borehole : byte
   NONE = 0,
   XyzBorehole = 1,
   MDBorehole = 2,
+  Type1 = XyzBorehole,
+  Type2 = MDBorehole,
 };
 
 }
@@ -379,6 +381,10 @@ public enum Borehole : byte
   NONE = 0,
   XyzBorehole = 1,
   MDBorehole = 2,
+  Type1 = XyzBorehole,
+  Type2 = MDBorehole,
+  Xyz = XyzBorehole,
+  Mds = MDBorehole,
 };
 
 }

@@ -6,7 +6,7 @@ namespace Talneto.BaselineZ.Data.Domain
     /// Content types of the domain records, each stored in its FlatBuffers form. Keys are written
     /// with the data, so a renamed key leaves older records unreadable.
     /// </summary>
-    public static class DataMapping
+    internal static class DataMapping
     {
         public static readonly DataTypeMap Default = new DataTypeMap()
             .Map<EntityT>("bz/entity", x => x.SerializeToBinary(), EntityT.DeserializeFromBinary)

@@ -16,7 +16,7 @@ public struct GeoReferencedImage : IFlatbufferObject
   public static void ValidateVersion() => FlatBufferConstants.FLATBUFFERS_25_2_10();
   public static GeoReferencedImage GetRootAsGeoReferencedImage(ByteBuffer _bb) { return GetRootAsGeoReferencedImage(_bb, new GeoReferencedImage()); }
   public static GeoReferencedImage GetRootAsGeoReferencedImage(ByteBuffer _bb, GeoReferencedImage obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyGeoReferencedImage(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, GeoReferencedImageVerify.Verify); }
+  public static bool VerifyGeoReferencedImage(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, GeoReferencedImageVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GeoReferencedImage __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

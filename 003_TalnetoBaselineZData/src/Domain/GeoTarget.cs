@@ -16,7 +16,7 @@ public struct GeoTarget : IFlatbufferObject
   public static void ValidateVersion() => FlatBufferConstants.FLATBUFFERS_25_2_10();
   public static GeoTarget GetRootAsGeoTarget(ByteBuffer _bb) { return GetRootAsGeoTarget(_bb, new GeoTarget()); }
   public static GeoTarget GetRootAsGeoTarget(ByteBuffer _bb, GeoTarget obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyGeoTarget(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, GeoTargetVerify.Verify); }
+  public static bool VerifyGeoTarget(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, GeoTargetVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GeoTarget __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

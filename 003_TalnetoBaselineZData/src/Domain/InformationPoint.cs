@@ -16,7 +16,7 @@ public struct InformationPoint : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static InformationPoint GetRootAsInformationPoint(ByteBuffer _bb) { return GetRootAsInformationPoint(_bb, new InformationPoint()); }
   public static InformationPoint GetRootAsInformationPoint(ByteBuffer _bb, InformationPoint obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyInformationPoint(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, InformationPointVerify.Verify); }
+  public static bool VerifyInformationPoint(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, InformationPointVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public InformationPoint __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

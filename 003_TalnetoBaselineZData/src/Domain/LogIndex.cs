@@ -14,7 +14,7 @@ public struct LogIndex : IFlatbufferObject
   /// This expects a buffer finished without a size prefix, as FinishLogIndexBuffer makes. A
   /// size-prefixed buffer needs the prefix skipped first.
   /// </summary>
-  public static bool VerifyLogIndex(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb, null); return verifier.VerifyBuffer("", false, LogIndexVerify.Verify); }
+  public static bool VerifyLogIndex(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb, null); return verifier.VerifyBuffer(null, false, LogIndexVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public LogIndex __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

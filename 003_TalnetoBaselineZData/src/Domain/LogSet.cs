@@ -16,7 +16,7 @@ public struct LogSet : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static LogSet GetRootAsLogSet(ByteBuffer _bb) { return GetRootAsLogSet(_bb, new LogSet()); }
   public static LogSet GetRootAsLogSet(ByteBuffer _bb, LogSet obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyLogSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, LogSetVerify.Verify); }
+  public static bool VerifyLogSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, LogSetVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public LogSet __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

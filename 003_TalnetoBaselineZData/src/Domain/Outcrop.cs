@@ -17,7 +17,7 @@ public struct Outcrop : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Outcrop GetRootAsOutcrop(ByteBuffer _bb) { return GetRootAsOutcrop(_bb, new Outcrop()); }
   public static Outcrop GetRootAsOutcrop(ByteBuffer _bb, Outcrop obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyOutcrop(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, OutcropVerify.Verify); }
+  public static bool VerifyOutcrop(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, OutcropVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Outcrop __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -16,7 +16,7 @@ public struct PropertyClass : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static PropertyClass GetRootAsPropertyClass(ByteBuffer _bb) { return GetRootAsPropertyClass(_bb, new PropertyClass()); }
   public static PropertyClass GetRootAsPropertyClass(ByteBuffer _bb, PropertyClass obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyPropertyClass(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, PropertyClassVerify.Verify); }
+  public static bool VerifyPropertyClass(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, PropertyClassVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PropertyClass __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

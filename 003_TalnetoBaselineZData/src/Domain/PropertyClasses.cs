@@ -16,7 +16,7 @@ public struct PropertyClasses : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static PropertyClasses GetRootAsPropertyClasses(ByteBuffer _bb) { return GetRootAsPropertyClasses(_bb, new PropertyClasses()); }
   public static PropertyClasses GetRootAsPropertyClasses(ByteBuffer _bb, PropertyClasses obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyPropertyClasses(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, PropertyClassesVerify.Verify); }
+  public static bool VerifyPropertyClasses(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, PropertyClassesVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PropertyClasses __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -5,7 +5,7 @@ namespace Talneto.BaselineZ.Data.Geometry
 /// <summary>
 /// Each entry pairs a content-type key with a writer to bytes and a reader from bytes.
 /// </summary>
-public static class DataMapping
+internal static class DataMapping
 {
   public static readonly DataTypeMap Default = new DataTypeMap()
     .Map<ExtentT>("bz/geometry-extent", x => x.SerializeToBinary(), ExtentT.DeserializeFromBinary)

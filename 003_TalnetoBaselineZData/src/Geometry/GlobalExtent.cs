@@ -17,7 +17,7 @@ public struct GlobalExtent : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static GlobalExtent GetRootAsGlobalExtent(ByteBuffer _bb) { return GetRootAsGlobalExtent(_bb, new GlobalExtent()); }
   public static GlobalExtent GetRootAsGlobalExtent(ByteBuffer _bb, GlobalExtent obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyGlobalExtent(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, GlobalExtentVerify.Verify); }
+  public static bool VerifyGlobalExtent(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, GlobalExtentVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GlobalExtent __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

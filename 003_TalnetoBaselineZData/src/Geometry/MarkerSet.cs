@@ -16,7 +16,7 @@ public struct MarkerSet : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static MarkerSet GetRootAsMarkerSet(ByteBuffer _bb) { return GetRootAsMarkerSet(_bb, new MarkerSet()); }
   public static MarkerSet GetRootAsMarkerSet(ByteBuffer _bb, MarkerSet obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyMarkerSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, MarkerSetVerify.Verify); }
+  public static bool VerifyMarkerSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, MarkerSetVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public MarkerSet __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -16,7 +16,7 @@ public struct Pillar : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Pillar GetRootAsPillar(ByteBuffer _bb) { return GetRootAsPillar(_bb, new Pillar()); }
   public static Pillar GetRootAsPillar(ByteBuffer _bb, Pillar obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyPillar(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, PillarVerify.Verify); }
+  public static bool VerifyPillar(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, PillarVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Pillar __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

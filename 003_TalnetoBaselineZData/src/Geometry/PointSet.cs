@@ -16,7 +16,7 @@ public struct PointSet : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static PointSet GetRootAsPointSet(ByteBuffer _bb) { return GetRootAsPointSet(_bb, new PointSet()); }
   public static PointSet GetRootAsPointSet(ByteBuffer _bb, PointSet obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyPointSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, PointSetVerify.Verify); }
+  public static bool VerifyPointSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, PointSetVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PointSet __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

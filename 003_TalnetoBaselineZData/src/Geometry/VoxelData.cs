@@ -6,4 +6,17 @@ namespace Talneto.BaselineZ.Data.Geometry;
 public sealed class VoxelData
 {
     public byte[] Data { get; set; }
+
+    /// <summary>
+    /// Reads the whole file; with clear set, the file is deleted once it has been read.
+    /// </summary>
+    public static VoxelData FromFile(string path, bool clear = false)
+    {
+        var data = new VoxelData { Data = System.IO.File.ReadAllBytes(path) };
+        if (clear)
+        {
+            System.IO.File.Delete(path);
+        }
+        return data;
+    }
 }

@@ -61,7 +61,7 @@ public struct VoxelVolume : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static VoxelVolume GetRootAsVoxelVolume(ByteBuffer _bb) { return GetRootAsVoxelVolume(_bb, new VoxelVolume()); }
   public static VoxelVolume GetRootAsVoxelVolume(ByteBuffer _bb, VoxelVolume obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyVoxelVolume(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, VoxelVolumeVerify.Verify); }
+  public static bool VerifyVoxelVolume(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, VoxelVolumeVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public VoxelVolume __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

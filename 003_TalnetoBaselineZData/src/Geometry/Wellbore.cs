@@ -15,7 +15,7 @@ public struct Wellbore : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Wellbore GetRootAsWellbore(ByteBuffer _bb) { return GetRootAsWellbore(_bb, new Wellbore()); }
   public static Wellbore GetRootAsWellbore(ByteBuffer _bb, Wellbore obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyWellbore(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, WellboreVerify.Verify); }
+  public static bool VerifyWellbore(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, WellboreVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Wellbore __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -16,7 +16,7 @@ public struct Blob : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Blob GetRootAsBlob(ByteBuffer _bb) { return GetRootAsBlob(_bb, new Blob()); }
   public static Blob GetRootAsBlob(ByteBuffer _bb, Blob obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyBlob(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, BlobVerify.Verify); }
+  public static bool VerifyBlob(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, BlobVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Blob __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -16,7 +16,7 @@ public struct Commit : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Commit GetRootAsCommit(ByteBuffer _bb) { return GetRootAsCommit(_bb, new Commit()); }
   public static Commit GetRootAsCommit(ByteBuffer _bb, Commit obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyCommit(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, CommitVerify.Verify); }
+  public static bool VerifyCommit(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, CommitVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Commit __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -3,7 +3,7 @@ namespace Talneto.BaselineZ.Data.Repository
     /// <summary>
     /// Content types of the repository's own objects, each stored in its FlatBuffers form.
     /// </summary>
-    public static class DataMapping
+    internal static class DataMapping
     {
         public static readonly DataTypeMap Default = new DataTypeMap()
             .Map<ReferenceT>("bz/repository-reference", x => x.SerializeToBinary(), ReferenceT.DeserializeFromBinary)

@@ -16,7 +16,7 @@ public struct Reference : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Reference GetRootAsReference(ByteBuffer _bb) { return GetRootAsReference(_bb, new Reference()); }
   public static Reference GetRootAsReference(ByteBuffer _bb, Reference obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyReference(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, ReferenceVerify.Verify); }
+  public static bool VerifyReference(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, ReferenceVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Reference __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -116,7 +116,7 @@ public struct Tree : IFlatbufferObject
   /// The first int at the buffer position is the relative offset of the root table.
   /// </summary>
   public static Tree GetRootAsTree(ByteBuffer _bb, Tree obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyTree(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, TreeVerify.Verify); }
+  public static bool VerifyTree(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, TreeVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb)
   {
     __p = new Table(_i, _bb);

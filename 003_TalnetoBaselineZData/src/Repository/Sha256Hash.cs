@@ -16,7 +16,7 @@ public struct Sha256Hash : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Sha256Hash GetRootAsSha256Hash(ByteBuffer _bb) { return GetRootAsSha256Hash(_bb, new Sha256Hash()); }
   public static Sha256Hash GetRootAsSha256Hash(ByteBuffer _bb, Sha256Hash obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifySha256Hash(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, Sha256HashVerify.Verify); }
+  public static bool VerifySha256Hash(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, Sha256HashVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Sha256Hash __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -6,7 +6,7 @@ namespace Talneto.BaselineZ.Data.Geometry.Unity
     /// Static registry pairing each geometry and well type with a string key and its FlatBuffers
     /// binary serializer and deserializer.
     /// </summary>
-    public static class DataMapping
+    internal static class DataMapping
     {       
         /// <summary>
         /// Built once, when the class is first used, from chained Map calls. Each deserializer

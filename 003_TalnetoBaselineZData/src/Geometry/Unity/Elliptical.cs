@@ -16,7 +16,7 @@ public struct Elliptical : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Elliptical GetRootAsElliptical(ByteBuffer _bb) { return GetRootAsElliptical(_bb, new Elliptical()); }
   public static Elliptical GetRootAsElliptical(ByteBuffer _bb, Elliptical obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyElliptical(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, EllipticalVerify.Verify); }
+  public static bool VerifyElliptical(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, EllipticalVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Elliptical __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -14,7 +14,7 @@ public struct Extent : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Extent GetRootAsExtent(ByteBuffer _bb) { return GetRootAsExtent(_bb, new Extent()); }
   public static Extent GetRootAsExtent(ByteBuffer _bb, Extent obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyExtent(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, ExtentVerify.Verify); }
+  public static bool VerifyExtent(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, ExtentVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Extent __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

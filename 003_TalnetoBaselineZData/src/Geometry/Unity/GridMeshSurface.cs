@@ -17,7 +17,7 @@ public struct GridMeshSurface : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static GridMeshSurface GetRootAsGridMeshSurface(ByteBuffer _bb) { return GetRootAsGridMeshSurface(_bb, new GridMeshSurface()); }
   public static GridMeshSurface GetRootAsGridMeshSurface(ByteBuffer _bb, GridMeshSurface obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyGridMeshSurface(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, GridMeshSurfaceVerify.Verify); }
+  public static bool VerifyGridMeshSurface(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, GridMeshSurfaceVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GridMeshSurface __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

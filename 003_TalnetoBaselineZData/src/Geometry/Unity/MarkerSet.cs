@@ -24,7 +24,7 @@ public struct MarkerSet : IFlatbufferObject
   /// Checks bounds and the Markers vector of tables before any field is read; reading an unverified
   /// buffer can go out of range.
   /// </summary>
-  public static bool VerifyMarkerSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, MarkerSetVerify.Verify); }
+  public static bool VerifyMarkerSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, MarkerSetVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public MarkerSet __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -20,7 +20,7 @@ public struct PillarGrid : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static PillarGrid GetRootAsPillarGrid(ByteBuffer _bb) { return GetRootAsPillarGrid(_bb, new PillarGrid()); }
   public static PillarGrid GetRootAsPillarGrid(ByteBuffer _bb, PillarGrid obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyPillarGrid(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, PillarGridVerify.Verify); }
+  public static bool VerifyPillarGrid(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, PillarGridVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PillarGrid __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -17,7 +17,7 @@ public struct PolylineSet : IFlatbufferObject
   public static PolylineSet GetRootAsPolylineSet(ByteBuffer _bb) { return GetRootAsPolylineSet(_bb, new PolylineSet()); }
   public static PolylineSet GetRootAsPolylineSet(ByteBuffer _bb, PolylineSet obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
   public static bool VerifyPolylineSet(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb);
-  return verifier.VerifyBuffer("", false, PolylineSetVerify.Verify); }
+  return verifier.VerifyBuffer(null, false, PolylineSetVerify.Verify); }
 
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PolylineSet __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }

@@ -16,7 +16,7 @@ public struct Polyline : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Polyline GetRootAsPolyline(ByteBuffer _bb) { return GetRootAsPolyline(_bb, new Polyline()); }
   public static Polyline GetRootAsPolyline(ByteBuffer _bb, Polyline obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyPolyline(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, PolylineVerify.Verify); }
+  public static bool VerifyPolyline(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, PolylineVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Polyline __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

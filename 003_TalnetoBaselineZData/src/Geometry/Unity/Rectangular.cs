@@ -16,7 +16,7 @@ public struct Rectangular : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Rectangular GetRootAsRectangular(ByteBuffer _bb) { return GetRootAsRectangular(_bb, new Rectangular()); }
   public static Rectangular GetRootAsRectangular(ByteBuffer _bb, Rectangular obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyRectangular(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, RectangularVerify.Verify); }
+  public static bool VerifyRectangular(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, RectangularVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Rectangular __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -17,7 +17,7 @@ public struct SeismicLine2D : IFlatbufferObject
   public static SeismicLine2D GetRootAsSeismicLine2D(ByteBuffer _bb) { return GetRootAsSeismicLine2D(_bb, new SeismicLine2D()); }
   public static SeismicLine2D GetRootAsSeismicLine2D(ByteBuffer _bb, SeismicLine2D obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
   public static bool VerifySeismicLine2D(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb);
-  return verifier.VerifyBuffer("", false, SeismicLine2DVerify.Verify); }
+  return verifier.VerifyBuffer(null, false, SeismicLine2DVerify.Verify); }
 
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public SeismicLine2D __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }

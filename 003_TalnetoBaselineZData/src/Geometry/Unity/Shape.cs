@@ -16,7 +16,7 @@ public struct Shape : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Shape GetRootAsShape(ByteBuffer _bb) { return GetRootAsShape(_bb, new Shape()); }
   public static Shape GetRootAsShape(ByteBuffer _bb, Shape obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyShape(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, ShapeVerify.Verify); }
+  public static bool VerifyShape(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, ShapeVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Shape __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

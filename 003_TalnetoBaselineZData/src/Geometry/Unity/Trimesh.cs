@@ -21,7 +21,7 @@ public struct Trimesh : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static Trimesh GetRootAsTrimesh(ByteBuffer _bb) { return GetRootAsTrimesh(_bb, new Trimesh()); }
   public static Trimesh GetRootAsTrimesh(ByteBuffer _bb, Trimesh obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyTrimesh(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, TrimeshVerify.Verify); }
+  public static bool VerifyTrimesh(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, TrimeshVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Trimesh __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 

@@ -18,7 +18,7 @@ public struct WellDesign : IFlatbufferObject
   public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static WellDesign GetRootAsWellDesign(ByteBuffer _bb) { return GetRootAsWellDesign(_bb, new WellDesign()); }
   public static WellDesign GetRootAsWellDesign(ByteBuffer _bb, WellDesign obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public static bool VerifyWellDesign(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer("", false, WellDesignVerify.Verify); }
+  public static bool VerifyWellDesign(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, WellDesignVerify.Verify); }
   public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public WellDesign __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
