@@ -27,29 +27,29 @@ public struct PropertyClass : IFlatbufferObject
   public ArraySegment<byte>? GetNameBytes() { return __p.__vector_as_arraysegment(4); }
 #endif
   public byte[] GetNameArray() { return __p.__vector_as_array<byte>(4); }
-  public double Value { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetDouble(o + __p.bb_pos) : (double)0.0; } }
+  public int Value { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public double Min { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetDouble(o + __p.bb_pos) : (double)0.0; } }
   public double Max { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetDouble(o + __p.bb_pos) : (double)0.0; } }
   public Talneto.BaselineZ.Data.Domain.Color? Color { get { int o = __p.__offset(12); return o != 0 ? (Talneto.BaselineZ.Data.Domain.Color?)(new Talneto.BaselineZ.Data.Domain.Color()).__assign(o + __p.bb_pos, __p.bb) : null; } }
 
   public static Offset<Talneto.BaselineZ.Data.Domain.PropertyClass> CreatePropertyClass(FlatBufferBuilder builder,
       StringOffset nameOffset = default(StringOffset),
-      double value = 0.0,
+      int value = 0,
       double min = 0.0,
       double max = 0.0,
       Talneto.BaselineZ.Data.Domain.ColorT color = null) {
     builder.StartTable(5);
     PropertyClass.AddMax(builder, max);
     PropertyClass.AddMin(builder, min);
-    PropertyClass.AddValue(builder, value);
     PropertyClass.AddColor(builder, Talneto.BaselineZ.Data.Domain.Color.Pack(builder, color));
+    PropertyClass.AddValue(builder, value);
     PropertyClass.AddName(builder, nameOffset);
     return PropertyClass.EndPropertyClass(builder);
   }
 
   public static void StartPropertyClass(FlatBufferBuilder builder) { builder.StartTable(5); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(0, nameOffset.Value, 0); }
-  public static void AddValue(FlatBufferBuilder builder, double value) { builder.AddDouble(1, value, 0.0); }
+  public static void AddValue(FlatBufferBuilder builder, int value) { builder.AddInt(1, value, 0); }
   public static void AddMin(FlatBufferBuilder builder, double min) { builder.AddDouble(2, min, 0.0); }
   public static void AddMax(FlatBufferBuilder builder, double max) { builder.AddDouble(3, max, 0.0); }
   public static void AddColor(FlatBufferBuilder builder, Offset<Talneto.BaselineZ.Data.Domain.Color> colorOffset) { builder.AddStruct(4, colorOffset.Value, 0); }
@@ -85,14 +85,14 @@ public struct PropertyClass : IFlatbufferObject
 public class PropertyClassT
 {
   public string Name { get; set; }
-  public double Value { get; set; }
+  public int Value { get; set; }
   public double Min { get; set; }
   public double Max { get; set; }
   public Talneto.BaselineZ.Data.Domain.ColorT Color { get; set; }
 
   public PropertyClassT() {
     this.Name = null;
-    this.Value = 0.0;
+    this.Value = 0;
     this.Min = 0.0;
     this.Max = 0.0;
     this.Color = new Talneto.BaselineZ.Data.Domain.ColorT();
@@ -106,7 +106,7 @@ static public class PropertyClassVerify
   {
     return verifier.VerifyTableStart(tablePos)
       && verifier.VerifyString(tablePos, 4 /*Name*/, false)
-      && verifier.VerifyField(tablePos, 6 /*Value*/, 8 /*double*/, 8, false)
+      && verifier.VerifyField(tablePos, 6 /*Value*/, 4 /*int*/, 4, false)
       && verifier.VerifyField(tablePos, 8 /*Min*/, 8 /*double*/, 8, false)
       && verifier.VerifyField(tablePos, 10 /*Max*/, 8 /*double*/, 8, false)
       && verifier.VerifyField(tablePos, 12 /*Color*/, 16 /*Talneto.BaselineZ.Data.Domain.Color*/, 4, false)
