@@ -1,4 +1,6 @@
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using Talneto.BaselineZ.Data.Repository;
 
 namespace Talneto.BaselineZ.Data
 {
@@ -19,6 +21,14 @@ namespace Talneto.BaselineZ.Data
         public static T[] DeserializeFromBinaryUnsafe<T>(this byte[] data) where T : unmanaged
         {
             return MemoryMarshal.Cast<byte, T>(data).ToArray();
+        }
+
+        /// <summary>
+        /// The SHA-256 hash of the bytes, as a stored hash.
+        /// </summary>
+        public static HashUnion ComputeSHA256Hash(this byte[] data)
+        {
+            return HashUnion.FromSha256Hash(new Sha256HashT { Data = SHA256.HashData(data) });
         }
     }
 }
