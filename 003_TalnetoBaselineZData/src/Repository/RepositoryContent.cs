@@ -14,5 +14,7 @@ namespace Talneto.BaselineZ.Data.Repository
         public string ContentType { get; }
 
         public byte[] Data { get; }
+
+        public long ContentLength => Data?.LongLength ?? 0;
     }
 }
