@@ -58,5 +58,16 @@ public struct Extent : IFlatbufferObject
   }
 }
 
+static public class ExtentVerify
+{
+  static public bool Verify(Google.FlatBuffers.Verifier verifier, uint tablePos)
+  {
+    return verifier.VerifyTableStart(tablePos)
+      && verifier.VerifyField(tablePos, 4 /*Center*/, 24 /*Talneto.BaselineZ.Data.Geometry.double3*/, 8, false)
+      && verifier.VerifyField(tablePos, 6 /*Size*/, 24 /*Talneto.BaselineZ.Data.Geometry.double3*/, 8, false)
+      && verifier.VerifyField(tablePos, 8 /*Rotation*/, 32 /*Talneto.BaselineZ.Data.Geometry.double4*/, 8, false)
+      && verifier.VerifyTableEnd(tablePos);
+  }
+}
 
 }

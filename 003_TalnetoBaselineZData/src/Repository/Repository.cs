@@ -6,6 +6,65 @@ using Google.FlatBuffers;
 namespace Talneto.BaselineZ.Data.Repository
 {
 
+public struct Reference : IFlatbufferObject
+{
+  private Table __p;
+  public ByteBuffer ByteBuffer { get { return __p.bb; } }
+  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
+  public static Reference GetRootAsReference(ByteBuffer _bb) { return GetRootAsReference(_bb, new Reference()); }
+  public static Reference GetRootAsReference(ByteBuffer _bb, Reference obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+  public static bool VerifyReference(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, ReferenceVerify.Verify); }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+  public Reference __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+  public Talneto.BaselineZ.Data.Repository.Hash HashType { get { int o = __p.__offset(4); return o != 0 ? (Talneto.BaselineZ.Data.Repository.Hash)__p.bb.Get(o + __p.bb_pos) : Talneto.BaselineZ.Data.Repository.Hash.NONE; } }
+  public TTable? Hash<TTable>() where TTable : struct, IFlatbufferObject { int o = __p.__offset(6); return o != 0 ? (TTable?)__p.__union<TTable>(o + __p.bb_pos) : null; }
+  public Talneto.BaselineZ.Data.Repository.Sha256Hash HashAsSha256Hash() { return Hash<Talneto.BaselineZ.Data.Repository.Sha256Hash>().Value; }
+
+  public static Offset<Talneto.BaselineZ.Data.Repository.Reference> CreateReference(FlatBufferBuilder builder,
+      Talneto.BaselineZ.Data.Repository.Hash hash_type = Talneto.BaselineZ.Data.Repository.Hash.NONE,
+      int hashOffset = 0) {
+    builder.StartTable(2);
+    Reference.AddHash(builder, hashOffset);
+    Reference.AddHashType(builder, hash_type);
+    return Reference.EndReference(builder);
+  }
+
+  public static void StartReference(FlatBufferBuilder builder) { builder.StartTable(2); }
+  public static void AddHashType(FlatBufferBuilder builder, Talneto.BaselineZ.Data.Repository.Hash hashType) { builder.AddByte(0, (byte)hashType, 0); }
+  public static void AddHash(FlatBufferBuilder builder, int hashOffset) { builder.AddOffset(1, hashOffset, 0); }
+  public static Offset<Talneto.BaselineZ.Data.Repository.Reference> EndReference(FlatBufferBuilder builder) {
+    int o = builder.EndTable();
+    return new Offset<Talneto.BaselineZ.Data.Repository.Reference>(o);
+  }
+  public static void FinishReferenceBuffer(FlatBufferBuilder builder, Offset<Talneto.BaselineZ.Data.Repository.Reference> offset) { builder.Finish(offset.Value); }
+  public static void FinishSizePrefixedReferenceBuffer(FlatBufferBuilder builder, Offset<Talneto.BaselineZ.Data.Repository.Reference> offset) { builder.FinishSizePrefixed(offset.Value); }
+  public Talneto.BaselineZ.Data.Repository.ReferenceT UnPack() {
+    var _o = new Talneto.BaselineZ.Data.Repository.ReferenceT();
+    this.UnPackTo(_o);
+    return _o;
+  }
+  public void UnPackTo(Talneto.BaselineZ.Data.Repository.ReferenceT _o) {
+    _o.Hash = new Talneto.BaselineZ.Data.Repository.HashUnion();
+    _o.Hash.Type = this.HashType;
+    switch (this.HashType) {
+      default: break;
+      case Talneto.BaselineZ.Data.Repository.Hash.Sha256Hash:
+        _o.Hash.Value = this.Hash<Talneto.BaselineZ.Data.Repository.Sha256Hash>().HasValue ? this.Hash<Talneto.BaselineZ.Data.Repository.Sha256Hash>().Value.UnPack() : null;
+        break;
+    }
+  }
+  public static Offset<Talneto.BaselineZ.Data.Repository.Reference> Pack(FlatBufferBuilder builder, Talneto.BaselineZ.Data.Repository.ReferenceT _o) {
+    if (_o == null) return default(Offset<Talneto.BaselineZ.Data.Repository.Reference>);
+    var _hash_type = _o.Hash == null ? Talneto.BaselineZ.Data.Repository.Hash.NONE : _o.Hash.Type;
+    var _hash = _o.Hash == null ? 0 : Talneto.BaselineZ.Data.Repository.HashUnion.Pack(builder, _o.Hash);
+    return CreateReference(
+      builder,
+      _hash_type,
+      _hash);
+  }
+}
+
 public class ReferenceT
 {
   public HashUnion Hash { get; set; }

@@ -175,4 +175,47 @@ public struct PillarGrid : IFlatbufferObject
   }
 }
 
+public class PillarGridT
+{
+  public Talneto.BaselineZ.Data.Geometry.int3T Dimensions { get; set; }
+  public List<Talneto.BaselineZ.Data.Geometry.float3T> Coord { get; set; }
+  public List<float> ZCorn { get; set; }
+  public List<bool> ActNum { get; set; }
+  public int Version { get; set; }
+  public List<Talneto.BaselineZ.Data.Geometry.Unity.PillarT> Pillars { get; set; }
+
+  public PillarGridT() {
+    this.Dimensions = new Talneto.BaselineZ.Data.Geometry.int3T();
+    this.Coord = null;
+    this.ZCorn = null;
+    this.ActNum = null;
+    this.Version = 1;
+    this.Pillars = null;
+  }
+  public static PillarGridT DeserializeFromBinary(byte[] fbBuffer) {
+    return PillarGrid.GetRootAsPillarGrid(new ByteBuffer(fbBuffer)).UnPack();
+  }
+  public byte[] SerializeToBinary() {
+    var fbb = new FlatBufferBuilder(0x10000);
+    PillarGrid.FinishPillarGridBuffer(fbb, PillarGrid.Pack(fbb, this));
+    return fbb.DataBuffer.ToSizedArray();
+  }
+}
+
+
+static public class PillarGridVerify
+{
+  static public bool Verify(Google.FlatBuffers.Verifier verifier, uint tablePos)
+  {
+    return verifier.VerifyTableStart(tablePos)
+      && verifier.VerifyField(tablePos, 4 /*Dimensions*/, 12 /*Talneto.BaselineZ.Data.Geometry.int3*/, 4, false)
+      && verifier.VerifyVectorOfData(tablePos, 6 /*Coord*/, 12 /*Talneto.BaselineZ.Data.Geometry.Unity.float3*/, false)
+      && verifier.VerifyVectorOfData(tablePos, 8 /*ZCorn*/, 4 /*float*/, false)
+      && verifier.VerifyVectorOfData(tablePos, 10 /*ActNum*/, 1 /*bool*/, false)
+      && verifier.VerifyField(tablePos, 12 /*Version*/, 4 /*int*/, 4, false)
+      && verifier.VerifyVectorOfTables(tablePos, 14 /*Pillars*/, Talneto.BaselineZ.Data.Geometry.Unity.PillarVerify.Verify, false)
+      && verifier.VerifyTableEnd(tablePos);
+  }
+}
+
 }

@@ -9,6 +9,65 @@ using global::System;
 using global::System.Collections.Generic;
 using global::Google.FlatBuffers;
 
+public struct Polyline : IFlatbufferObject
+{
+  private Table __p;
+  public ByteBuffer ByteBuffer { get { return __p.bb; } }
+  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
+  public static Polyline GetRootAsPolyline(ByteBuffer _bb) { return GetRootAsPolyline(_bb, new Polyline()); }
+  public static Polyline GetRootAsPolyline(ByteBuffer _bb, Polyline obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+  public static bool VerifyPolyline(ByteBuffer _bb) {Google.FlatBuffers.Verifier verifier = new Google.FlatBuffers.Verifier(_bb); return verifier.VerifyBuffer(null, false, PolylineVerify.Verify); }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+  public Polyline __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+  public Talneto.BaselineZ.Data.Geometry.Unity.float3? Points(int j) { int o = __p.__offset(4); return o != 0 ? (Talneto.BaselineZ.Data.Geometry.Unity.float3?)(new Talneto.BaselineZ.Data.Geometry.Unity.float3()).__assign(__p.__vector(o) + j * 12, __p.bb) : null; }
+  public int PointsLength { get { int o = __p.__offset(4); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public bool IsClosed { get { int o = __p.__offset(6); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
+
+  public static Offset<Talneto.BaselineZ.Data.Geometry.Unity.Polyline> CreatePolyline(FlatBufferBuilder builder,
+      VectorOffset pointsOffset = default(VectorOffset),
+      bool is_closed = false) {
+    builder.StartTable(2);
+    Polyline.AddPoints(builder, pointsOffset);
+    Polyline.AddIsClosed(builder, is_closed);
+    return Polyline.EndPolyline(builder);
+  }
+
+  public static void StartPolyline(FlatBufferBuilder builder) { builder.StartTable(2); }
+  public static void AddPoints(FlatBufferBuilder builder, VectorOffset pointsOffset) { builder.AddOffset(0, pointsOffset.Value, 0); }
+  public static void StartPointsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(12, numElems, 4); }
+  public static void AddIsClosed(FlatBufferBuilder builder, bool isClosed) { builder.AddBool(1, isClosed, false); }
+  public static Offset<Talneto.BaselineZ.Data.Geometry.Unity.Polyline> EndPolyline(FlatBufferBuilder builder) {
+    int o = builder.EndTable();
+    return new Offset<Talneto.BaselineZ.Data.Geometry.Unity.Polyline>(o);
+  }
+  public static void FinishPolylineBuffer(FlatBufferBuilder builder, Offset<Talneto.BaselineZ.Data.Geometry.Unity.Polyline> offset) { builder.Finish(offset.Value); }
+  public static void FinishSizePrefixedPolylineBuffer(FlatBufferBuilder builder, Offset<Talneto.BaselineZ.Data.Geometry.Unity.Polyline> offset) { builder.FinishSizePrefixed(offset.Value); }
+  public Talneto.BaselineZ.Data.Geometry.Unity.PolylineT UnPack() {
+    var _o = new Talneto.BaselineZ.Data.Geometry.Unity.PolylineT();
+    this.UnPackTo(_o);
+    return _o;
+  }
+  public void UnPackTo(Talneto.BaselineZ.Data.Geometry.Unity.PolylineT _o) {
+    _o.Points = new List<Talneto.BaselineZ.Data.Geometry.float3T>();
+    for (var _j = 0; _j < this.PointsLength; ++_j) {_o.Points.Add(this.Points(_j).HasValue ? this.Points(_j).Value.UnPack() : null);}
+    _o.IsClosed = this.IsClosed;
+  }
+  public static Offset<Talneto.BaselineZ.Data.Geometry.Unity.Polyline> Pack(FlatBufferBuilder builder, Talneto.BaselineZ.Data.Geometry.Unity.PolylineT _o) {
+    if (_o == null) return default(Offset<Talneto.BaselineZ.Data.Geometry.Unity.Polyline>);
+    var _points = default(VectorOffset);
+    if (_o.Points != null) {
+      StartPointsVector(builder, _o.Points.Count);
+      for (var _j = _o.Points.Count - 1; _j >= 0; --_j) { Talneto.BaselineZ.Data.Geometry.Unity.float3.Pack(builder, _o.Points[_j]); }
+      _points = builder.EndVector();
+    }
+    return CreatePolyline(
+      builder,
+      _points,
+      _o.IsClosed);
+  }
+}
+
 public class PolylineT
 {
   public List<float3T> Points { get; set; }

@@ -9,6 +9,8 @@ using global::System;
 using global::System.Collections.Generic;
 using global::Google.FlatBuffers;
 
+/// Unity layout of three floats; its object form is the shared Geometry.float3T, so Unity
+/// tables and the geometry code exchange the same point objects.
 public struct float3 : IFlatbufferObject
 {
   private Struct __p;
