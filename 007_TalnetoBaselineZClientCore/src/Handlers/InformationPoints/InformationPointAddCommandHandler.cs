@@ -1,4 +1,3 @@
-using Talneto.BaselineZ.Client.Application.Commands;
 using Talneto.BaselineZ.Client.Application.Commands.InformationPoints;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Application.Services;

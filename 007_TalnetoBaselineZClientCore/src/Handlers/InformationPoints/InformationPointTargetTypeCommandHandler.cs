@@ -1,4 +1,3 @@
-using Talneto.BaselineZ.Client.Application.Commands;
 using Talneto.BaselineZ.Client.Application.Commands.InformationPoints;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Contracts;

@@ -14,7 +14,7 @@ internal sealed class OpenRepositoryStorageCommandHandler : ICommandHandler<Open
     // Methods
     public Task<Result> ProcessAsync(OpenRepositoryStorageCommand command)
     {
-        var path = SettingsEx.GetStoragePath();
+        var path = SettingsEx.GetStoragePath(null);
         // A missing folder is skipped, yet the command still reports success.
         if (Directory.Exists(path))
         {
