@@ -2,6 +2,7 @@ using Talneto.BaselineZ.Data;
 using Talneto.BaselineZ.Data.Net;
 using Talneto.BaselineZ.Data.Repository;
 using Talneto.BaselineZ.Client.Data.Repository.Net;
+using DataMapping = Talneto.BaselineZ.Data.DataMapping;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -137,7 +138,7 @@ namespace Talneto.BaselineZ.Client.Data.Repository
         }
 
         /// <inheritdoc />
-        public async Task WriteBlobsAsync(WriteMode mode, IEnumerable<(HashUnion hash, RepositoryContent content)> blobs, CancellationToken token = default)
+        public async Task WriteBlobsAsync(WriteMode mode, IEnumerable<(HashUnion, RepositoryContent)> blobs, CancellationToken token = default)
         {
             // The batch write goes to the storage root with an empty path; each blob's hash
             // travels with its content inside the batch, and the mode argument is not passed on.
