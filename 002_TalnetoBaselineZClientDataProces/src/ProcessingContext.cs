@@ -1,6 +1,8 @@
 namespace Talneto.BaselineZ.Client.Data.Processing
 {
+    using System;
     using System.Collections.Generic;
+    using System.Threading;
 
     /// <summary>
     /// Object processing context
@@ -46,12 +48,22 @@ namespace Talneto.BaselineZ.Client.Data.Processing
         public IProcessingPipeline Pipeline { get; }
 
         /// <summary>
+        /// Step progress, shared by every clone
+        /// </summary>
+        public IProgress<ProcessingProgress> Progress { get; set; }
+
+        /// <summary>
+        /// Cancellation, shared by every clone
+        /// </summary>
+        public CancellationToken CancelToken { get; set; }
+
+        /// <summary>
         /// Clone context
         /// </summary>
         public IProcessingContext Clone()
         {
             // Create clone
-            return new ProcessingContext( Pipeline, Tree, Data.Clone()) { Global = Global };
+            return new ProcessingContext( Pipeline, Tree, Data.Clone()) { Global = Global, Progress = Progress, CancelToken = CancelToken };
         }
 
         #endregion

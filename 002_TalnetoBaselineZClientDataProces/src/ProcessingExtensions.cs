@@ -70,6 +70,14 @@ namespace Talneto.BaselineZ.Client.Data.Processing
             return blob;
         }
 
+        /// <summary>
+        /// Set as repository blob of content that is written as it is made, like AsBlob
+        /// </summary>
+        public static IRepositoryObjectBuilder AsStreamedBlob<T>(this IDataTransformation<T> transformations, string name)
+        {
+            return transformations.AsBlob(name);
+        }
+
         #endregion
 
         #region Builder

@@ -1,0 +1,16 @@
+namespace Talneto.BaselineZ.Client.Data.Query
+{
+    /// <summary>
+    /// Base of the models
+    /// </summary>
+    public class ModelBase : IModelBase
+    {
+        public string Id { get; set; }
+
+        public string Name { get; set; }
+
+        public IModelBase Parent { get; set; }
+
+        public override string ToString() => Name;
+    }
+}
