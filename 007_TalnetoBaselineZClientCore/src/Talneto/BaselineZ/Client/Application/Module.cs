@@ -1,0 +1,21 @@
+using Talneto.BaselineZ.Client.Application.Services;
+using Talneto.BaselineZ.Client.Application.UnitSystem;
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
+
+namespace Talneto.BaselineZ.Client.Application;
+
+/// <summary>
+/// Registers the application services that the client's parts share: model resolving, naming,
+/// textures, depths and the unit system.
+/// </summary>
+public sealed class Module : IModule
+{
+    public void Configure(IServiceRegistration registration)
+    {
+        registration.Register<IModelResolverService, ModelResolverService>(Lifetime.Shared);
+        registration.Register<INamingService, NamingService>(Lifetime.Shared);
+        registration.Register<ITextureService, TextureService>(Lifetime.Shared);
+        registration.Register<IDepthService, DepthService>(Lifetime.Shared);
+        registration.AddBaselineZUnitSystem();
+    }
+}
