@@ -29,7 +29,9 @@ using Talneto.BaselineZ.Client.Core.Simplifiers.Well;
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Data.Repository.Net;
+using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Contracts.Accounts;
 using DomainModule = Talneto.BaselineZ.Client.Domain.Module;
 
 namespace Talneto.BaselineZ.Client.Core;
@@ -43,7 +45,10 @@ public sealed class Module : IModule {
     registration.Register<IHostedService>(x => x.Resolve<BaselineZClient>());
 
     registration.Register<IConnection, Connection>(Lifetime.Shared);
+    // The module licence gate follows the connected user's licence.
+    registration.Register<IObservable<LicenseModel>>(x => x.Resolve<IConnection>().WhenAnyValue(c => c.License));
     registration.Register<IProjects, Projects>(Lifetime.Shared);
+    registration.Register<IProjectsQuery, ProjectsQuery>(Lifetime.Shared);
     registration.Register<IHttpClientFactory, BzHttpClientFactory>(Lifetime.Shared);
     registration.Register<IRepositoryFactory, RepositoryFactory>(Lifetime.Shared);
 

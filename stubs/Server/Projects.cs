@@ -1,5 +1,6 @@
 // Stand-in for the server's project routes the client calls: importing a project file (the file
-// is kept with the new project, owned by the signed-in user) and reading the user's membership.
+// is kept with the new project, owned by the signed-in user), reading the user's projects, one
+// project, its storage key and the user's membership.
 using Microsoft.Net.Http.Headers;
 
 namespace Talneto.BaselineZ.ServerStandIn;
@@ -36,6 +37,14 @@ internal static class Projects
             var projectName = string.IsNullOrWhiteSpace(name) ? "Imported project" : Path.GetFileNameWithoutExtension(name);
             return Results.Ok(store.AddProject(projectName, content));
         });
+
+        app.MapGet("/api/v2/projects", (Store store) => Results.Ok(store.GetProjects(store.Account.Id)));
+
+        app.MapGet("/api/v2/projects/{project}", (string project, Store store) =>
+            store.GetProject(project) is { } found ? Results.Ok(found) : Results.NotFound());
+
+        app.MapGet("/api/v2/projects/{project}/key", (string project, Store store) =>
+            store.GetProjectKey(project) is { } key ? Results.Ok(key) : Results.NotFound());
 
         app.MapGet("/api/v2/projects/{project}/members/me", (string project, Store store) =>
         {

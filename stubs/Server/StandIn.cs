@@ -1,7 +1,6 @@
 // Stand-in for the program's server (not rebuilt here): an ASP.NET Core minimal API bound to
 // 127.0.0.1 that answers only the routes the client calls. What is posted is kept in memory
 // (Store) and read back; sign-in is not rebuilt: any bearer token is the one test user.
-using System.Text.Json.Serialization;
 
 namespace Talneto.BaselineZ.ServerStandIn;
 
@@ -18,7 +17,6 @@ public static class StandIn
             ContentRootPath = AppContext.BaseDirectory
         });
         builder.Services.AddSingleton<Store>();
-        builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.Converters.Add(new JsonStringEnumConverter()));
 
         var app = builder.Build();
         app.Use(RequireBearer);

@@ -31,6 +31,7 @@ public sealed class Store
     private readonly object m_lock = new();
     private readonly Dictionary<string, ProjectModel> m_projects = new();
     private readonly Dictionary<string, StoredContent> m_projectFiles = new();
+    private readonly Dictionary<string, string> m_projectKeys = new();
     private readonly Dictionary<string, List<PostModel>> m_posts = new();
     private readonly Dictionary<string, StoredContent> m_attachments = new();
     private readonly Dictionary<string, StoredContent> m_pictures = new();
@@ -68,6 +69,7 @@ public sealed class Store
         {
             m_projects[project.Id] = project;
             m_projectFiles[project.Id] = file;
+            m_projectKeys[project.Id] = Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32));
         }
         return project;
     }
@@ -75,6 +77,23 @@ public sealed class Store
     public ProjectModel? GetProject(string id)
     {
         lock (m_lock) return m_projects.GetValueOrDefault(id);
+    }
+
+    /// <summary>
+    /// The projects the account is a member of.
+    /// </summary>
+    public List<ProjectModel> GetProjects(string accountId)
+    {
+        lock (m_lock) return m_projects.Values.Where(x => x.Participants.Any(p => p.Id == accountId)).ToList();
+    }
+
+    /// <summary>
+    /// The key made for the project when it was added, which the client encrypts its local copy
+    /// with.
+    /// </summary>
+    public string? GetProjectKey(string id)
+    {
+        lock (m_lock) return m_projectKeys.GetValueOrDefault(id);
     }
 
     public PostModel AddPost(string project, string? content, string? tags)

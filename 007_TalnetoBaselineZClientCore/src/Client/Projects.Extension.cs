@@ -35,8 +35,8 @@ partial class Projects
 				.Where(x =>
 				{
 					var participants = x.Participants;
-					// Only projects where the user is a Guest or Participant are kept.
-					return participants.Any(p => p.Id == user.Id && p.Type is ProjectMemberType.Guest or ProjectMemberType.Participant);
+					// Projects the user is a member of are kept, whatever the role.
+					return participants.Any(p => p.Id == user.Id);
 				})
 				.ToList();
 

@@ -1,4 +1,8 @@
+using System.Reactive;
+using System.Reactive.Linq;
+using System.Reactive.Subjects;
 using Talneto.BaselineZ.Client.Application.Client;
+using Talneto.BaselineZ.Client.Application.Queries;
 using Talneto.BaselineZ.Client.Core.Client;
 using Talneto.BaselineZ.Client.Core.Handlers.Connect;
 using Talneto.BaselineZ.Client.Core.Handlers.Posts;
@@ -14,8 +18,9 @@ namespace Talneto.BaselineZ.Tests.Commands;
 /// <summary>
 /// The container as the program builds it for the commands under test: the infrastructure module
 /// and the lines of Client.Core's module for them (that module waits on parts not yet built), with
-/// what the host gives: a token provider signed in as the stand-in's test user, a logger, the
-/// application's information and settings in a temporary file.
+/// what the host gives: a token provider signed in as the stand-in's test user, a web page whose
+/// events the test raises, a logger, the application's information and settings in a temporary
+/// file.
 /// </summary>
 internal sealed class ClientRoot : IModule
 {
@@ -25,15 +30,20 @@ internal sealed class ClientRoot : IModule
         registration.Register<ISettingsService>(_ => new SettingsService(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json")), Lifetime.Singleton);
         registration.Register<IAccessTokenProvider, TokenProvider>(Lifetime.Singleton);
         registration.Register<IBaselineZLogger, Logger>(Lifetime.Singleton);
+        registration.Register<WebPage>(Lifetime.Singleton);
+        registration.Register<IWebClient>(x => x.Resolve<WebPage>());
         registration.Register<IApplicationInformation>(_ => new AppInfo { LicenseFeature = LicenseAddOn.Features.Igloo }, Lifetime.Singleton);
 
         // From Client.Core's module.
         registration.Register<BaselineZClient>(Lifetime.Shared);
         registration.Register<IHostedService>(x => x.Resolve<BaselineZClient>());
         registration.Register<IConnection, Connection>(Lifetime.Shared);
+        registration.Register<IProjects, Projects>(Lifetime.Shared);
+        registration.Register<IProjectsQuery, ProjectsQuery>(Lifetime.Shared);
         registration.Register<Talneto.BaselineZ.Client.Data.Repository.Net.IHttpClientFactory, BzHttpClientFactory>(Lifetime.Shared);
         registration.AddCommand<ConnectCommandHandler>();
         registration.AddCommand<TryConnectCommandHandler>();
+        registration.AddCommand<ProjectSelectCommandHandler>();
         registration.AddCommand<ProjectImportCommandHandler>();
         registration.AddCommand<PostCreateCommandHandler>();
         registration.AddCommand<CanPublishCommandHandler>();
@@ -56,6 +66,24 @@ internal sealed class ClientRoot : IModule
         public event EventHandler? AuthStateHasChanged;
 
         public Task<string?> GetTokenAsync() => Task.FromResult(m_server is null ? null : "test-token");
+    }
+
+    /// <summary>
+    /// The server's page: it raises the events the test sends and its functions give nothing.
+    /// </summary>
+    internal sealed class WebPage : IWebClient
+    {
+        public Subject<string> Raised { get; } = new();
+
+        public IObservable<Unit> Events(string eventName) => Raised.Where(x => x == eventName).Select(_ => Unit.Default);
+
+        public IObservable<T> Events<T>(string eventName) => Observable.Never<T>();
+
+        public Task<T?> ExecuteAsync<T>(string functionName, params object[] arguments) => Task.FromResult<T?>(default);
+
+        public Task<string?> ExecuteRawAsync(string functionName, params object[] arguments) => Task.FromResult<string?>(null);
+
+        public Task Refresh(bool hardRefresh = false) => Task.CompletedTask;
     }
 
     private sealed class Logger : IBaselineZLogger

@@ -21,7 +21,7 @@ public sealed class ConnectCommandTests(ServerStandInFixture server) : IClassFix
     public async Task TryConnect_then_Connect_gives_the_servers_IsAlive_and_the_refused_licence_leaves_the_viewer_licence()
     {
         using var container = ContainerFactory.CreateContainer<ClientRoot>();
-        var connection = await ConnectAsync(container);
+        var connection = await ConnectAsync(container, server);
 
         var expected = await server.CreateClient().GetFromJsonAsync<IsAliveModel>("/api/v2/isAlive");
         var (_, alive) = await container.Resolve<ICommandBus>().SendAsync(new ConnectCommand(connection.ConnectedServer!));
@@ -48,7 +48,7 @@ public sealed class ConnectCommandTests(ServerStandInFixture server) : IClassFix
     public async Task PostCreate_stores_the_post_and_its_attachment_on_the_server()
     {
         using var container = ContainerFactory.CreateContainer<ClientRoot>();
-        await ConnectAsync(container);
+        await ConnectAsync(container, server);
         byte[] bytes = [1, 2, 3, 4];
 
         var (result, post) = await container.Resolve<ICommandBus>().SendAsync(new PostCreateCommand("project-1", "Hello")
@@ -70,7 +70,7 @@ public sealed class ConnectCommandTests(ServerStandInFixture server) : IClassFix
         var bus = container.Resolve<ICommandBus>();
         Assert.True((await bus.SendAsync(new CanPublishCommand())).Failed);
 
-        await ConnectAsync(container);
+        await ConnectAsync(container, server);
         var result = await bus.SendAsync(new CanPublishCommand());
         Assert.True(result.Failed);
         Assert.Contains(new LicenseAddOn(LicenseAddOn.Features.Igloo).Description, result.Message);
@@ -80,7 +80,7 @@ public sealed class ConnectCommandTests(ServerStandInFixture server) : IClassFix
     /// Tries the stand-in's address, connects to the server found and waits until the signed-in
     /// user is read.
     /// </summary>
-    private async Task<IConnection> ConnectAsync(IServiceContainer container)
+    internal static async Task<IConnection> ConnectAsync(IServiceContainer container, ServerStandInFixture server)
     {
         var bus = container.Resolve<ICommandBus>();
         var (tried, found) = await bus.SendAsync(new TryConnectCommand(server.BaseAddress.ToString(), false, null));
@@ -90,9 +90,14 @@ public sealed class ConnectCommandTests(ServerStandInFixture server) : IClassFix
 
         var connection = container.Resolve<IConnection>();
         Assert.Equal(found, connection.ConnectedServer);
-        for (var i = 0; i < 100 && connection.User is null; i++)
-            await Task.Delay(50);
-        Assert.NotNull(connection.User);
+        await WaitFor(() => connection.User is not null);
         return connection;
+    }
+
+    internal static async Task WaitFor(Func<bool> condition)
+    {
+        for (var i = 0; i < 100 && !condition(); i++)
+            await Task.Delay(50);
+        Assert.True(condition());
     }
 }
