@@ -1,3 +1,12 @@
+using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Client.Application.Queries;
+using Talneto.BaselineZ.Client.Core.Simplifiers;
+using Talneto.BaselineZ.Client.Data.Query;
+using Talneto.BaselineZ.Client.Data.Repository;
+using Talneto.BaselineZ.Data;
+using Talneto.BaselineZ.Data.Domain;
+using Talneto.BaselineZ.Data.Net;
+
 namespace Talneto.BaselineZ.Client.Core.Processing.Preview;
 
 internal class SolutionPreview(ISimplifierSettingsService settings, IJsonSerializer jsonSerializer)

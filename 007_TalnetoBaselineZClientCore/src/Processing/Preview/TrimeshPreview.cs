@@ -1,3 +1,11 @@
+using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Client.Application.Services;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Surface;
+using Talneto.BaselineZ.Client.Infrastructure.Enums;
+using Talneto.BaselineZ.Data.Domain;
+using Talneto.BaselineZ.Data.Geometry.Unity;
+using Talneto.BaselineZ.Data.Net;
+
 namespace Talneto.BaselineZ.Client.Core.Processing.Preview;
 
 internal class TrimeshPreview(

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Data.Geometry.Unity;
+using TrimeshT = Talneto.BaselineZ.Data.Geometry.Unity.TrimeshT;
 
 namespace Talneto.BaselineZ.Client.Core.Simplifiers.Surface;
 
