@@ -7,6 +7,6 @@ namespace Talneto.BaselineZ.Client.Data.Query
     {
         string Name { get; }
 
-        IModelBase Parent { get; }
+        IModelBase Parent { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace Talneto.BaselineZ.Client.Core.Queries;
 /// <summary>
 /// Request for the active project's repository as model items.
 /// </summary>
-public record RepositoryContents : Client.Infrastructure.Query.IRequest<Results<RepositoryItem>>;
+public record RepositoryContents : Talneto.BaselineZ.Client.Infrastructure.Query.IRequest<Results<RepositoryItem>>;
 
 /// <summary>
 /// Pairs a model with the hash of the tree it came from, which the resolver later uses to import
@@ -28,7 +28,7 @@ public record RepositoryContents : Client.Infrastructure.Query.IRequest<Results<
 public record RepositoryItem(IModelBase Model, IHash ModelTreeHash);
 
 
-internal sealed class RepositoryContentsRequest : Client.Infrastructure.Query.IRequestHandler<RepositoryContents, Results<RepositoryItem>>
+internal sealed class RepositoryContentsRequest : Talneto.BaselineZ.Client.Infrastructure.Query.IRequestHandler<RepositoryContents, Results<RepositoryItem>>
 {
     private readonly IActiveProjectWatcher m_watcher;
     private readonly IProjects m_projects;

@@ -25,6 +25,8 @@ internal sealed class RepositoryModelCache : IDynamicCache<IModelBase>
 
     public ICommand<CancellationToken, Unit> Refresh => m_innerCache.Refresh;
 
+    public void Clear() => m_innerCache.Clear();
+
     public IObservableCache<IModelBase, string> Items { get; }
 
     /// <summary>

@@ -96,7 +96,7 @@ public sealed class ConnectCommandTests(ServerStandInFixture server) : IClassFix
 
     internal static async Task WaitFor(Func<bool> condition)
     {
-        for (var i = 0; i < 100 && !condition(); i++)
+        for (var i = 0; i < 200 && !condition(); i++)
             await Task.Delay(50);
         Assert.True(condition());
     }

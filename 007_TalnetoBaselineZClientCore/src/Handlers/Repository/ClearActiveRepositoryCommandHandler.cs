@@ -1,6 +1,5 @@
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.Repository;
-using Talneto.BaselineZ.Client.Application.Extensions;
 using Talneto.BaselineZ.Client.Application.Queries;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Contracts;

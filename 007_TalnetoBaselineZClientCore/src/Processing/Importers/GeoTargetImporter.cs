@@ -2,6 +2,7 @@ using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Client.Domain.Targets;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry.Unity;
+using GeoTarget = Talneto.BaselineZ.Client.Domain.Targets.GeoTarget;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.Importers;
 

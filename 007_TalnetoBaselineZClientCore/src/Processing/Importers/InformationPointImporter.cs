@@ -6,6 +6,9 @@ using Talneto.BaselineZ.Client.Infrastructure;
 using Talneto.BaselineZ.Client.Infrastructure.Geometry;
 using Talneto.BaselineZ.Client.Infrastructure.IO;
 using Talneto.BaselineZ.Data.Domain;
+using InformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.InformationPoint;
+using WellboreInformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.WellboreInformationPoint;
+using GenericInformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.GenericInformationPoint;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.Importers;
 /// <summary>

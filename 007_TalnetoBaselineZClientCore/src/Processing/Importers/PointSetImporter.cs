@@ -3,6 +3,7 @@ using Talneto.BaselineZ.Client.Domain.Surfaces;
 using Talneto.BaselineZ.Client.Infrastructure;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry.Unity;
+using PointSet = Talneto.BaselineZ.Client.Domain.Surfaces.PointSet;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.Importers;
 /// <summary>

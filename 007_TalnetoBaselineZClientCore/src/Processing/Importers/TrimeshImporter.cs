@@ -3,6 +3,7 @@ using Talneto.BaselineZ.Client.Domain.Surfaces;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry.Unity;
 using Talneto.BaselineZ.Client.Infrastructure;
+using Trimesh = Talneto.BaselineZ.Client.Domain.Surfaces.Trimesh;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.Importers;
 /// <summary>

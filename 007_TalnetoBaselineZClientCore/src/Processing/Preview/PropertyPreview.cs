@@ -1,3 +1,9 @@
+using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Client.Application.Queries;
+using Talneto.BaselineZ.Client.Data.Query;
+using Talneto.BaselineZ.Client.Data.Repository;
+using Talneto.BaselineZ.Data.Domain;
+
 namespace Talneto.BaselineZ.Client.Core.Processing.Preview;
 
 internal sealed class PropertyPreview : IModelPreview

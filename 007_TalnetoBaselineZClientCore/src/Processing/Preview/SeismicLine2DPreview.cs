@@ -1,3 +1,6 @@
+using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Data.Geometry.Unity;
+
 namespace Talneto.BaselineZ.Client.Core.Processing.Preview;
 
 /// <summary>

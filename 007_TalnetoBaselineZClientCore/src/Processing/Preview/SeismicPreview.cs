@@ -1,3 +1,9 @@
+using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Seismic;
+using Talneto.BaselineZ.Data.Domain;
+using Talneto.BaselineZ.Data.Geometry;
+using Talneto.BaselineZ.Data.Net;
+
 namespace Talneto.BaselineZ.Client.Core.Processing.Preview;
 
 internal class SeismicPreview(ISeismicVolumeSimplifierSettingsStorage settingsStorage, IJsonSerializer jsonSerializer)
