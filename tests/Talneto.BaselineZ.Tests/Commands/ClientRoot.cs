@@ -3,6 +3,10 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Queries;
+using Talneto.BaselineZ.Client.Application.Services;
+using Talneto.BaselineZ.Client.Core.Handlers.InformationPoints;
+using Talneto.BaselineZ.Client.Core.InformationPoints;
+using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Core.Client;
 using Talneto.BaselineZ.Client.Core.Handlers.Connect;
 using Talneto.BaselineZ.Client.Core.Handlers.Posts;
@@ -47,6 +51,13 @@ internal sealed class ClientRoot : IModule
         registration.AddCommand<ProjectImportCommandHandler>();
         registration.AddCommand<PostCreateCommandHandler>();
         registration.AddCommand<CanPublishCommandHandler>();
+        registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
+        registration.Register<IModelQueryPart, InformationPointQueryPart>();
+        registration.Register<IInformationPointNamingService, InformationPointNamingService>(Lifetime.Shared);
+        registration.AddCommand<InformationPointAddCommandHandler>();
+        registration.AddCommand<InformationPointUpdateCommandHandler>();
+        registration.AddCommand<InformationPointTargetTypeCommandHandler>();
+        registration.AddModule<global::Talneto.BaselineZ.Client.Domain.Module>();
     }
 
     private sealed class TokenProvider : IAccessTokenProvider
