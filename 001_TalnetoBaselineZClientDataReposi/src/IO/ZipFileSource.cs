@@ -5,16 +5,19 @@ namespace Talneto.BaselineZ.Client.Data.Repository.IO
 {
     /// <summary>
     /// Keeps a project's storage as the entries of one zip file, StoragePath/Project.zip. Each
-    /// call opens the archive and closes it again, so what is written is on disk at once.
+    /// call opens the archive and closes it again, so what is written is on disk at once. Entries
+    /// are encrypted with the project's key when there is one.
     /// </summary>
     public sealed class ZipFileSource : IFileSource
     {
         private readonly string m_path;
+        private readonly string m_key;
         private readonly object m_lock = new object();
 
         public ZipFileSource(ILocalStorageSettings settings)
         {
             m_path = Path.Combine(settings.StoragePath, settings.Project + ".zip");
+            m_key = settings.ProjectKey;
         }
 
         private static string ToEntryName(string path) => path.Replace('\\', '/');
@@ -32,10 +35,9 @@ namespace Talneto.BaselineZ.Client.Data.Repository.IO
                 using var archive = ZipFile.OpenRead(m_path);
                 var entry = GetEntry(archive, path) ?? throw new FileNotFoundException(path);
                 using var stream = entry.Open();
-                var buffer = new MemoryStream();
+                using var buffer = new MemoryStream();
                 stream.CopyTo(buffer);
-                buffer.Position = 0;
-                return buffer;
+                return new MemoryStream(FileCipher.Decrypt(m_key, buffer.ToArray()), false);
             }
         }
 
@@ -47,7 +49,7 @@ namespace Talneto.BaselineZ.Client.Data.Repository.IO
                 using var archive = ZipFile.Open(m_path, ZipArchiveMode.Update);
                 GetEntry(archive, path)?.Delete();
                 using var stream = archive.CreateEntry(ToEntryName(path), CompressionLevel.Fastest).Open();
-                stream.Write(data, 0, data.Length);
+                stream.Write(FileCipher.Encrypt(m_key, data));
             }
         }
 
@@ -73,7 +75,8 @@ namespace Talneto.BaselineZ.Client.Data.Repository.IO
                     return -1;
                 }
                 using var archive = ZipFile.OpenRead(m_path);
-                return GetEntry(archive, path)?.Length ?? -1;
+                var entry = GetEntry(archive, path);
+                return entry == null ? -1 : FileCipher.GetContentLength(m_key, entry.Length);
             }
         }
 

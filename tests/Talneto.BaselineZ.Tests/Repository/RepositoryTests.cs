@@ -43,6 +43,12 @@ public sealed class RepositoryTests : IClassFixture<ServerStandInFixture>, IDisp
         new MemoryBlob("note", "text/plain", Encoding.UTF8.GetBytes(text)),
     });
 
+    private static IEnumerable<byte[]> ZipEntries(string path)
+    {
+        using var zip = System.IO.Compression.ZipFile.OpenRead(path);
+        return zip.Entries.Select(x => { using var s = x.Open(); using var m = new MemoryStream(); s.CopyTo(m); return m.ToArray(); }).ToList();
+    }
+
     private static async Task<IRepositoryTree> CommitAsync(IRepository repository, string text)
     {
         var head = await repository.GetHeadCommit();
@@ -64,8 +70,10 @@ public sealed class RepositoryTests : IClassFixture<ServerStandInFixture>, IDisp
         var committed = await CommitAsync(first, "hello");
         Assert.True(await first.PushAsync(new Progress<Progress>()));
 
-        using var second = new LocalRepository("p", new LocalStorage(new ZipFileSource(new Settings("second", null!, m_root))), remote);
+        // The second keeps its objects in a zip, encrypted with the project key.
+        using var second = new LocalRepository("p", new LocalStorage(new ZipFileSource(new Settings("second", "key", m_root))), remote);
         Assert.True(await second.PullAsync(new Progress<Progress>()));
+        Assert.DoesNotContain(Encoding.UTF8.GetBytes("hello"), ZipEntries(Path.Combine(m_root, "second.zip")));
         Assert.Equal(committed.Hash, (await second.GetTreeAsync((await second.GetHeadCommit()).Tree)).Hash);
         Assert.Equal("hello", await ReadNoteAsync(second));
         Assert.False(await second.PullAsync(new Progress<Progress>()));
