@@ -17,6 +17,11 @@ namespace Talneto.BaselineZ.Client.Data.Repository
         void WriteAllBytes(string path, byte[] data);
 
         /// <summary>
+        /// Removes every file of the storage.
+        /// </summary>
+        void Clear();
+
+        /// <summary>
         /// Bytes taken on disk.
         /// </summary>
         long GetSize();

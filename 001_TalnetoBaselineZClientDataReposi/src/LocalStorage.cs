@@ -34,9 +34,12 @@ namespace Talneto.BaselineZ.Client.Data.Repository
 
         public IFileSource FileSource { get; }
 
+        /// <summary>
+        /// Removes everything stored, so the head is the empty commit again.
+        /// </summary>
         public Task ResetAsync()
         {
-            // Nothing is cached; the files are what is stored.
+            FileSource.Clear();
             return Task.CompletedTask;
         }
 

@@ -38,6 +38,14 @@ namespace Talneto.BaselineZ.Client.Data.Repository.IO
             File.Move(temp, fullPath, true);
         }
 
+        public void Clear()
+        {
+            if (Directory.Exists(m_root))
+            {
+                Directory.Delete(m_root, true);
+            }
+        }
+
         public long GetSize()
         {
             var directory = new DirectoryInfo(m_root);

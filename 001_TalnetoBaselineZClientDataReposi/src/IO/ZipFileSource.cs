@@ -53,6 +53,14 @@ namespace Talneto.BaselineZ.Client.Data.Repository.IO
             }
         }
 
+        public void Clear()
+        {
+            lock (m_lock)
+            {
+                File.Delete(m_path);
+            }
+        }
+
         public long GetSize()
         {
             var info = new FileInfo(m_path);

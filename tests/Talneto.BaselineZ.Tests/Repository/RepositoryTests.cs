@@ -77,6 +77,8 @@ public sealed class RepositoryTests : IClassFixture<ServerStandInFixture>, IDisp
         Assert.Equal(committed.Hash, (await second.GetTreeAsync((await second.GetHeadCommit()).Tree)).Hash);
         Assert.Equal("hello", await ReadNoteAsync(second));
         Assert.False(await second.PullAsync(new Progress<Progress>()));
+        await second.Local.ResetAsync();
+        Assert.True((await second.GetHeadCommit()).IsEmpty());
 
         // The remote now hands out other bytes under the note's hash.
         var note = committed.Children.OfType<IRepositoryBlob>().Single().Hash.ToHashUnion();
