@@ -9,11 +9,6 @@ namespace Talneto.BaselineZ.Client.Data.Repository
 {
     public static class RepositoryContentExtensions
     {
-        extension(RepositoryContent content)
-        {
-            public long ContentLength => content.Data.LongLength;
-        }
-
         public static Task<byte[]> ReadAsByteArrayAsync(this RepositoryContent content)
         {
             return Task.FromResult(content.Data);
