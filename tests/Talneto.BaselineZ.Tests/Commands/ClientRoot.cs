@@ -11,11 +11,14 @@ using Talneto.BaselineZ.Client.Core.Client;
 using Talneto.BaselineZ.Client.Core.Handlers.Connect;
 using Talneto.BaselineZ.Client.Core.Handlers.Posts;
 using Talneto.BaselineZ.Client.Core.Handlers.Projects;
+using Talneto.BaselineZ.Client.Core.Handlers.Repository;
+using Talneto.BaselineZ.Client.Core.Repository;
 using Talneto.BaselineZ.Client.Core.Handlers.Sync;
 using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Infrastructure.Settings;
 using Talneto.BaselineZ.Contracts.Accounts;
+using Talneto.BaselineZ.Data.Net;
 
 namespace Talneto.BaselineZ.Tests.Commands;
 
@@ -34,6 +37,7 @@ internal sealed class ClientRoot : IModule
         registration.Register<ISettingsService>(_ => new SettingsService(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json")), Lifetime.Singleton);
         registration.Register<IAccessTokenProvider, TokenProvider>(Lifetime.Singleton);
         registration.Register<IBaselineZLogger, Logger>(Lifetime.Singleton);
+        registration.Register<IJsonSerializer, DefaultJsonSerializer>(Lifetime.Singleton);
         registration.Register<WebPage>(Lifetime.Singleton);
         registration.Register<IWebClient>(x => x.Resolve<WebPage>());
         registration.Register<IApplicationInformation>(_ => new AppInfo { LicenseFeature = LicenseAddOn.Features.Igloo }, Lifetime.Singleton);
@@ -51,6 +55,8 @@ internal sealed class ClientRoot : IModule
         registration.AddCommand<ProjectImportCommandHandler>();
         registration.AddCommand<PostCreateCommandHandler>();
         registration.AddCommand<CanPublishCommandHandler>();
+        registration.Register<IRepositoryFactory, RepositoryFactory>(Lifetime.Shared);
+        registration.AddCommand<ClearActiveRepositoryCommandHandler>();
         registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
         registration.Register<IModelQueryPart, InformationPointQueryPart>();
         registration.Register<IInformationPointNamingService, InformationPointNamingService>(Lifetime.Shared);
