@@ -2,6 +2,7 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using Talneto.BaselineZ.Client.Application.Client;
+using Talneto.BaselineZ.Client.Application.Commands.Sync;
 using Talneto.BaselineZ.Client.Application.Queries;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Core.Handlers.InformationPoints;
@@ -55,6 +56,8 @@ internal sealed class ClientRoot : IModule
         registration.AddCommand<ProjectImportCommandHandler>();
         registration.AddCommand<PostCreateCommandHandler>();
         registration.AddCommand<CanPublishCommandHandler>();
+        registration.Register<ISyncRequirement, SyncUserRequirement>();
+        registration.Register<ISyncRequirement, PushPermissionRequirement>();
         registration.Register<IRepositoryFactory, RepositoryFactory>(Lifetime.Shared);
         registration.AddCommand<ClearActiveRepositoryCommandHandler>();
         registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
