@@ -60,6 +60,9 @@ internal sealed class ClientRoot : IModule
         registration.Register<ISyncRequirement, PushPermissionRequirement>();
         registration.Register<IRepositoryFactory, RepositoryFactory>(Lifetime.Shared);
         registration.AddCommand<ClearActiveRepositoryCommandHandler>();
+        registration.AddCommand<ClearAllRepositoriesCommandHandler>();
+        registration.AddCommand<ValidateRepositoryCommandHandler>();
+        registration.AddCommand<RemoveServerCommandHandler>();
         registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
         registration.Register<IModelQueryPart, InformationPointQueryPart>();
         registration.Register<IInformationPointNamingService, InformationPointNamingService>(Lifetime.Shared);

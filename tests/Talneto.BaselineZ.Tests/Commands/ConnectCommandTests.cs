@@ -45,6 +45,26 @@ public sealed class ConnectCommandTests(ServerStandInFixture server) : IClassFix
     }
 
     [Fact]
+    public async Task The_hosted_client_reconnects_to_the_last_server_on_start_until_it_is_removed()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var connection = await ConnectAsync(container, server);
+        var known = connection.ConnectedServer!;
+        var hosted = container.Resolve<IHostedService>();
+
+        connection.Disconnect();
+        await hosted.StartAsync(CancellationToken.None);
+        Assert.Equal(known, connection.ConnectedServer);
+
+        await container.Resolve<ICommandBus>().SendAsync(new RemoveServerCommand(known));
+        await hosted.StopAsync(CancellationToken.None);
+        connection.Disconnect();
+        await hosted.StartAsync(CancellationToken.None);
+        Assert.Empty(connection.KnownServers);
+        Assert.Null(connection.ConnectedServer);
+    }
+
+    [Fact]
     public async Task PostCreate_stores_the_post_and_its_attachment_on_the_server()
     {
         using var container = ContainerFactory.CreateContainer<ClientRoot>();

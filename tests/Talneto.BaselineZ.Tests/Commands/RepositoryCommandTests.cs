@@ -5,6 +5,7 @@ using Talneto.BaselineZ.Client.Application.Commands.Projects;
 using Talneto.BaselineZ.Client.Application.Commands.Repository;
 using Talneto.BaselineZ.Client.Data.Repository;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Tests.Server;
@@ -18,26 +19,26 @@ public sealed class RepositoryCommandTests(ServerStandInFixture server) : IClass
     public async Task ClearActiveRepository_drops_the_local_commits_of_the_project()
     {
         using var container = ContainerFactory.CreateContainer<ClientRoot>();
-        await ConnectCommandTests.ConnectAsync(container, server);
-        var bus = container.Resolve<ICommandBus>();
-        var file = Path.GetTempFileName();
-        await File.WriteAllTextAsync(file, "project");
-        var (_, project) = await bus.SendAsync(new ProjectImportCommand(file));
-        container.Resolve<ClientRoot.WebPage>().Raised.OnNext("OnProjectsChanged");
-        await ConnectCommandTests.WaitFor(() => container.Resolve<IProjects>().Items.Any(x => x.Id == project.Id));
+        var (project, committed) = await CommitLocallyAsync(container);
 
-        var factory = container.Resolve<IRepositoryFactory>();
-        IRepositoryCommit committed;
-        using (var repository = await factory.Open(project.Id))
-        {
-            var tree = new RepositoryTree("", [new MemoryBlob("note", "text/plain", Encoding.UTF8.GetBytes("local"))]);
-            committed = await repository.CommitAsync(await repository.GetHeadCommit(), "user", "message", tree);
-        }
+        Assert.Equal(Result.Success, await container.Resolve<ICommandBus>().SendAsync(new ClearActiveRepositoryCommand(project)));
 
-        Assert.Equal(Result.Success, await bus.SendAsync(new ClearActiveRepositoryCommand(project.Id)));
-
-        using var reopened = await factory.Open(project.Id);
+        using var reopened = await container.Resolve<IRepositoryFactory>().Open(project);
         Assert.NotEqual(committed.Hash, (await reopened.GetHeadCommit()).Hash);
+    }
+
+    [Fact]
+    public async Task A_repository_validates_against_the_server_and_ClearAll_empties_the_local_storage()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var (project, _) = await CommitLocallyAsync(container);
+        var bus = container.Resolve<ICommandBus>();
+        var factory = container.Resolve<IRepositoryFactory>();
+
+        Assert.Equal(Result.Success, await bus.SendAsync(new ValidateRepositoryCommand(project)));
+        Assert.True(factory.GetTotalSize() > 0);
+        Assert.Equal(Result.Success, await bus.SendAsync(new ClearAllRepositoriesCommand()));
+        Assert.Equal(0, factory.GetTotalSize());
     }
 
     [Fact]
@@ -49,5 +50,23 @@ public sealed class RepositoryCommandTests(ServerStandInFixture server) : IClass
         await bus.SendAsync(new ConnectCommand(found));
 
         Assert.Equal(Result.Errors.Forbidden, await bus.SendAsync(new ClearActiveRepositoryCommand("project")));
+    }
+
+    /// <summary>
+    /// Connects, imports a project, waits for the project list to hold it and commits a note to
+    /// its local repository.
+    /// </summary>
+    private async Task<(string Project, IRepositoryCommit Commit)> CommitLocallyAsync(IServiceContainer container)
+    {
+        await ConnectCommandTests.ConnectAsync(container, server);
+        var file = Path.GetTempFileName();
+        await File.WriteAllTextAsync(file, "project");
+        var (_, project) = await container.Resolve<ICommandBus>().SendAsync(new ProjectImportCommand(file));
+        container.Resolve<ClientRoot.WebPage>().Raised.OnNext("OnProjectsChanged");
+        await ConnectCommandTests.WaitFor(() => container.Resolve<IProjects>().Items.Any(x => x.Id == project.Id));
+
+        using var repository = await container.Resolve<IRepositoryFactory>().Open(project.Id);
+        var tree = new RepositoryTree("", [new MemoryBlob("note", "text/plain", Encoding.UTF8.GetBytes("local"))]);
+        return (project.Id, await repository.CommitAsync(await repository.GetHeadCommit(), "user", "message", tree));
     }
 }
