@@ -41,13 +41,13 @@ internal sealed class UnityWellDesignProcessor : ProcessorBase<IDataTransformati
     /// Targets keep their order. Angles, dog-leg severity and location are narrowed from double to
     /// float.
     /// </summary>
-    public static Data.Geometry.Unity.WellDesignT ToWellDesignT(Data.Geometry.WellDesignT original)
+    public static Talneto.BaselineZ.Data.Geometry.Unity.WellDesignT ToWellDesignT(Talneto.BaselineZ.Data.Geometry.WellDesignT original)
     {
-        var result = new Data.Geometry.Unity.WellDesignT
+        var result = new Talneto.BaselineZ.Data.Geometry.Unity.WellDesignT
         {
             WellboreId = original.WellboreId,
             Targets = original.Targets
-                .Select(t => new Data.Geometry.Unity.WellDesignTargetT
+                .Select(t => new Talneto.BaselineZ.Data.Geometry.Unity.WellDesignTargetT
                 {
                     Name = t.Name,
                     Azimuth = (float) t.Azimuth,
@@ -58,10 +58,10 @@ internal sealed class UnityWellDesignProcessor : ProcessorBase<IDataTransformati
                 .ToList(),
             Algorithm = original.Algorithm switch
             {
-                TrajectoryAlgorithm.ArcTangent => Data.Geometry.Unity.TrajectoryAlgorithm.ArcTangent,
-                TrajectoryAlgorithm.WellDesign => Data.Geometry.Unity.TrajectoryAlgorithm.WellDesign,
-                TrajectoryAlgorithm.NaturalCurvatures => Data.Geometry.Unity.TrajectoryAlgorithm.NaturalCurvatures,
-                _ => Data.Geometry.Unity.TrajectoryAlgorithm.ArcTangent
+                TrajectoryAlgorithm.ArcTangent => Talneto.BaselineZ.Data.Geometry.Unity.TrajectoryAlgorithm.ArcTangent,
+                TrajectoryAlgorithm.WellDesign => Talneto.BaselineZ.Data.Geometry.Unity.TrajectoryAlgorithm.WellDesign,
+                TrajectoryAlgorithm.NaturalCurvatures => Talneto.BaselineZ.Data.Geometry.Unity.TrajectoryAlgorithm.NaturalCurvatures,
+                _ => Talneto.BaselineZ.Data.Geometry.Unity.TrajectoryAlgorithm.ArcTangent
             }
         };
 

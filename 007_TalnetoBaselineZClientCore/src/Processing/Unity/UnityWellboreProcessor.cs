@@ -42,19 +42,19 @@ internal sealed class UnityWellboreProcessor : ProcessorBase<IDataTransformation
     /// Converts a wellbore to single-precision display form. Double values are cast to float, so
     /// precision beyond float is lost.
     /// </summary>
-    public static Data.Geometry.Unity.WellboreT ToWellboreT(WellboreT original)
+    public static Talneto.BaselineZ.Data.Geometry.Unity.WellboreT ToWellboreT(WellboreT original)
     {
-        var borehole = new Data.Geometry.Unity.BoreholeUnion();
+        var borehole = new Talneto.BaselineZ.Data.Geometry.Unity.BoreholeUnion();
         // The output union keeps the variant of the input: XYZ stations stay XYZ and MD stations
         // stay MD.
         switch (original.Borehole.Type)
         {
             case Borehole.Type1:
-                borehole.Type = Data.Geometry.Unity.Borehole.Type1;
+                borehole.Type = Talneto.BaselineZ.Data.Geometry.Unity.Borehole.Type1;
                 borehole.Value = ToXyzBorehole(original.Borehole.AsXyzBorehole());
                 break;
             case Borehole.Type2:
-                borehole.Type = Data.Geometry.Unity.Borehole.Type2;
+                borehole.Type = Talneto.BaselineZ.Data.Geometry.Unity.Borehole.Type2;
                 borehole.Value = ToMDBorehole(original.Borehole.AsMDBorehole());
                 break;
             
@@ -62,11 +62,11 @@ internal sealed class UnityWellboreProcessor : ProcessorBase<IDataTransformation
             default:
                 // Any other variant, including an unset borehole, is written as NONE with no value
                 // rather than throwing.
-                borehole.Type = Data.Geometry.Unity.Borehole.NONE;
+                borehole.Type = Talneto.BaselineZ.Data.Geometry.Unity.Borehole.NONE;
                 break;
         }
 
-        return new Data.Geometry.Unity.WellboreT
+        return new Talneto.BaselineZ.Data.Geometry.Unity.WellboreT
         {
             Wellhead = original.Wellhead.ToFloat3T(),
             TieIn = ToStationT(original.TieIn),
@@ -74,9 +74,9 @@ internal sealed class UnityWellboreProcessor : ProcessorBase<IDataTransformation
         };
     }
 
-    private static Data.Geometry.Unity.XyzBoreholeT ToXyzBorehole(Data.Geometry.XyzBoreholeT original)
+    private static Talneto.BaselineZ.Data.Geometry.Unity.XyzBoreholeT ToXyzBorehole(Talneto.BaselineZ.Data.Geometry.XyzBoreholeT original)
     {
-        return new Data.Geometry.Unity.XyzBoreholeT
+        return new Talneto.BaselineZ.Data.Geometry.Unity.XyzBoreholeT
         {
             Stations = original.Stations
                 .Select(x => x.ToFloat3T())
@@ -84,9 +84,9 @@ internal sealed class UnityWellboreProcessor : ProcessorBase<IDataTransformation
         };
     }
 
-    private static Data.Geometry.Unity.MDBoreholeT ToMDBorehole(Data.Geometry.MDBoreholeT original)
+    private static Talneto.BaselineZ.Data.Geometry.Unity.MDBoreholeT ToMDBorehole(Talneto.BaselineZ.Data.Geometry.MDBoreholeT original)
     {
-        return new Data.Geometry.Unity.MDBoreholeT
+        return new Talneto.BaselineZ.Data.Geometry.Unity.MDBoreholeT
         {
             Stations = original.Stations
                 .Select(ToStationT)
@@ -97,11 +97,11 @@ internal sealed class UnityWellboreProcessor : ProcessorBase<IDataTransformation
     /// <summary>
     /// A null station maps to null, so a wellbore without a tie-in converts without error.
     /// </summary>
-    private static Data.Geometry.Unity.StationT? ToStationT(Data.Geometry.StationT x)
+    private static Talneto.BaselineZ.Data.Geometry.Unity.StationT? ToStationT(Talneto.BaselineZ.Data.Geometry.StationT x)
     {
         return x is null 
             ? null 
-            : new Data.Geometry.Unity.StationT
+            : new Talneto.BaselineZ.Data.Geometry.Unity.StationT
             {
                 Azimuth = (float)x.Azimuth,
                 Inclination = (float)x.Inclination,
