@@ -7,13 +7,13 @@ namespace Talneto.BaselineZ.Tests.Resqml;
 
 public class ResqmlPartsTests
 {
-    private const string Head =
+    internal const string Head =
         "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<resqml2:{0} xmlns:resqml2=\"http://www.energistics.org/energyml/data/resqmlv2\" " +
         "xmlns:eml=\"http://www.energistics.org/energyml/data/commonv2\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" " +
         "xsi:type=\"resqml2:obj_{0}\" schemaVersion=\"2.0\" uuid=\"{1}\"><eml:Citation><eml:Title>{2}</eml:Title>" +
         "<eml:Originator>test</eml:Originator><eml:Creation>2024-01-02T03:04:05Z</eml:Creation><eml:Format>test</eml:Format></eml:Citation>";
 
-    private const string Crs =
+    internal const string Crs =
         "<resqml2:YOffset>6500000</resqml2:YOffset><resqml2:ZOffset>0</resqml2:ZOffset>" +
         "<resqml2:ArealRotation uom=\"rad\">0.25</resqml2:ArealRotation><resqml2:ProjectedAxisOrder>easting northing</resqml2:ProjectedAxisOrder>" +
         "<resqml2:ProjectedUom>m</resqml2:ProjectedUom><resqml2:VerticalUom>m</resqml2:VerticalUom><resqml2:XOffset>420000</resqml2:XOffset>" +
@@ -21,7 +21,7 @@ public class ResqmlPartsTests
         "<resqml2:VerticalCrs xsi:type=\"eml:VerticalUnknownCrs\"><eml:Unknown>MSL</eml:Unknown></resqml2:VerticalCrs>" +
         "<resqml2:ProjectedCrs xsi:type=\"eml:ProjectedCrsEpsgCode\"><eml:EpsgCode>23031</eml:EpsgCode></resqml2:ProjectedCrs>";
 
-    private const string Triangles =
+    internal const string Triangles =
         "<resqml2:RepresentedInterpretation><eml:ContentType>application/x-resqml+xml;version=2.0;type=obj_HorizonInterpretation</eml:ContentType>" +
         "<eml:Title>Top</eml:Title><eml:UUID>00000000-0000-0000-0000-00000000000a</eml:UUID></resqml2:RepresentedInterpretation>" +
         "<resqml2:SurfaceRole>map</resqml2:SurfaceRole><resqml2:TrianglePatch><resqml2:PatchIndex>0</resqml2:PatchIndex><resqml2:Count>2</resqml2:Count>" +
@@ -31,7 +31,7 @@ public class ResqmlPartsTests
         "<resqml2:Points xsi:type=\"resqml2:Point3dHdf5Array\"><resqml2:Coordinates><eml:PathInHdfFile>/RESQML/tri/points</eml:PathInHdfFile>" +
         "</resqml2:Coordinates></resqml2:Points></resqml2:Geometry></resqml2:TrianglePatch>";
 
-    private const string Property =
+    internal const string Property =
         "<resqml2:Count>1</resqml2:Count><resqml2:IndexableElement>cells</resqml2:IndexableElement>" +
         "<resqml2:SupportingRepresentation><eml:UUID>00000000-0000-0000-0000-000000000002</eml:UUID></resqml2:SupportingRepresentation>" +
         "<resqml2:PropertyKind xsi:type=\"resqml2:StandardPropertyKind\"><resqml2:Kind>porosity</resqml2:Kind></resqml2:PropertyKind>" +

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
-using Talneto.BaselineZ.Data.Resqml;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Talneto.BaselineZ.Data.Resqml.v20;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers

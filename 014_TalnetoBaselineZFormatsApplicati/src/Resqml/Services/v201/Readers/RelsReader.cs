@@ -45,11 +45,6 @@ internal static class RelsReader
         // Turns ".../_rels/x.xml.rels" into "x.xml" relative to the package root.
         var path = relsFilePath.Replace(basePath, "");
         path = path.Replace("\\", "/");
-        if (path.StartsWith("/"))
-        {
-            path = path.Remove(0, 1);
-        }
-
         var removePart = "/_rels";
         var removeIndex = path.IndexOf(removePart, StringComparison.OrdinalIgnoreCase);
         if (removeIndex != -1)
@@ -57,6 +52,10 @@ internal static class RelsReader
             path = path.Remove(removeIndex, removePart.Length);
         }
 
+        if (path.StartsWith("/"))
+        {
+            path = path.Remove(0, 1);
+        }
 
         return Path.ChangeExtension(path, null);
     }

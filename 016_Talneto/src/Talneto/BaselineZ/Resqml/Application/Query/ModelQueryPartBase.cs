@@ -3,12 +3,12 @@ using System.IO;
 using System.Linq;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Data.Query;
-using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
-using Talneto.BaselineZ.Resqml.Application.Models;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
+using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 
 using reqsml.v201;
 
-namespace Talneto.BaselineZ.Resqml.Application.Query
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Query
 {
     /// <summary>
     /// Lists loaded objects of one kind as models and, unless a parent is given, hangs them under a

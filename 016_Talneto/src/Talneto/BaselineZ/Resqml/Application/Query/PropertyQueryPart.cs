@@ -3,12 +3,12 @@ using System.Linq;
 
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Data.Query;
-using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
-using Talneto.BaselineZ.Resqml.Application.Models;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
+using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 
 using reqsml.v201;
 
-namespace Talneto.BaselineZ.Resqml.Application.Query
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Query
 {
     /// <summary>
     /// Lists the properties of one object only when asked for the children of that object, and

@@ -1,11 +1,11 @@
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Data.Query;
-using Talneto.BaselineZ.Resqml.Application.Models;
-using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
+using Talneto.BaselineZ.Formats.Application.Resqml.Models;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 
 using reqsml.v201;
 
-namespace Talneto.BaselineZ.Resqml.Application.Query
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Query
 {
     /// <summary>
     /// Sorts sub-representations into groups by the kind of interpretation they represent.

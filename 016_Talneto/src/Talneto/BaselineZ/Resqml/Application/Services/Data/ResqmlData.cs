@@ -1,6 +1,6 @@
 using System;
 
-namespace Talneto.BaselineZ.Resqml.Application.Services.Data
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.Data
 {
     /// <summary>
     /// Pairs a dataset's values with the shape and element type they were read with.

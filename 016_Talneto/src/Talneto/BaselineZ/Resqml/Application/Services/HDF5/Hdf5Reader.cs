@@ -1,9 +1,9 @@
-using Talneto.BaselineZ.Resqml.Application.Services.Data;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.Data;
 using HDF.PInvoke;
 using System;
 using System.Linq;
 
-namespace Talneto.BaselineZ.Resqml.Application.Services.HDF5
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5
 {
     /// <summary>
     /// Reads whole HDF5 datasets into managed arrays whose element type and rank match the stored

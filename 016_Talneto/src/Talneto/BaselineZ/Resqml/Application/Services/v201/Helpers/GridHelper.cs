@@ -4,11 +4,11 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Data.Geometry;
-using Talneto.BaselineZ.Resqml.Application.Services.Data;
-using Talneto.BaselineZ.Resqml.Application.Services.HDF5;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.Data;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
 using reqsml.v201;
 
-namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {
     internal sealed class GridHelper : IGridHelper
     {
@@ -1291,14 +1291,14 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         public int GetNDimensions(obj_IjkGridRepresentation grid)
         {
             var path = ((Point3dHdf5Array)grid.Geometry.Points).Coordinates.PathInHdfFile;
-            var sensorType = Talneto.BaselineZ.Resqml.Application.Services.HDF5.Hdf5Reader.ReadDataSet(m_raftRepository.Hd5FilePath, path);
+            var sensorType = Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5.Hdf5Reader.ReadDataSet(m_raftRepository.Hd5FilePath, path);
             return sensorType.MetaData.NDimensions;
         }
 
         public double[,,] ReadIjkGridGeometryPoints3(obj_IjkGridRepresentation grid)
         {
             var path = ((Point3dHdf5Array)grid.Geometry.Points).Coordinates.PathInHdfFile;
-            var resqmlData = Talneto.BaselineZ.Resqml.Application.Services.HDF5.Hdf5Reader.ReadDataSet(m_raftRepository.Hd5FilePath, path);
+            var resqmlData = Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5.Hdf5Reader.ReadDataSet(m_raftRepository.Hd5FilePath, path);
 
             if (resqmlData.MetaData.NDimensions == 3)
             {
@@ -1312,7 +1312,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         public double[,,,] ReadIjkGridGeometryPoints4(obj_IjkGridRepresentation grid)
         {
             var path = ((Point3dHdf5Array)grid.Geometry.Points).Coordinates.PathInHdfFile;
-            var resqmlData = Talneto.BaselineZ.Resqml.Application.Services.HDF5.Hdf5Reader.ReadDataSet(m_raftRepository.Hd5FilePath, path);
+            var resqmlData = Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5.Hdf5Reader.ReadDataSet(m_raftRepository.Hd5FilePath, path);
 
             if (resqmlData.MetaData.NDimensions == 4)
             {

@@ -2,7 +2,7 @@ using Talneto.BaselineZ.Data.Geometry;
 using reqsml.v201;
 using System.Collections.Generic;
 
-namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {
     /// <summary>
     /// Holds the parametric line data read for a wellbore trajectory.

@@ -1,7 +1,7 @@
-using Talneto.BaselineZ.Resqml.Application.Services.HDF5;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
 using reqsml.v201;
 
-namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {
     /// <summary>
     /// Reads the node coordinates and triangle indices of one patch of a triangulated set from the

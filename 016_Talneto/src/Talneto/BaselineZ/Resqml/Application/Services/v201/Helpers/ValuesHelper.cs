@@ -1,8 +1,8 @@
-using Talneto.BaselineZ.Resqml.Application.Services.HDF5;
-using Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 using reqsml.v201;
 
-namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {
     /// <summary>
     /// Maps each value-array kind to the dataset path it names and reads that dataset from the

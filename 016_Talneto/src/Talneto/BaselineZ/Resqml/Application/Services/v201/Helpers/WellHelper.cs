@@ -1,12 +1,12 @@
 using Talneto.BaselineZ.Data.Geometry;
-using Talneto.BaselineZ.Resqml.Application.Converters;
-using Talneto.BaselineZ.Resqml.Application.Services.HDF5;
+using Talneto.BaselineZ.Formats.Application.Resqml.Converters;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
 using reqsml.v201;
 using System;
 using System.ComponentModel;
 using System.Linq;
 
-namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {
     /// <summary>
     /// Builds a transfer object from a wellbore trajectory's parametric line geometry.

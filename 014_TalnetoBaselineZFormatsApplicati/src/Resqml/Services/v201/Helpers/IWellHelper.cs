@@ -1,0 +1,9 @@
+using reqsml.v201;
+
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
+{
+    public interface IWellHelper
+    {
+        ParametricLineGeometryDto ReadParametricLineGeometry(obj_WellboreTrajectoryRepresentation representation);
+    }
+}
