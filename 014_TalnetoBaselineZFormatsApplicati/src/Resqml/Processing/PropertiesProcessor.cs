@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Data.Processing;
-using Talneto.BaselineZ.Formats.Application.Resqml.Builders;
 using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 
