@@ -100,6 +100,28 @@ public class RepositoryBrowsingTests
     }
 
     [Fact]
+    public async Task SyncTree_HoldsTheLocalModelsUnderTheirParents_MarkingThoseNotYetPushed()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        Watcher.Tree = await SampleTree();
+        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        var well = container.Resolve<IModelQuery>().All<WellboreModel>().Single();
+        var builder = container.Resolve<IModelTreeBuilder>();
+        container.Resolve<IInformationPointsContainer>().AddOrUpdate(new WellboreInformationPoint { Id = "a", Name = "A", Target = new(well.Id, well.Name) });
+        ModelTree? changed = null;
+        using var _ = builder.TreeChanged.Subscribe(x => changed = x);
+
+        await builder.Refresh(false, new QueryParams { Filter = x => x.Id == "a" });
+
+        // Field / Wells / W1 / information-points / A: only A is on this machine alone.
+        var w1 = Assert.Single(Assert.Single(Assert.Single(changed!).Children).Children);
+        var a = Assert.Single(Assert.Single(w1.Children).Children);
+        Assert.Equal((ItemState.Existing, false), (w1.State, w1.Selected));
+        Assert.Equal(("A", ItemState.Created, true), (a.Name, a.State, a.Selected));
+        Assert.Equal(["a"], builder.Tree.GetSelection().Keys);
+    }
+
+    [Fact]
     public async Task UnknownIds_ResolveToNothing_AndAnUnknownPointKindIsRefused()
     {
         using var container = ContainerFactory.CreateContainer<Root>();

@@ -8,6 +8,11 @@ namespace Talneto.BaselineZ.Client.Application.Tree;
 public interface IModelTreeBuilder
 {
     /// <summary>
+    /// The tree of the last refresh.
+    /// </summary>
+    ModelTree Tree { get; }
+
+    /// <summary>
     /// True while a refresh runs.
     /// </summary>
     IObservable<bool> Refreshing { get; }
@@ -15,7 +20,8 @@ public interface IModelTreeBuilder
     IObservable<ModelTree> TreeChanged { get; }
 
     /// <summary>
-    /// Rebuilds the tree; keepSelection keeps the nodes chosen before.
+    /// Rebuilds the tree, selecting the models that the parameters' filter accepts; keepSelection
+    /// keeps the choice made before for the nodes that were there.
     /// </summary>
     Task Refresh(bool keepSelection, IModelQueryParams? @params);
 }
