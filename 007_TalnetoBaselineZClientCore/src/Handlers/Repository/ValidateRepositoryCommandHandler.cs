@@ -1,5 +1,4 @@
 using Talneto.BaselineZ.Client.Application.Client;
-using Talneto.BaselineZ.Client.Application.Extensions;
 using Talneto.BaselineZ.Client.Application.Commands.Repository;
 using Talneto.BaselineZ.Client.Data.Repository;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
