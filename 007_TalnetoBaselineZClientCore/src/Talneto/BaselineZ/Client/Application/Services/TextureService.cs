@@ -5,16 +5,11 @@ using Talneto.BaselineZ.Client.Data.Query;
 namespace Talneto.BaselineZ.Client.Application.Services;
 
 /// <summary>
-/// Holds the textures by surface id; a solution being closed forgets them.
+/// Holds the textures by surface id.
 /// </summary>
 internal sealed class TextureService : ITextureService
 {
     private readonly ConcurrentDictionary<string, object> m_textures = new();
-
-    public TextureService(ISolutionService solution)
-    {
-        solution.SolutionClosed += (_, _) => m_textures.Clear();
-    }
 
     public void SetTexture(IIdentifiable surface, TrimeshTexture? texture) => Set(surface, texture);
 
