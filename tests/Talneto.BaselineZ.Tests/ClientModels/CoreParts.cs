@@ -25,6 +25,11 @@ internal static class CoreParts
         foreach (var preview in new[] { "CoreSet", "Image", "InformationPoint", "MarkerSet", "LogSet", "Grid3D", "PointSet", "PolylineSet",
                      "Trimesh", "Seismic", "Wellbore", "WellDesign", "Solution", "Property", "SeismicLine2D", "GeoTarget", "Outcrop" })
             r.Register(typeof(IModelPreview), Type($"Processing.Preview.{preview}Preview"));
+        r.Register<IProcessingService, ProcessingService>(Lifetime.Shared);
+        foreach (var processor in new[] { "Arrays.DoubleToFloatArrayProcessor", "Unity.UnityMarkerSetProcessor", "Unity.UnityPointSetProcessor",
+                     "Unity.UnityPolylineProcessor", "Unity.UnityPolylineSetProcessor", "Unity.UnityTrimeshProcessor", "Unity.UnityVoxelVolumeProcessor",
+                     "Unity.UnityWellboreProcessor", "Unity.UnityWellDesignProcessor", "Unity.UnityPillarGridProcessor", "InformationPoints.InformationPointProcessor" })
+            r.Register(typeof(IProcessor), Type($"Processing.{processor}"));
         r.Register(typeof(IRequestHandler), Type("Queries.RepositoryContentsRequest"));
         Cache(r, "Repository.RepositoryModelCache", typeof(IDynamicCache<IModelBase>));
         Cache(r, "Repository.RepositoryContentsCache", typeof(IDynamicCache<RepositoryItem>));

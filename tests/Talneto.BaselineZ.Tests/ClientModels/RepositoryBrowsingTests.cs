@@ -16,6 +16,7 @@ using Talneto.BaselineZ.Client.Domain.Wells;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.Enums;
 using Talneto.BaselineZ.Client.Infrastructure.Geometry;
+using Talneto.BaselineZ.Client.Infrastructure.IO;
 using Talneto.BaselineZ.Client.Infrastructure.Query;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
@@ -119,6 +120,31 @@ public class RepositoryBrowsingTests
         Assert.Equal((ItemState.Existing, false), (w1.State, w1.Selected));
         Assert.Equal(("A", ItemState.Created, true), (a.Name, a.State, a.Selected));
         Assert.Equal(["a"], builder.Tree.GetSelection().Keys);
+    }
+
+    [Fact]
+    public async Task InformationPoint_IsStoredWithItsSelectedFiles_AndReadBack()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        var photo = Path.Combine(Path.GetTempPath(), $"core-{Guid.NewGuid():N}.png");
+        using (var bitmap = new System.Drawing.Bitmap(8, 4))
+            bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Png);
+        var point = new WellboreInformationPoint { Id = "ip9", Name = "Photo", Target = new("w1", "W1"), MD = 120, Angle = 45, Text = "Fracture" };
+        point.Files.Add(new InformationPointFile(new LocalFile(photo)));
+        point.Files.Add(new InformationPointFile(new LocalFile(photo + ".txt")) { Selected = false });
+
+        var folder = new TreeBuilder("Photo");
+        var context = container.Resolve<IProcessingService>().CreateContext(folder);
+        folder.AddRange(context.Pipeline.Process(point, context));
+        var tree = await folder.ToTreeAsync();
+        File.Delete(photo);
+
+        var files = tree.Children.OfType<IRepositoryTree>().Single(x => x.Name == "files");
+        Assert.Equal(new[] { Path.GetFileName(photo), Path.GetFileNameWithoutExtension(photo) + "_thumb.png" }.Order(), files.Children.Select(x => x.Name).Order());
+        var read = Assert.IsType<WellboreInformationPoint>(await container.Resolve<IImporterService>().Import<InformationPoint>(tree, tree.Hash));
+        Assert.Equal(("Photo", 120d, 45d, "Fracture", "w1"), (read.Name, read.MD, read.Angle, read.Text, read.Target.Id));
+        var file = Assert.Single(read.Files);
+        Assert.Equal((Path.GetFileName(photo), true, "image/png"), (file.FileName, file.InCloud, file.File.Type));
     }
 
     [Fact]
