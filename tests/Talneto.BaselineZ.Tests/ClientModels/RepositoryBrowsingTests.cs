@@ -12,6 +12,7 @@ using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Data.Repository;
 using Talneto.BaselineZ.Client.Domain.InformationPoints;
 using Talneto.BaselineZ.Client.Domain.Surfaces;
+using Talneto.BaselineZ.Client.Domain.Targets;
 using Talneto.BaselineZ.Client.Domain.Wells;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.Enums;
@@ -27,6 +28,10 @@ using Talneto.BaselineZ.Data.Geometry.Unity;
 using Xunit;
 using Wellbore = Talneto.BaselineZ.Client.Domain.Wells.Wellbore;
 using Trimesh = Talneto.BaselineZ.Client.Domain.Surfaces.Trimesh;
+using PolylineSet = Talneto.BaselineZ.Client.Domain.Surfaces.PolylineSet;
+using PointSet = Talneto.BaselineZ.Client.Domain.Surfaces.PointSet;
+using GeoTarget = Talneto.BaselineZ.Client.Domain.Targets.GeoTarget;
+using WellDesign = Talneto.BaselineZ.Client.Domain.Wells.WellDesign;
 using InformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.InformationPoint;
 using float3T = Talneto.BaselineZ.Data.Geometry.float3T;
 using GenericInformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.GenericInformationPoint;
@@ -68,6 +73,39 @@ public class RepositoryBrowsingTests
         Assert.Equal(new Point3D(1, 0, 0), mesh.Vertices[1]);
         var info = Assert.IsType<WellboreInformationPoint>(await resolver.Get<InformationPoint>(point));
         Assert.Equal((well.Id, 250d, "Cored here"), (info.Target.Id, info.MD, info.Text));
+    }
+
+    [Fact]
+    public async Task LinesPointsTargetsAndDesigns_AreReadAndImported()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        var root = new TreeBuilder("");
+        root.Add(Folder("Field", Entity("field", "Field", "petrel solution"),
+            Folder("Lines", Entity("l1", "Lines", "fault", ("TextureId", "tex-2"), ("ZMin", "-5"), ("ZMax", "5")),
+                Blob(new PolylineSetT { Polylines = [new PolylineT { Points = [F(0, 0, 0), F(1, 0, 0)] }, new PolylineT { Points = [] }] })),
+            Folder("Points", Entity("p1", "Points", "horizon"), Blob(new PointSetT { Points = [F(1, 2, 3)] })),
+            Folder("Target", Entity("t1", "Target", "target"), Blob(new GeoTargetT
+            {
+                Location = F(7, 8, 9),
+                Shape = new ShapeT { Geometry = new ShapeTypeUnion { Type = ShapeType.Circular, Value = new CircularT { Radius = 50 } } }
+            })),
+            Folder("Plan", Entity("d1", "Plan", "well design"),
+                Blob(new WellDesignT { WellboreId = "w1", Targets = [new WellDesignTargetT { Name = "Toe", Location = F(0, 0, -100) }] }))));
+        Watcher.Tree = await root.ToTreeAsync();
+        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        var models = container.Resolve<IModelQuery>().All<IModelBase>().ToDictionary(x => x.Name);
+        var resolver = container.Resolve<IModelResolverService>();
+
+        var lines = Assert.IsType<SurfaceModel>(models["Lines"]);
+        Assert.Equal((SurfaceType.Fault, SurfaceGeometry.Lines), (lines.SurfaceType, lines.SurfaceGeometry));
+        Assert.Equal(new PolylineSetTexture("tex-2", -5, 5), container.Resolve<ITextureService>().GetPolylineSetTexture(lines));
+        Assert.Equal([2, 0], (await resolver.Get<PolylineSet>(lines))!.Polylines.Select(x => x.Points.Length));
+        Assert.Equal(SurfaceGeometry.Points, Assert.IsType<SurfaceModel>(models["Points"]).SurfaceGeometry);
+        Assert.Equal([new Point3D(1, 2, 3)], (await resolver.Get<PointSet>(models["Points"]))!.Points);
+        var target = (await resolver.Get<GeoTarget>(Assert.IsType<GeoTargetModel>(models["Target"])))!;
+        Assert.Equal((new Point3D(7, 8, 9), GeoTargetShape.Circular, 50d), (target.Location, target.Shape, Assert.IsType<GeoTargetCircularGeometry>(target.Geometry).Radius));
+        var design = (await resolver.Get<WellDesign>(Assert.IsType<WellDesignModel>(models["Plan"])))!;
+        Assert.Equal(("w1", "Toe", -100d), (design.WellboreId, design.Targets.Single().Name, design.Targets.Single().Location.Z));
     }
 
     [Fact]
@@ -206,6 +244,8 @@ public class RepositoryBrowsingTests
 
         static StationT Station(float md) => new() { Md = md, Location = new float3T { Z = -md } };
     }
+
+    private static float3T F(float x, float y, float z) => new() { X = x, Y = y, Z = z };
 
     private static TreeBuilder Folder(string name, params IRepositoryObjectBuilder[] children)
     {
