@@ -5,40 +5,39 @@ using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.Sync;
 using Talneto.BaselineZ.Client.Application.Queries;
 using Talneto.BaselineZ.Client.Application.Services;
-using Talneto.BaselineZ.Client.Core.Handlers.InformationPoints;
-using Talneto.BaselineZ.Client.Core.InformationPoints;
-using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Core.Client;
 using Talneto.BaselineZ.Client.Core.Handlers.Connect;
+using Talneto.BaselineZ.Client.Core.Handlers.InformationPoints;
 using Talneto.BaselineZ.Client.Core.Handlers.Posts;
 using Talneto.BaselineZ.Client.Core.Handlers.Projects;
 using Talneto.BaselineZ.Client.Core.Handlers.Repository;
-using Talneto.BaselineZ.Client.Core.Repository;
 using Talneto.BaselineZ.Client.Core.Handlers.Sync;
+using Talneto.BaselineZ.Client.Core.InformationPoints;
+using Talneto.BaselineZ.Client.Core.Repository;
+using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Infrastructure.Settings;
 using Talneto.BaselineZ.Contracts.Accounts;
-using Talneto.BaselineZ.Data.Net;
 
 namespace Talneto.BaselineZ.Tests.Commands;
 
 /// <summary>
-/// The container as the program builds it for the commands under test: the infrastructure module
-/// and the lines of Client.Core's module for them (that module waits on parts not yet built), with
-/// what the host gives: a token provider signed in as the stand-in's test user, a web page whose
-/// events the test raises, a logger, the application's information and settings in a temporary
-/// file.
+/// The container as the program builds it for the commands under test: the infrastructure and
+/// application modules and, in its order, the lines of Client.Core's module for them (that module
+/// waits on parts not yet built), with what the host gives: a token provider signed in as the
+/// stand-in's test user, a web page whose events the test raises, a logger, the application's
+/// information and settings in a temporary file.
 /// </summary>
 internal sealed class ClientRoot : IModule
 {
     public void Configure(IServiceRegistration registration)
     {
         registration.AddModule<global::Talneto.BaselineZ.Client.Infrastructure.Module>();
+        registration.AddModule<global::Talneto.BaselineZ.Client.Application.Module>();
         registration.Register<ISettingsService>(_ => new SettingsService(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json")), Lifetime.Singleton);
         registration.Register<IAccessTokenProvider, TokenProvider>(Lifetime.Singleton);
         registration.Register<IBaselineZLogger, Logger>(Lifetime.Singleton);
-        registration.Register<IJsonSerializer, DefaultJsonSerializer>(Lifetime.Singleton);
         registration.Register<WebPage>(Lifetime.Singleton);
         registration.Register<IWebClient>(x => x.Resolve<WebPage>());
         registration.Register<IApplicationInformation>(_ => new AppInfo { LicenseFeature = LicenseAddOn.Features.Igloo }, Lifetime.Singleton);
@@ -50,20 +49,20 @@ internal sealed class ClientRoot : IModule
         registration.Register<IProjects, Projects>(Lifetime.Shared);
         registration.Register<IProjectsQuery, ProjectsQuery>(Lifetime.Shared);
         registration.Register<Talneto.BaselineZ.Client.Data.Repository.Net.IHttpClientFactory, BzHttpClientFactory>(Lifetime.Shared);
+        registration.Register<IRepositoryFactory, RepositoryFactory>(Lifetime.Shared);
         registration.AddCommand<ConnectCommandHandler>();
-        registration.AddCommand<TryConnectCommandHandler>();
         registration.AddCommand<ProjectSelectCommandHandler>();
         registration.AddCommand<ProjectImportCommandHandler>();
         registration.AddCommand<PostCreateCommandHandler>();
-        registration.AddCommand<CanPublishCommandHandler>();
-        registration.Register<ISyncRequirement, SyncUserRequirement>();
-        registration.Register<ISyncRequirement, PushPermissionRequirement>();
-        registration.Register<IRepositoryFactory, RepositoryFactory>(Lifetime.Shared);
         registration.AddCommand<ClearActiveRepositoryCommandHandler>();
         registration.AddCommand<ClearAllRepositoriesCommandHandler>();
         registration.AddCommand<ValidateRepositoryCommandHandler>();
         registration.AddCommand<RemoveServerCommandHandler>();
+        registration.AddCommand<TryConnectCommandHandler>();
+        registration.AddCommand<CanPublishCommandHandler>();
         registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
+        registration.Register<ISyncRequirement, SyncUserRequirement>();
+        registration.Register<ISyncRequirement, PushPermissionRequirement>();
         registration.Register<IModelQueryPart, InformationPointQueryPart>();
         registration.Register<IInformationPointNamingService, InformationPointNamingService>(Lifetime.Shared);
         registration.AddCommand<InformationPointAddCommandHandler>();
