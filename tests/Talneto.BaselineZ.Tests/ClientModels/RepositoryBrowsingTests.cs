@@ -7,6 +7,7 @@ using Talneto.BaselineZ.Client.Application.Registration;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Core.Queries;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Data.Repository;
@@ -24,6 +25,7 @@ using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Contracts.Projects;
 using Talneto.BaselineZ.Data;
 using Talneto.BaselineZ.Data.Domain;
+using Talneto.BaselineZ.Data.Net;
 using Talneto.BaselineZ.Data.Geometry.Unity;
 using Xunit;
 using Wellbore = Talneto.BaselineZ.Client.Domain.Wells.Wellbore;
@@ -106,6 +108,38 @@ public class RepositoryBrowsingTests
         Assert.Equal((new Point3D(7, 8, 9), GeoTargetShape.Circular, 50d), (target.Location, target.Shape, Assert.IsType<GeoTargetCircularGeometry>(target.Geometry).Radius));
         var design = (await resolver.Get<WellDesign>(Assert.IsType<WellDesignModel>(models["Plan"])))!;
         Assert.Equal(("w1", "Toe", -100d), (design.WellboreId, design.Targets.Single().Name, design.Targets.Single().Location.Z));
+    }
+
+    [Fact]
+    public async Task CoresGridSettingsAndLogs_AreRead()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        var photo = new BlobBuilder("c1-top.png", "image/png", () => [1, 2, 3]);
+        var stored = ((IRepositoryBlob)await photo.ToObjectAsync()).Hash.ToHashUnion();
+        var elsewhere = ((IRepositoryBlob)await new BlobBuilder("x.png", "image/png", () => [9]).ToObjectAsync()).Hash.ToHashUnion();
+        var grid = new EntityT { Id = "g1", Name = "Grid", DomainType = "grid" };
+        grid.WriteSettings(new DefaultJsonSerializer(), new Grid3DSimplifierSettings { UpscaleI = 4 });
+        var root = new TreeBuilder("");
+        root.Add(Folder("Field", Entity("field", "Field", "cores"),
+            Folder("Set", Entity("cs1", "Set", "core set"), photo, Blob(new CoreSetT
+            {
+                Cores = [new CoreT { Id = "c1", Name = "C1", Wellbore = "w1", Images = [new CoreImageT { Id = "i1", Image = stored }, new CoreImageT { Id = "i2", Image = elsewhere }] }]
+            })),
+            Folder("Grid", Blob(grid), Blob(new PillarGridT())),
+            Folder("GR", Entity("log1", "GR", "well log"))));
+        Watcher.Tree = await root.ToTreeAsync();
+
+        var models = (await container.Resolve<IQuery>().ProcessAsync(new RepositoryContents())).ToDictionary(x => x.Model.Name, x => x.Model);
+
+        Assert.Equal(SolutionSource.Cores, Assert.IsType<SolutionModel>(models["Field"]).Source);
+        var core = Assert.IsType<CoreModel>(models["C1"]);
+        Assert.Equal(("w1", "Set"), (core.Wellbore!.Id, Assert.IsType<CoreSetModel>(core.Parent).Name));
+        // An image is named by its stored file, or by its id when the file is not beside it.
+        Assert.Same(core, Assert.IsType<CoreImageModel>(models["c1-top.png"]).Parent);
+        Assert.Equal("i2", Assert.IsType<CoreImageModel>(models["i2"]).Id);
+        Assert.IsType<Grid3DModel>(models["Grid"]);
+        Assert.Equal(4, container.Resolve<IGrid3DSimplifierSettingsStorage>().Get(new ModelId<Grid3DModel>("g1")).UpscaleI);
+        Assert.IsType<PropertyModel>(models["GR"]);
     }
 
     [Fact]
