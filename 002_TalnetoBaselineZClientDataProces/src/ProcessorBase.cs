@@ -16,6 +16,11 @@ namespace Talneto.BaselineZ.Client.Data.Processing
         /// </summary>
         private static readonly Type InType = typeof(T);
 
+        /// <summary>
+        /// Processor version that the entities of domain objects are written with
+        /// </summary>
+        protected const int DomainProcessor = 1;
+
         #endregion
 
         #region Abstract methods

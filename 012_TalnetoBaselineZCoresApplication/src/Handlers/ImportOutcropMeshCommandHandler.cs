@@ -1,5 +1,4 @@
 using Talneto.BaselineZ.Client.Core.Handlers.Import;
-using Talneto.BaselineZ.Contracts.Data;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Cores.Application.Domain;
 using Talneto.BaselineZ.Cores.Application.Services;

@@ -19,6 +19,6 @@ internal class PreviewLasLogCommandHandler : ICommandHandler<PreviewLasLogComman
     /// </summary>
     public Task<Result<LasLogPreview>> ProcessAsync(PreviewLasLogCommand command)
     {
-        return Task.FromResult(m_parser.ReadPreview(command.File));
+        return Task.FromResult<Result<LasLogPreview>>(m_parser.ReadPreview(command.File));
     }
 }

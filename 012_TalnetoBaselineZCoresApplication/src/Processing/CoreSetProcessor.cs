@@ -21,15 +21,15 @@ namespace Talneto.BaselineZ.Cores.Application.Processing
     /// Turns a core set into blobs: an entity blob, a filtered "core-set" data blob and an "images"
     /// tree holding the image files.
     /// </summary>
-    internal sealed class CoreSetProcessor : ProcessorBase<CoreSet>
+    internal sealed class CoreSetProcessor : ProcessorBase<Domain.CoreSet>
     {
-        protected override IEnumerable<IRepositoryObjectBuilder> Process(CoreSet value, IProcessingContext context)
+        protected override IEnumerable<IRepositoryObjectBuilder> Process(Domain.CoreSet value, IProcessingContext context)
         {
             // The model tree decides what gets exported; a core or image that is not selected is
             // left out of both the data blob and the images tree.
             var selection = context.GetGlobal<ModelTree>();
 
-            yield return value.ToEntityBlob("core-set");
+            yield return value.ToEntityBlob("core-set", DomainProcessor);
 
             // Images are referenced by the SHA-256 of their file bytes, so every image file is
             // read once here to hash it and again when its blob is built.
@@ -67,7 +67,7 @@ namespace Talneto.BaselineZ.Cores.Application.Processing
             yield return imageTreeBuilder;
         }
 
-        private IEnumerable<BlobBuilder> BuildImages(CoreSet coreSet, ModelTree selection)
+        private IEnumerable<BlobBuilder> BuildImages(Domain.CoreSet coreSet, ModelTree selection)
         {
             return coreSet.Cores
                            .Where(item => selection.IsSelected(item.ToId()))

@@ -15,9 +15,9 @@ using Talneto.BaselineZ.Data;
 
 namespace Talneto.BaselineZ.Cores.Application.Processing
 {
-    internal sealed class OutcropProcessor : ProcessorBase<Outcrop>
+    internal sealed class OutcropProcessor : ProcessorBase<Domain.Outcrop>
     {
-        protected override IEnumerable<IRepositoryObjectBuilder> Process(Outcrop outcrop, IProcessingContext context)
+        protected override IEnumerable<IRepositoryObjectBuilder> Process(Domain.Outcrop outcrop, IProcessingContext context)
         {
             // The entity blob is built immediately, while the geometry, extent and texture blobs
             // stay lazy.
@@ -60,7 +60,7 @@ namespace Talneto.BaselineZ.Cores.Application.Processing
             yield return texturesTreeBuilder;
         }
 
-        private static IRepositoryObjectBuilder ToEntityBlob(Outcrop item)
+        private static IRepositoryObjectBuilder ToEntityBlob(Domain.Outcrop item)
         {
             var builder = new BlobBuilder("entity", DataMapping.Default[typeof(EntityT)].ContentType, () =>
             {

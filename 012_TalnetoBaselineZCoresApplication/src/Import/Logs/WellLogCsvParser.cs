@@ -160,7 +160,7 @@ internal sealed class WellLogCsvParser
 
             // Every referenced column must be present, otherwise GetField would index past the end
             // of the row.
-            if (fields.Count <= maxColumnIndex)
+            if (fields.Length <= maxColumnIndex)
             {
                 throw new InvalidDataException($"CSV row {lineNumber} does not contain all required values.");
             }

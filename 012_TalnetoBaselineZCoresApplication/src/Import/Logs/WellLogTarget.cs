@@ -1,13 +1,7 @@
 using System.Collections.Concurrent;
 using System.Collections.Immutable;
 using System.Text.Json;
-using Talneto.BaselineZ.Client.Application.Import.Logs;
-using Talneto.BaselineZ.Client.Data.Common;
-using Talneto.BaselineZ.Client.Data.Database.Context;
-using Talneto.BaselineZ.Client.Data.Processing.Calculator;
 using Talneto.BaselineZ.Client.Data.Query;
-using Talneto.BaselineZ.Client.Data.Query.Extensions;
-using Talneto.BaselineZ.Data.Entities;
 using CorrectionTable = System.Collections.Immutable.ImmutableDictionary<
     string, System.Collections.Immutable.ImmutableList<Talneto.BaselineZ.Cores.Application.Import.Logs.WellLogSample>>;
 using NumericTable = System.Collections.Immutable.ImmutableDictionary<

@@ -6,6 +6,7 @@ using Talneto.BaselineZ.Data;
 using Talneto.BaselineZ.Data.Domain;
 
 using System.Drawing;
+using DataColor = Talneto.BaselineZ.Data.Domain.ColorT;
 
 namespace Talneto.BaselineZ.Cores.Application.Processing.Transformations;
 
@@ -21,7 +22,7 @@ internal static class DomainTransformations
             new BlobBuilder("entity", DataMapping.Default[typeof(EntityT)].ContentType, () =>
             {
                 string name = item.Name;
-                DataColor color = Color.LightBlue.ToColorT();
+                DataColor color = System.Drawing.Color.LightBlue.ToColorT();
                 var entity = new EntityT
                 {
                     Id = item.Id,

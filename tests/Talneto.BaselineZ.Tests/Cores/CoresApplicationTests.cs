@@ -1,0 +1,181 @@
+using Talneto.BaselineZ.Client.Application.Client;
+using Talneto.BaselineZ.Client.Application.Commands.Cores;
+using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Client.Application.UnitSystem;
+using Talneto.BaselineZ.Client.Data.Query;
+using Talneto.BaselineZ.Client.Infrastructure.Commands;
+using Talneto.BaselineZ.Client.Infrastructure.Geometry;
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Client.Registration.LightInject;
+using Talneto.BaselineZ.Contracts;
+using Talneto.BaselineZ.Cores.Application.Commands;
+using Talneto.BaselineZ.Cores.Application.Domain;
+using Talneto.BaselineZ.Cores.Application.Services;
+using Xunit;
+
+namespace Talneto.BaselineZ.Tests.Cores;
+
+public sealed class CoresApplicationTests : IDisposable
+{
+    /// <summary>
+    /// The container as the Cores program builds it for these jobs: the infrastructure module, the
+    /// model query line of Client.Core's module (that module waits on parts not yet built), a
+    /// logger as the host gives one, and the Cores application module.
+    /// </summary>
+    private sealed class CoresRoot : IModule
+    {
+        public void Configure(IServiceRegistration registration)
+        {
+            registration.AddModule<global::Talneto.BaselineZ.Client.Infrastructure.Module>();
+            registration.Register<IBaselineZLogger, Logger>(Lifetime.Singleton);
+            registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
+            registration.AddModule<global::Talneto.BaselineZ.Cores.Application.Module>();
+        }
+    }
+
+    private sealed class Logger : IBaselineZLogger
+    {
+        public void InfoMessage(string message) { }
+        public void WarningMessage(string message) { }
+        public void ErrorMessage(string message) { }
+        public void ShowWarning(string message) { }
+        public void ShowError(string message) { }
+    }
+
+    private readonly IServiceContainer m_container = ContainerFactory.CreateContainer<CoresRoot>();
+    private readonly string m_folder = Directory.CreateTempSubdirectory("cores-").FullName;
+
+    private ICommandBus Bus => m_container.Resolve<ICommandBus>();
+    private CoresRepository Store => m_container.Resolve<CoresRepository>();
+
+    public void Dispose()
+    {
+        m_container.Dispose();
+        Directory.Delete(m_folder, true);
+    }
+
+    private string WriteFile(string name, string text)
+    {
+        var path = Path.Combine(m_folder, name);
+        File.WriteAllText(path, text);
+        return path;
+    }
+
+    private IUnitInfo Unit(string template, string symbol)
+        => m_container.Resolve<IUnitSystemService>().FindTemplate(template).Units.First(x => x.Symbol == symbol);
+
+    private async Task<WellboreModel> GenerateWellAsync(string name)
+    {
+        var (result, well) = await Bus.SendAsync(new GenerateDummyWellbore(name, new Point3D(10, 20, 100), 1500, ColorModel.White, 10));
+        Assert.False(result.Failed);
+        return well;
+    }
+
+    [Fact]
+    public async Task A_dummy_wellbore_is_stored_and_a_non_positive_length_is_refused()
+    {
+        var well = await GenerateWellAsync("W-1");
+
+        var stored = Assert.Single(Store.Wellbores);
+        Assert.Equal((well.Id, "W-1", 1500d, 10), (stored.Id, stored.Name, stored.Depth, stored.NrOfStations));
+
+        var (refused, _) = await Bus.SendAsync(new GenerateDummyWellbore("W-2", new Point3D(0, 0, 200), 200, ColorModel.White, 10));
+        Assert.True(refused.Failed);
+        Assert.Single(Store.Wellbores);
+    }
+
+    [Fact]
+    public async Task A_LAS_file_is_previewed_and_its_curves_imported_into_the_well_of_its_name()
+    {
+        var well = await GenerateWellAsync("A-1");
+        var file = WriteFile("a1.las", """
+            ~Version
+            VERS. 2.0 : LAS 2
+            ~Well
+            WELL. A-1 : Well name
+            NULL. -999.25 :
+            ~Curve
+            DEPT.M : Depth
+            GR.GAPI : Gamma ray
+            ~ASCII
+            100.0 50.5
+            100.5 -999.25
+            101.0 60
+            """);
+
+        var (previewed, preview) = await Bus.SendAsync(new PreviewLasLogCommand(file));
+        Assert.False(previewed.Failed);
+        Assert.Equal("A-1", preview.WellName);
+        Assert.Equal(new LasLogPreviewItem("DEPT", "M", "Depth"), preview.Depth);
+        Assert.Equal(101d, preview.MaxDepth);
+        Assert.Equal(new LasLogPreviewItem("GR", "GAPI", "Gamma ray"), Assert.Single(preview.Logs));
+
+        var imported = await Bus.SendAsync(new ImportLasLogCommand(file, null, Unit(WellKnownTemplates.Depth, "m"),
+            [new ImportLasLogCommand.LogMapping("GR", true, null, null)]));
+
+        Assert.False(imported.Failed);
+        var log = Assert.IsType<CoreLog>(Assert.Single(Store.Logs));
+        Assert.Equal(("GR", well.Id), (log.Name, log.Logs.WellId));
+        Assert.Equal(new[] { 100f, 101f }, log.Mds);
+        Assert.Equal(new[] { 50.5f, 60f }, log.Values);
+        var set = Assert.Single(Store.LogSets);
+        Assert.Equal((log.LogSetId, "GR", false, 50.5, 60d), (set.Id, set.Name, set.IsDiscrete, set.Min, set.Max));
+    }
+
+    [Fact]
+    public async Task A_CSV_file_is_imported_into_a_fixed_well_with_values_in_SI_and_text_as_classes()
+    {
+        var well = await GenerateWellAsync("B-2");
+        var file = WriteFile("b2.csv", """
+            MD,DEN,FACIES
+            200,2.5,Sand
+            201,2.25,shale
+            202,2.0,SAND
+            """);
+        var density = m_container.Resolve<IUnitSystemService>().FindTemplate("Density");
+
+        var imported = await Bus.SendAsync(new ImportCsvLogCommand(file, ",", ".", true, -1, well, 0, Unit(WellKnownTemplates.Depth, "m"),
+        [
+            new ImportCsvLogCommand.LogMapping(1, "DEN", true, false, density, density.Units.First(x => x.Name == "GramPerCubicCentimeter")),
+            new ImportCsvLogCommand.LogMapping(2, "FACIES", true, true, null, null),
+        ]));
+
+        Assert.False(imported.Failed);
+        var den = Assert.Single(Store.Logs.OfType<CoreLog>());
+        Assert.Equal(new[] { 200f, 201f, 202f }, den.Mds);
+        Assert.Equal(new[] { 2500f, 2250f, 2000f }, den.Values);
+        Assert.Equal(density.SiUnit.Symbol, Store.LogSets.Single(x => x.Id == den.LogSetId).Unit);
+
+        var facies = Assert.Single(Store.Logs.OfType<DictionaryCoreLog>());
+        Assert.Equal(well.Id, facies.Logs.WellId);
+        Assert.Equal(new[] { 1, 2, 1 }, facies.Values);
+        var classes = Store.LogSets.Single(x => x.Id == facies.LogSetId).Classes;
+        Assert.Equal(["Undefined", "Sand", "shale"], classes.Select(x => x.Name));
+    }
+
+    [Fact]
+    public async Task A_malformed_LAS_or_CSV_file_fails_with_the_parsers_message_and_stores_nothing()
+    {
+        var well = await GenerateWellAsync("C-3");
+        var las = WriteFile("c3.las", """
+            ~Well
+            WELL. C-3 :
+            ~ASCII
+            100 1
+            """);
+        var csv = WriteFile("c3.csv", """
+            MD,DEN
+            100,2.5
+            101
+            """);
+
+        var lasResult = await Bus.SendAsync(new ImportLasLogCommand(las, well, null, [new ImportLasLogCommand.LogMapping("GR", true, null, null)]));
+        var csvResult = await Bus.SendAsync(new ImportCsvLogCommand(csv, ",", ".", true, -1, well, 0, null,
+            [new ImportCsvLogCommand.LogMapping(1, "DEN", true, false, null, null)]));
+
+        Assert.Equal(("Log import failed", "LAS file does not define any curves before the ASCII section."), (lasResult.Message, lasResult.Details));
+        Assert.Equal(("Log import failed", "CSV row 3 does not contain all required values."), (csvResult.Message, csvResult.Details));
+        Assert.Empty(Store.Logs);
+        Assert.Empty(Store.LogSets);
+    }
+}
