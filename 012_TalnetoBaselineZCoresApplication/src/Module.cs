@@ -32,9 +32,11 @@ public sealed class Module : IModule
         registration.Register<IModelQueryPart, WellboresQueryPart>(Lifetime.Transient);
         registration.Register<IModelQueryPart, WellboreQueryPart>(Lifetime.Transient);
         registration.Register<IModelQueryPart, CoreSetQueryPart>(Lifetime.Transient);
+        registration.Register<IModelQueryPart, CoreQueryPart>(Lifetime.Transient);
         registration.Register<IModelQueryPart, CoreImageQueryPart>(Lifetime.Transient);
         registration.Register<IModelQueryPart, CoreLogSetsQueryPart>(Lifetime.Transient);
         registration.Register<IModelQueryPart, LogSetQueryPart>(Lifetime.Transient);
+        registration.Register<IModelQueryPart, CoreLogQueyPart>(Lifetime.Transient);
         registration.Register<IModelQueryPart, InformationPointQueryPart>(Lifetime.Transient);
 
         // Log import

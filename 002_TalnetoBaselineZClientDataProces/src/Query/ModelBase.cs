@@ -11,6 +11,11 @@ namespace Talneto.BaselineZ.Client.Data.Query
 
         public IModelBase Parent { get; set; }
 
+        /// <summary>
+        /// Models this model needs beside its parent
+        /// </summary>
+        public IList<IModelBase> Dependencies { get; } = new List<IModelBase>();
+
         public override string ToString() => Name;
     }
 }

@@ -1,13 +1,22 @@
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Security.Cryptography;
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.Cores;
 using Talneto.BaselineZ.Client.Application.Models;
+using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Application.UnitSystem;
+using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Client.Data.Query;
+using Talneto.BaselineZ.Client.Data.Repository;
+using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Client.Infrastructure.Geometry;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Contracts;
+using Talneto.BaselineZ.Contracts.Projects;
+using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Cores.Application.Commands;
 using Talneto.BaselineZ.Cores.Application.Domain;
 using Talneto.BaselineZ.Cores.Application.Services;
@@ -19,8 +28,9 @@ public sealed class CoresApplicationTests : IDisposable
 {
     /// <summary>
     /// The container as the Cores program builds it for these jobs: the infrastructure module, the
-    /// model query line of Client.Core's module (that module waits on parts not yet built), a
-    /// logger as the host gives one, and the Cores application module.
+    /// model query and processing lines of Client.Core's module (that module waits on parts not yet
+    /// built), what the host gives (a logger, the application's information, a project list with
+    /// no active project), and the Cores application module.
     /// </summary>
     private sealed class CoresRoot : IModule
     {
@@ -28,7 +38,10 @@ public sealed class CoresApplicationTests : IDisposable
         {
             registration.AddModule<global::Talneto.BaselineZ.Client.Infrastructure.Module>();
             registration.Register<IBaselineZLogger, Logger>(Lifetime.Singleton);
+            registration.Register<IApplicationInformation>(_ => new AppInfo(), Lifetime.Singleton);
+            registration.Register<IProjects, NoProjects>(Lifetime.Singleton);
             registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
+            registration.Register<IProcessingService, ProcessingService>(Lifetime.Shared);
             registration.AddModule<global::Talneto.BaselineZ.Cores.Application.Module>();
         }
     }
@@ -40,6 +53,18 @@ public sealed class CoresApplicationTests : IDisposable
         public void ErrorMessage(string message) { }
         public void ShowWarning(string message) { }
         public void ShowError(string message) { }
+    }
+
+    private sealed class AppInfo : BaseAppInfo;
+
+    private sealed class NoProjects : IProjects
+    {
+        public ProjectModel Active => null;
+        public ReadOnlyObservableCollection<ProjectModel> Items { get; } = new([]);
+        public bool Locked { get; set; }
+        public void SetActive(string projectId, bool updateWebClient = true) { }
+        public event PropertyChangedEventHandler PropertyChanged { add { } remove { } }
+        public void Dispose() { }
     }
 
     private readonly IServiceContainer m_container = ContainerFactory.CreateContainer<CoresRoot>();
@@ -177,5 +202,53 @@ public sealed class CoresApplicationTests : IDisposable
         Assert.Equal(("Log import failed", "CSV row 3 does not contain all required values."), (csvResult.Message, csvResult.Details));
         Assert.Empty(Store.Logs);
         Assert.Empty(Store.LogSets);
+    }
+
+    [Fact]
+    public async Task Core_images_become_a_core_set_that_its_processor_writes_as_entity_blob_and_images_keyed_by_SHA256()
+    {
+        var well = await GenerateWellAsync("D-4");
+        byte[][] bytes = [[1, 2, 3], [4, 5], [6]];
+        string[] names = ["Set1_C1_D-4_100_101_UV.jpg", "Set1_C1_D-4_101_102_WL.png", "Set1_C2_D-4_200_201_UV.jpg"];
+        for (var i = 0; i < names.Length; i++)
+            File.WriteAllBytes(Path.Combine(m_folder, names[i]), bytes[i]);
+        CoresImportCommand.ImageDataRow Image(int i, double start) => new(Path.Combine(m_folder, names[i]), i == 1 ? "WL" : "UV", start, start + 1, 0.1);
+
+        var (imported, model) = await Bus.SendAsync(new CoresImportCommand("Set1")
+        {
+            Cores = [
+                new("C1", 1, well) { Images = [Image(0, 100), Image(1, 101)] },
+                new("C2", 1, well) { Images = [Image(2, 200)] },
+            ]
+        });
+
+        Assert.False(imported.Failed);
+        var set = Assert.Single(Store.CoreSets);
+        Assert.Equal((set.Id, "Set1"), (model.Id, model.Name));
+        Assert.Equal(["C1", "C2"], set.Cores.Select(x => x.Name));
+        Assert.Equal([(100d, 101d, "UV"), (101d, 102d, "WL")], set.Cores[0].Images.Select(x => (x.StartMD, x.EndMD, x.Type)));
+
+        // The sync tree as the user leaves it: every core and image chosen but the image of C2.
+        var query = m_container.Resolve<IModelQuery>();
+        var chosen = query.All<CoreModel>().Concat<IModelBase>(query.All<CoreImageModel>().Where(x => x.Id != set.Cores[1].Images[0].Id));
+        var selection = new ModelTree(model, ItemState.Existing, chosen.Select(x => new ModelTree(x) { Selected = true }));
+        var root = new RepositoryTree("", []).ToBuilder();
+        var context = m_container.Resolve<IProcessingService>().CreateContext(root);
+        context.Global.Add(selection);
+        root.Merge(context.Pipeline.Process(set, context));
+        var tree = await root.ToTreeAsync();
+
+        var importer = new ImporterService([]);
+        var entity = await importer.Import<EntityT>(tree, tree.Children.Single(x => x.Name == "entity").Hash);
+        Assert.Equal((set.Id, "Set1", "core-set"), (entity.Id, entity.Name, entity.DomainType));
+        var data = await importer.Import<CoreSetT>(tree, tree.Children.Single(x => x.Name == "core-set").Hash);
+        Assert.Equal(["C1", "C2"], data.Cores.Select(x => x.Name));
+        Assert.Equal("D-4", data.Cores[0].Wellbore);
+        Assert.Empty(data.Cores[1].Images);
+        var images = (IRepositoryTree)tree.Children.Single(x => x.Name == "images");
+        Assert.Equal(names[..2], images.Children.Select(x => x.Name).Order());
+        Assert.Equal(images.Children.OrderBy(x => x.Name).Select(x => x.Hash),
+            data.Cores[0].Images.Select(x => HashFactory.Default.FromSha256Bytes(x.Image.AsSha256Hash().Data)));
+        Assert.Equal(bytes[..2].Select(SHA256.HashData), data.Cores[0].Images.Select(x => x.Image.AsSha256Hash().Data));
     }
 }
