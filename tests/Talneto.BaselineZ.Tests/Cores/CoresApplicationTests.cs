@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Security.Cryptography;
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.Cores;
+using Talneto.BaselineZ.Client.Application.Commands.InformationPoints;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Application.UnitSystem;
@@ -89,6 +90,35 @@ public sealed class CoresApplicationTests : IDisposable
     private IUnitInfo Unit(string template, string symbol)
         => m_container.Resolve<IUnitSystemService>().FindTemplate(template).Units.First(x => x.Symbol == symbol);
 
+    private const string Las = """
+        ~Version
+        VERS. 2.0 : LAS 2
+        ~Well
+        WELL. A-1 : Well name
+        NULL. -999.25 :
+        ~Curve
+        DEPT.M : Depth
+        GR.GAPI : Gamma ray
+        ~ASCII
+        100.0 50.5
+        100.5 -999.25
+        101.0 60
+        """;
+
+    /// <summary>Runs one stored item through the registered processors, as a publish does.</summary>
+    private async Task<IRepositoryTree> PublishAsync(object item, ModelTree selection = null)
+    {
+        var root = new RepositoryTree("", []).ToBuilder();
+        var context = m_container.Resolve<IProcessingService>().CreateContext(root);
+        if (selection is not null)
+            context.Global.Add(selection);
+        root.Merge(context.Pipeline.Process(item, context));
+        return await root.ToTreeAsync();
+    }
+
+    private static Task<T> ReadAsync<T>(IRepositoryTree tree, string name)
+        => new ImporterService([]).Import<T>(tree, tree.Children.Single(x => x.Name == name).Hash);
+
     private async Task<WellboreModel> GenerateWellAsync(string name)
     {
         var (result, well) = await Bus.SendAsync(new GenerateDummyWellbore(name, new Point3D(10, 20, 100), 1500, ColorModel.White, 10));
@@ -113,20 +143,7 @@ public sealed class CoresApplicationTests : IDisposable
     public async Task A_LAS_file_is_previewed_and_its_curves_imported_into_the_well_of_its_name()
     {
         var well = await GenerateWellAsync("A-1");
-        var file = WriteFile("a1.las", """
-            ~Version
-            VERS. 2.0 : LAS 2
-            ~Well
-            WELL. A-1 : Well name
-            NULL. -999.25 :
-            ~Curve
-            DEPT.M : Depth
-            GR.GAPI : Gamma ray
-            ~ASCII
-            100.0 50.5
-            100.5 -999.25
-            101.0 60
-            """);
+        var file = WriteFile("a1.las", Las);
 
         var (previewed, preview) = await Bus.SendAsync(new PreviewLasLogCommand(file));
         Assert.False(previewed.Failed);
@@ -232,16 +249,11 @@ public sealed class CoresApplicationTests : IDisposable
         var query = m_container.Resolve<IModelQuery>();
         var chosen = query.All<CoreModel>().Concat<IModelBase>(query.All<CoreImageModel>().Where(x => x.Id != set.Cores[1].Images[0].Id));
         var selection = new ModelTree(model, ItemState.Existing, chosen.Select(x => new ModelTree(x) { Selected = true }));
-        var root = new RepositoryTree("", []).ToBuilder();
-        var context = m_container.Resolve<IProcessingService>().CreateContext(root);
-        context.Global.Add(selection);
-        root.Merge(context.Pipeline.Process(set, context));
-        var tree = await root.ToTreeAsync();
+        var tree = await PublishAsync(set, selection);
 
-        var importer = new ImporterService([]);
-        var entity = await importer.Import<EntityT>(tree, tree.Children.Single(x => x.Name == "entity").Hash);
+        var entity = await ReadAsync<EntityT>(tree, "entity");
         Assert.Equal((set.Id, "Set1", "core-set"), (entity.Id, entity.Name, entity.DomainType));
-        var data = await importer.Import<CoreSetT>(tree, tree.Children.Single(x => x.Name == "core-set").Hash);
+        var data = await ReadAsync<CoreSetT>(tree, "core-set");
         Assert.Equal(["C1", "C2"], data.Cores.Select(x => x.Name));
         Assert.Equal("D-4", data.Cores[0].Wellbore);
         Assert.Empty(data.Cores[1].Images);
@@ -250,5 +262,49 @@ public sealed class CoresApplicationTests : IDisposable
         Assert.Equal(images.Children.OrderBy(x => x.Name).Select(x => x.Hash),
             data.Cores[0].Images.Select(x => HashFactory.Default.FromSha256Bytes(x.Image.AsSha256Hash().Data)));
         Assert.Equal(bytes[..2].Select(SHA256.HashData), data.Cores[0].Images.Select(x => x.Image.AsSha256Hash().Data));
+    }
+
+    [Fact]
+    public async Task Imported_logs_are_published_with_their_set_and_the_solution_publish_empties_the_store()
+    {
+        await GenerateWellAsync("A-1");
+        await Bus.SendAsync(new ImportLasLogCommand(WriteFile("a1.las", Las), null, Unit(WellKnownTemplates.Depth, "m"),
+            [new ImportLasLogCommand.LogMapping("GR", true, null, null)]));
+        var log = Assert.Single(Store.Logs);
+        var set = Assert.Single(Store.LogSets);
+
+        var logTree = await PublishAsync(log);
+        var entity = await ReadAsync<EntityT>(logTree, "entity");
+        Assert.Equal(("core-log", true, "GR"), (entity.DomainType, entity.TryGetMetadata("log-set", out var setName), setName));
+        Assert.Equal(new[] { 100d, 101d }, (await ReadAsync<LogIndexT>(logTree, "log-index")).Index.AsMDIndex().Mds);
+        Assert.Equal(new[] { 50.5f, 60f }, await ReadAsync<float[]>(logTree, "float-array"));
+        var stats = await ReadAsync<PropertyStatisticsT>(logTree, "statistics");
+        Assert.Equal((2, 50.5, 60d), (stats.ValidNumbers, stats.Min, stats.Max));
+
+        var logSet = await ReadAsync<LogSetT>(await PublishAsync(set), "log-set");
+        Assert.Equal(("GR", false, 50.5, 60d), (logSet.Template, logSet.Discrete, logSet.Min, logSet.Max));
+
+        var app = await ReadAsync<EntityT>(await PublishAsync(Store), "cores app");
+        Assert.Equal(Store.Id, app.Id);
+        Assert.Empty(Store.Logs);
+        Assert.Empty(Store.Wellbores);
+    }
+
+    [Fact]
+    public async Task Information_points_are_stored_and_listed_only_under_their_target()
+    {
+        var well = await GenerateWellAsync("E-5");
+        var other = await GenerateWellAsync("E-6");
+
+        var result = await Bus.SendAsync((ICommand)new InformationPointsImportCommand(
+            [new InformationPointsImportCommand.WellboreInformationPoint(well, "IP-1", 1200, 0) { Text = "core top" }]));
+
+        Assert.False(result.Failed);
+        Assert.Equal("core top", Assert.Single(Store.InformationPoints).Point.Text);
+        var query = m_container.Resolve<IModelQuery>();
+        var point = Assert.Single(query.All<InformationPointModel>(new ChildsOfQueryParams(well)));
+        Assert.Equal(("IP-1", well.Id, well.Id), (point.Name, point.TargetId, point.Parent.Parent.Id));
+        Assert.Empty(query.All<InformationPointModel>(new ChildsOfQueryParams(other)));
+        Assert.Empty(query.All<InformationPointModel>());
     }
 }
