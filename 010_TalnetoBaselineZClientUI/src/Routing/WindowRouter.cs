@@ -111,7 +111,7 @@ namespace Talneto.BaselineZ.Client.UI.Routing
             }
 
             // Activation is tied to the same cleanup, so it ends when the workflow closes.
-            if (vm is IActivatableViewModel avm)
+            if (vm is ReactiveUI.IActivatableViewModel avm)
             {
                 avm.Activator.Activate()
                     .DisposeWith(cleanup);

@@ -22,5 +22,10 @@ namespace Talneto.BaselineZ.Client.UI.Services.Default
             );
             return result == MessageBoxResult.OK ? Result.Success : Result.Cancelled;
         }
+
+        public void Inform(string message, string caption)
+        {
+            MessageBox.Show(message, caption, MessageBoxButton.OK, MessageBoxImage.Information);
+        }
     }
 }
