@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
+using Talneto.BaselineZ.Client.Domain.Models;
 using Talneto.BaselineZ.Client.UI.ViewModels.Details;
 
 namespace Talneto.BaselineZ.Client.UI.Converters;

@@ -1,5 +1,6 @@
 using System.Windows.Controls;
 using Talneto.BaselineZ.Client.Data.Query;
+using Talneto.BaselineZ.Client.Domain.Models;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using IDetailsViewModel = Talneto.BaselineZ.Client.UI.ViewModels.Details.IDetailsViewModel;
 

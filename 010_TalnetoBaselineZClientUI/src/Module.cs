@@ -1,0 +1,34 @@
+using Talneto.BaselineZ.Client.Application.Client;
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Client.UI.Routing;
+using Talneto.BaselineZ.Client.UI.Services;
+using Talneto.BaselineZ.Client.UI.WebBridge;
+using Talneto.BaselineZ.Data.Net;
+
+namespace Talneto.BaselineZ.Client.UI;
+
+/// <summary>
+/// Registers the UI: the routers and view locator, the web portal and its bridge, and the
+/// screens with their views.
+/// </summary>
+public sealed class Module : IModule
+{
+    public void Configure(IServiceRegistration registration)
+    {
+        // Routing
+        registration.Register<IViewLocator, ViewLocator>(Lifetime.Singleton);
+        registration.Register<DefaultRouter>(Lifetime.Singleton);
+        registration.Register<WindowRouter>(Lifetime.Singleton);
+        registration.Register<PopupRouter>(Lifetime.Singleton);
+
+        // Web portal: one browser and one bridge to its page, which also gives the access tokens.
+        registration.Register<WebView2Service>(Lifetime.Singleton);
+        registration.Register<IWebView2Service>(x => x.Resolve<WebView2Service>(), Lifetime.Singleton);
+        registration.Register<IHostedService>(x => x.Resolve<WebView2Service>(), Lifetime.Singleton);
+        registration.Register<IJsonSerializer, DefaultJsonSerializer>(Lifetime.Singleton);
+        registration.Register<WebClient>(Lifetime.Singleton);
+        registration.Register<IWebView2WebClient>(x => x.Resolve<WebClient>(), Lifetime.Singleton);
+        registration.Register<IWebClient>(x => x.Resolve<WebClient>(), Lifetime.Singleton);
+        registration.Register<IAccessTokenProvider, AccessTokenProvider>(Lifetime.Singleton);
+    }
+}
