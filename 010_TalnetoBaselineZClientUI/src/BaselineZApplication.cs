@@ -1,4 +1,7 @@
+using System.Reactive.Concurrency;
 using System.Windows;
+using System.Windows.Threading;
+using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.UI.Services;
 
@@ -13,6 +16,12 @@ public abstract class BaselineZApplication : System.Windows.Application
 {
     private IServiceContainer? m_container;
     private IReadOnlyList<IHostedService> m_hosted = [];
+
+    protected BaselineZApplication()
+    {
+        // The program's main thread is the one of this application's dispatcher.
+        BzApp.MainThreadSchedulerFactory = () => new SynchronizationContextScheduler(new DispatcherSynchronizationContext(Dispatcher));
+    }
 
     /// <summary>
     /// The application's services, ready once base.OnStartup has run.

@@ -2,6 +2,7 @@ using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.UI.Services;
+using Talneto.BaselineZ.Client.UI.ViewModels.Help;
 using Talneto.BaselineZ.Client.UI.WebBridge;
 using Talneto.BaselineZ.Data.Net;
 
@@ -30,5 +31,8 @@ public sealed class Module : IModule
         registration.Register<IWebView2WebClient>(x => x.Resolve<WebClient>(), Lifetime.Singleton);
         registration.Register<IWebClient>(x => x.Resolve<WebClient>(), Lifetime.Singleton);
         registration.Register<IAccessTokenProvider, AccessTokenProvider>(Lifetime.Singleton);
+
+        // Help page (the shell adds it to the pages)
+        registration.Register<HelpViewModel>(Lifetime.Singleton);
     }
 }
