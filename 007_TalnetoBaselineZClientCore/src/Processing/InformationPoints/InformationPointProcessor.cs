@@ -1,7 +1,11 @@
+using Talneto.BaselineZ.Client.Data.Processing;
 using System.Drawing;
 using System.Drawing.Imaging;
 using Talneto.BaselineZ.Client.Domain.InformationPoints;
 using Talneto.BaselineZ.Data.Domain;
+using InformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.InformationPoint;
+using WellboreInformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.WellboreInformationPoint;
+using GenericInformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.GenericInformationPoint;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.InformationPoints;
 
