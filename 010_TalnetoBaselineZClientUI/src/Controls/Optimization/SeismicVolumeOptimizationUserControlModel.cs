@@ -6,6 +6,7 @@ using System.Reactive.Linq;
 using Talneto.BaselineZ.Client.Core.Simplifiers.Seismic;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.UI;
+using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Data.Query;

@@ -7,6 +7,7 @@ using Talneto.BaselineZ.Client.Core.Simplifiers.Surface;
 using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.UI;
+using Talneto.BaselineZ.Contracts;
 
 namespace Talneto.BaselineZ.Client.UI.Controls.Optimization;
 

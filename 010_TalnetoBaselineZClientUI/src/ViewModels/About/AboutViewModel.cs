@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using Talneto.BaselineZ.Client.Infrastructure.Application;
+using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.UI;
 using Talneto.BaselineZ.Client.UI.Properties;
 using Talneto.BaselineZ.Client.UI.Routing;
@@ -27,7 +28,7 @@ public sealed class AboutViewModel : WorkflowViewModel
 		        Build = string.Format(Resources.VersionTemplate, x.Version, lbd);
 		    });
 
-		ShowCredits = Command.Create(() => credits.Navigate(), null);
+		ShowCredits = Command.Create((Action)(() => credits.Navigate()), null);
 		ContactSupport = Command.Create(() =>
 		{
 		    var target = $"mailto:{info.Contact}";

@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Data.Query;
 
 namespace Talneto.BaselineZ.Client.UI.ViewModels.Details

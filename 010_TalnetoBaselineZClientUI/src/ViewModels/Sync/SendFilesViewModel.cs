@@ -76,7 +76,7 @@ public sealed class SendFilesViewModel : WorkflowViewModel
                     OnProgress = x => Progress = x
                 };
 
-            return await bus.SendAsync(command);
+            return (await bus.SendAsync(command)).Inner;
         };
     }
 

@@ -144,11 +144,12 @@ public sealed class WebClientViewModel : WorkflowViewModel, IDisposable, IAppPag
                     }
                 }
             })
+            .Subscribe()
             .DisposeWith(m_cleanup);
 
         Refresh = Command.CreateAsync<bool>(client.Refresh);
         Refresh.OnError.Subscribe(x => Trace.TraceWarning(x.ToString()));
-        InstallWebView2 = Command.Create(() => Process.Start(new ProcessStartInfo { FileName = Resources.WebView2Url, UseShellExecute = true }));
+        InstallWebView2 = Command.Create((Action)(() => Process.Start(new ProcessStartInfo { FileName = Resources.WebView2Url, UseShellExecute = true })));
         DeleteServer = Command.CreateAsync<BaselineZServer>(async server =>
         {
             if (question.Warning(string.Format(Resources.RemoveServerQuestion, server.Name), Resources.RemoveServer) == Result.Success)
