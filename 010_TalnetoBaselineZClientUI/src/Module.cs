@@ -12,7 +12,7 @@ namespace Talneto.BaselineZ.Client.UI;
 /// Registers the UI: the routers and view locator, the web portal and its bridge, and the
 /// screens with their views.
 /// </summary>
-public sealed class Module : IModule
+public sealed partial class Module : IModule
 {
     public void Configure(IServiceRegistration registration)
     {
@@ -34,5 +34,12 @@ public sealed class Module : IModule
 
         // Help page (the shell adds it to the pages)
         registration.Register<HelpViewModel>(Lifetime.Singleton);
+
+        RegisterScreens(registration);
     }
+
+    /// <summary>
+    /// The screens and their views (in Module.Screens.cs).
+    /// </summary>
+    partial void RegisterScreens(IServiceRegistration registration);
 }

@@ -4,7 +4,7 @@ using Talneto.BaselineZ.Data.Domain;
 
 namespace Talneto.BaselineZ.Client.UI.Details;
 
-internal sealed class CoreDetails(IModelResolverService resolverService)
+public sealed class CoreDetails(IModelResolverService resolverService)
 	: RepositoryDetailsBase<CoreSetT, CoreDetailsViewModel>(resolverService)
 {
 	/// <summary>

@@ -14,7 +14,7 @@ using Talneto.BaselineZ.Data.Domain;
 
 namespace Talneto.BaselineZ.Client.UI.Details;
 
-internal sealed class CoreImageDetails : RepositoryDetailsBase
+public sealed class CoreImageDetails : RepositoryDetailsBase
     <CoreSetT, CoreImageDetailsViewModel>
 {
     private readonly IModelResolverService m_resolverService;

@@ -8,7 +8,7 @@ using Talneto.BaselineZ.Data.Domain;
 
 namespace Talneto.BaselineZ.Client.UI.Details;
 
-internal class LogSetDetails : RepositoryDetailsBase<LogSetT, LogSetDetailsViewModel>
+public class LogSetDetails : RepositoryDetailsBase<LogSetT, LogSetDetailsViewModel>
 {
     public LogSetDetails(IModelResolverService resolverService) : base(resolverService)
     {

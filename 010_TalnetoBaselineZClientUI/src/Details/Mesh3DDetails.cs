@@ -7,7 +7,7 @@ using Talneto.BaselineZ.Data.Domain;
 
 namespace Talneto.BaselineZ.Client.UI.Details;
 
-internal sealed class  Mesh3DDetails : RepositoryDetailsBase<OutcropT, Mesh3DDetailsViewModel>
+public sealed class Mesh3DDetails : RepositoryDetailsBase<OutcropT, Mesh3DDetailsViewModel>
 {
     public Mesh3DDetails(IModelResolverService resolverService) : base(resolverService)
     {

@@ -12,15 +12,22 @@ public sealed class IdToDetailsConverterService : IIdToDetailsConverterService
 {
     private IServiceResolver locator;
     private IModelResolverService resolver;
+    private IReadOnlyList<IDetailsConverter> converters;
 
-    public IdToDetailsConverterService(IServiceResolver locator, IModelResolverService resolver)
+    public IdToDetailsConverterService(IServiceResolver locator, IModelResolverService resolver, IEnumerable<IDetailsConverter> converters)
     {
         this.locator = locator;
         this.resolver = resolver;
+        this.converters = converters.OrderByDescending(x => x.Priority).ToList();
     }
 
     public object Convert(IIdentifiable id)
     {
+        // A part that knows the item (such as an opened file's object) gives its details first.
+        var converter = converters.FirstOrDefault(x => x.CanConvert(id));
+        if (converter is not null)
+            return converter.Convert(id);
+
         var model = id as IModelBase;
 
         if (model == null)
