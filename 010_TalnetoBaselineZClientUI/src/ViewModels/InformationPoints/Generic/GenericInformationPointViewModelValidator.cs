@@ -4,7 +4,7 @@ using Application.Services;
 using Infrastructure.Geometry;
 using Infrastructure.Validation;
 using Properties;
-using Resources;
+using Talneto.BaselineZ.Client.UI.Properties;
 
 /// <summary>
 /// The <see cref="GenericInformationPointViewModelValidator" /> validator class.

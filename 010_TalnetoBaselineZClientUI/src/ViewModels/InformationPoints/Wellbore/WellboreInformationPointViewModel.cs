@@ -6,12 +6,8 @@ using System.Reactive.Linq;
 
 using Talneto.BaselineZ.Client.Application.Commands.InformationPoints;
 using Talneto.BaselineZ.Client.Application.Models;
-using Talneto.BaselineZ.Client.Application.Resources;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Application.UnitSystem;
-using Talneto.BaselineZ.Client.Core.Commands;
-using Talneto.BaselineZ.Client.Core.Reactive;
-using Talneto.BaselineZ.Client.Core.Registration;
 using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.Geometry;
