@@ -12,3 +12,11 @@ interface IDtoSerializer
     string FileName { get; set; }
     IWorkflow Workflow { get; }
 }
+
+/// <summary>
+/// Typed view of the serializer, which exposes the workflow together with its data object.
+/// </summary>
+interface IDtoSerializer<TDto> : IDtoSerializer
+{
+    new IWorkflow<TDto> Workflow { get; }
+}

@@ -14,3 +14,11 @@ public interface IWorkflow
     Task OnExportAsync();
     Task DoExportAsync();
 }
+
+/// <summary>
+/// Adds the data object that the workflow reads and writes.
+/// </summary>
+public interface IWorkflow<TDto> : IWorkflow
+{
+    TDto Dto { get; set; }
+}

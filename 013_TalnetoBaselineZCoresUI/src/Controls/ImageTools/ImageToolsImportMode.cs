@@ -18,5 +18,14 @@ public enum ImageToolsImportMode
     Csv,
 
     [Description("Auto generate image name from start MD")]
-    AutoGenerateFromStartMd
+    AutoGenerateFromStartMd,
+
+    [Description("Single images")]
+    SingleImages,
+
+    [Description("Default file name")]
+    DefaultFileName,
+
+    [Description("Batch")]
+    Batch
 }

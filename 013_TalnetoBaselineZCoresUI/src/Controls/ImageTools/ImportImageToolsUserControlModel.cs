@@ -78,7 +78,7 @@ public class ImportImageToolsUserControlModel : ReactiveObject, IImageToolsWorkf
             return await screen.Router.Navigate.Execute(NavigateNext());
         }, m_validateSubject);
 
-        ImportModes = Enum.GetValues(typeof(ImageToolsImportMode)).Cast<ImageToolsImportMode>().Select(x => new ImageToolsImportModeLookup { Item = x, Display = EnumHelper.GetEnumDescription(x) });
+        ImportModes = Enum.GetValues(typeof(ImageToolsImportMode)).Cast<ImageToolsImportMode>().Select(x => new ImageToolsImportModeLookup { Item = x, Display = EnumUtils.GetDescription(x) });
 
         // Choosing a valid table file switches the mode to Csv on its own, so the user does not
         // also have to pick the mode.
