@@ -1,4 +1,3 @@
-using Talneto.BaselineZ.Contracts.Dtos.Core;
 using Talneto.BaselineZ.Cores.UI.Dtos;
 using Talneto.BaselineZ.Cores.UI.Readers;
 
