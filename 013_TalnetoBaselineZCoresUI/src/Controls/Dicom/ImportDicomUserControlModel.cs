@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
-using System.Windows.Forms;
 using Talneto.BaselineZ.Cores.UI.Controls.Dicom;
 using Talneto.BaselineZ.Client.Infrastructure.UI;
 using Talneto.BaselineZ.Client.UI;

@@ -7,7 +7,6 @@ using System.Windows.Media.Media3D;
 using Talneto.BaselineZ.Cores.UI.Factories;
 using Talneto.BaselineZ.Cores.UI.Serialization;
 using Talneto.BaselineZ.Data;
-using Talneto.BaselineZ.Data.Dtos;
 using Microsoft.Win32;
 using ReactiveUI;
 

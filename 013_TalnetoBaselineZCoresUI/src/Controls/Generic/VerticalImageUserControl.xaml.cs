@@ -1,5 +1,4 @@
 using Talneto.BaselineZ.Cores.UI.Controls.Converters;
-using Talneto.BaselineZ.Data.Entities.Volume;
 using ReactiveUI;
 using System.Reactive.Disposables;
 using System.Windows;

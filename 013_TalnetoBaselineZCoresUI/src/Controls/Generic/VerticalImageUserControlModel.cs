@@ -8,7 +8,6 @@ using Talneto.BaselineZ.Cores.UI.ColorSets;
 using Talneto.BaselineZ.Cores.UI.Dtos;
 using Talneto.BaselineZ.Cores.UI.Factories;
 using Talneto.BaselineZ.Data;
-using Talneto.BaselineZ.Data.Dtos;
 
 namespace Talneto.BaselineZ.Cores.UI.Controls.Generic;
 
