@@ -1,5 +1,4 @@
 using System;
-using Talneto.BaselineZ.Cores.UI.Interfaces.ImageTools;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

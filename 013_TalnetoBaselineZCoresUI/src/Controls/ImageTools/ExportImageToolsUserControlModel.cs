@@ -2,7 +2,6 @@ using ReactiveUI;
 using Talneto.BaselineZ.Client.Infrastructure.UI;
 using Talneto.BaselineZ.Cores.UI.Controls.Generic;
 using Talneto.BaselineZ.Cores.UI.Workflows.ImageTools;
-using Talneto.BaselineZ.Cores.UI.Workflows.WellboreTd;
 using System.Reactive.Linq;
 using System.Reactive;
 
