@@ -1,4 +1,4 @@
-using Talneto.BaselineZ.Client.Infrastructure;
+using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Formats.Application.Seismic.Segy;
 

@@ -1,5 +1,5 @@
 using Talneto.BaselineZ.Client.Application.Formats;
-using Talneto.BaselineZ.Client.Infrastructure;
+using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Formats.Application.Seismic.Domain;
 using Talneto.BaselineZ.Formats.Application.Seismic.Segy;
 

@@ -1,6 +1,6 @@
 using System.Numerics;
 using Talneto.BaselineZ.Client.Application.Processing.Voxels;
-using Talneto.BaselineZ.Client.Application.Simplifiers.Seismic;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Seismic;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Formats.Application.Seismic.Domain;

@@ -1,4 +1,4 @@
-using Talneto.BaselineZ.Client.Application.Simplifiers.Seismic;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Seismic;
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Data;
@@ -82,7 +82,7 @@ internal sealed class SegyVolumeProcessor : ProcessorBase<SegyVolume>
     /// </summary>
     internal static string DepthConversion(SegyImportSettings settings)
     {
-        string unit = settings.DepthUnit == DepthUnit.Meters ? "m" : "ft";
+        string unit = settings.DepthUnit == SegyLengthUnit.Metre ? "m" : "ft";
 
         // A linear velocity adds a gradient term, for example 2000 m/s + 0.5 /s * Z; any other
         // conversion writes only the constant velocity.

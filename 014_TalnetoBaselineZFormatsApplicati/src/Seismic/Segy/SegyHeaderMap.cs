@@ -23,6 +23,11 @@ public sealed record SegyHeaderMap(string Name, int InLine, int CrossLine, int X
         new("Field record and CDP, CDP coordinates", InLine: 9, CrossLine: 21, X: 181, Y: 185)
     ];
 
+    /// <summary>
+    /// No map chosen: the scan tries each of the <see cref="Candidates"/> and keeps the first that forms a grid.
+    /// </summary>
+    public static SegyHeaderMap? Auto => null;
+
     // The field holding the scale factor of the coordinates.
     public const int CoordinateScalar = 71;
 

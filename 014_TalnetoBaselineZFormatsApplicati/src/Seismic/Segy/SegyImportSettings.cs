@@ -9,9 +9,9 @@ namespace Talneto.BaselineZ.Formats.Application.Seismic.Segy;
 public sealed record SegyImportSettings
 {
     /// <summary>
-    /// Byte order of the file. Defaults to <c>Autodetect</c>.
+    /// Byte order of the file. Defaults to <c>Auto</c>.
     /// </summary>
-    public SegyByteOrder ByteOrder { get; init; } = SegyByteOrder.Autodetect;
+    public SegyByteOrder ByteOrder { get; init; } = SegyByteOrder.Auto;
 
     /// <summary>
     /// Overrides the sample format the file declares. <c>null</c> takes what

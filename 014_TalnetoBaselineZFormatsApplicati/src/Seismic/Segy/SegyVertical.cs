@@ -1,5 +1,4 @@
 using System;
-using Talneto.BaselineZ.Client.Data.Processing;
 
 namespace Talneto.BaselineZ.Formats.Application.Seismic.Segy;
 

@@ -113,8 +113,8 @@ public sealed class SegyImportViewModel : WorkflowViewModel
     } =
     [
         new(null, "From binary header"),
-        new(SegySampleFormat.Ibm32, "4-byte IBM floating point"),
-        new(SegySampleFormat.Ieee32, "4-byte IEEE floating point"),
+        new(SegySampleFormat.IbmFloat32, "4-byte IBM floating point"),
+        new(SegySampleFormat.IeeeFloat32, "4-byte IEEE floating point"),
         new(SegySampleFormat.Int32, "4-byte integer"),
         new(SegySampleFormat.Int16, "2-byte integer"),
         new(SegySampleFormat.Int8, "1-byte integer")
