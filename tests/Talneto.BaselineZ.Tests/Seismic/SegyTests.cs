@@ -2,6 +2,8 @@ using System.Buffers.Binary;
 using System.Text;
 using Talneto.BaselineZ.Client.Application.Processing.Voxels;
 using Talneto.BaselineZ.Data.Geometry;
+using Talneto.BaselineZ.Formats.Application.Seismic.Domain;
+using Talneto.BaselineZ.Formats.Application.Seismic.Formats;
 using Talneto.BaselineZ.Formats.Application.Seismic.Segy;
 using Xunit;
 
@@ -41,6 +43,29 @@ public sealed class SegyTests : IDisposable
         var samples = new float[Samples];
         file.ReadTraceSamples(g.TraceAt(2, 3), samples);
         Assert.Equal(Enumerable.Range(0, Samples).Select(s => Value(104, 23, s)), samples);
+    }
+
+    // Until 014's Seismic module builds (it waits for 007's models and services), the reader is
+    // given a plain list store here instead of being resolved from the container.
+    [Fact]
+    public async Task FormatReader_ImportsIntoTheStore_AndReportsAMalformedFile()
+    {
+        var store = new ListStore();
+        var reader = new SegyFormatReader(store);
+        var path = Write(SegySampleFormat.IbmFloat32, false);
+        var settings = new SegyImportSettings { DepthConversion = SegyDepthConversion.ConstantVelocity, Velocity = 3000 };
+        var preview = SegyPreview.Read(path, settings);
+
+        Assert.Equal(Contracts.Result.Success, await reader.OpenAsync(path, settings, preview, " Survey "));
+        var volume = Assert.Single(store.Volumes);
+        Assert.Equal(("Survey", 12), (volume.Name, volume.Geometry.PresentTraces));
+        Assert.Same(preview.Geometry, volume.Geometry);
+        Assert.Equal((150.0, 6.0), (volume.Vertical.First, volume.Vertical.Interval));   // 3000 m/s * 0.1 s / 2, 3000 * 0.004 / 2
+
+        var malformed = await reader.OpenAsync(Write(SegySampleFormat.IeeeFloat32, true, oneLine: true));
+        Assert.True(malformed.Failed);
+        Assert.Contains("does not hold a regular 3D grid", malformed.Message);
+        Assert.Single(store.Volumes);
     }
 
     [Fact]
@@ -187,6 +212,19 @@ public sealed class SegyTests : IDisposable
         while (fraction >= 1) { fraction /= 16; exponent++; }
         while (fraction < 1.0 / 16) { fraction *= 16; exponent--; }
         return (uint)(exponent + 64) << 24 | (uint)Math.Round(fraction * 16777216);
+    }
+
+    private sealed class ListStore : ISeismicStore
+    {
+        private readonly List<SegyVolume> m_volumes = [];
+
+        public IReadOnlyList<SegyVolume> Volumes => m_volumes;
+
+        public SegyVolume? Find(string id) => m_volumes.Find(x => x.Id == id);
+
+        public void Add(SegyVolume volume) => m_volumes.Add(volume);
+
+        public void Clear() => m_volumes.Clear();
     }
 
     public void Dispose()

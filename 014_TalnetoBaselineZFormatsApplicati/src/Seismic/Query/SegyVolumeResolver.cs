@@ -25,4 +25,9 @@ internal sealed class SegyVolumeResolver : IModelResolver
     /// Types derived from SegyVolume are accepted as well.
     /// </summary>
     public bool CanResolve(Type type) => typeof(SegyVolume).IsAssignableFrom(type);
+
+    /// <summary>
+    /// The volume of that id in the store, or default when it is gone or not a <typeparamref name="T"/>.
+    /// </summary>
+    public Task<T> Get<T>(IIdentifiable id) => Task.FromResult(store.Find(id.Id) is T volume ? volume : default!);
 }
