@@ -35,7 +35,7 @@ internal sealed class ApplicationRoot : IModule
         registration.Register<Client.UI.Commands.ISelectCommand, Cores.Commands.SelectCoresCommand>();
         registration.Register<Client.UI.Commands.ISelectCommand, Cores.Commands.SelectInfoPointsCommand>();
         registration.Register<Client.UI.Commands.ISelectCommand, Cores.Commands.SelectLogsCommand>();
-        registration.Register<Client.UI.Commands.ISelectCommand, Cores.Commands.SelectMeshCommand>();
+        registration.Register<Client.UI.Commands.ISelectCommand, Formats.UI.Mesh.SelectMeshCommand>();
         registration.Register<Client.UI.Views.Extension.IExtensionBarChildService, Cores.Controls.ExtensionBarChildService>();
         registration.Register<Client.UI.Views.Extension.IExtensionPageChildService, Cores.Controls.ExtensionPageChildService>();
     }

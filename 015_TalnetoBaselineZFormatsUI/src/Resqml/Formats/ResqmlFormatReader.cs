@@ -4,7 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using Talneto.BaselineZ.Client.Application.Formats;
-using Talneto.BaselineZ.Client.Infrastructure;
+using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 
 namespace Talneto.BaselineZ.Formats.UI.Resqml.Formats;

@@ -4,7 +4,7 @@ using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using Talneto.BaselineZ.Client.Application;
 using Talneto.BaselineZ.Client.Data.Query;
-using Talneto.BaselineZ.Client.Infrastructure;
+using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
@@ -469,30 +469,28 @@ public sealed class SegyImportViewModel : WorkflowViewModel
             var settings = new SegyImportSettings
             {
                 ByteOrder = ByteOrder,
-                SampleFormat = SampleFormat.Value
+                SampleFormat = SampleFormat.Value,
+                HeaderMap = HeaderPreset switch
+                {
+                    AutoHeaders => null,
+                    CustomHeaders =>
+                        new SegyHeaderMap(CustomHeaders, InLineByte, CrossLineByte, XByte, YByte),
+
+                    _ => SegyHeaderMap.Candidates.First(x => x.Name == HeaderPreset)
+                },
+                CoordinateScalar = OverrideScalar ? CoordinateScalar : null,
+                XyUnit = XyUnit,
+                Domain = Domain,
+                DepthUnit = DepthUnit,
+                SampleInterval = OverrideInterval ? SampleInterval : null,
+                FirstSample = OverrideFirstSample ? FirstSample : null,
+                VerticalShift = VerticalShift,
+                DepthConversion = DepthConversion,
+                Velocity = Velocity,
+                VelocityGradient = VelocityGradient,
+                DatumDepth = DatumDepth,
+                Template = Template
             };
-
-            settings.HeaderMap = HeaderPreset switch
-            {
-                AutoHeaders => null,
-                CustomHeaders =>
-                    new SegyHeaderMap(CustomHeaders, InLineByte, CrossLineByte, XByte, YByte),
-
-                _ => SegyHeaderMap.Candidates.First(x => x.Name == HeaderPreset)
-            };
-
-            settings.CoordinateScalar = OverrideScalar ? CoordinateScalar : null;
-            settings.XyUnit = XyUnit;
-            settings.Domain = Domain;
-            settings.DepthUnit = DepthUnit;
-            settings.SampleInterval = OverrideInterval ? SampleInterval : null;
-            settings.FirstSample = OverrideFirstSample ? FirstSample : null;
-            settings.VerticalShift = VerticalShift;
-            settings.DepthConversion = DepthConversion;
-            settings.Velocity = Velocity;
-            settings.VelocityGradient = VelocityGradient;
-            settings.DatumDepth = DatumDepth;
-            settings.Template = Template;
 
             return settings;
         }

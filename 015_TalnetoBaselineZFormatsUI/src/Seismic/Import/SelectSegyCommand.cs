@@ -5,7 +5,6 @@ using System.Windows.Media;
 
 using Talneto.BaselineZ.Client.Application;
 using Talneto.BaselineZ.Client.Application.Formats;
-using Talneto.BaselineZ.Client.Data.Persistence;
 using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Infrastructure;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
@@ -14,7 +13,6 @@ using Talneto.BaselineZ.Client.UI.Commands;
 using Talneto.BaselineZ.Client.UI.Properties;
 using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.UI.Services;
-using Talneto.BaselineZ.Client.UI.Services.Reconcile;
 using Talneto.BaselineZ.Client.UI.ViewModels.Reconcile;
 using Talneto.BaselineZ.Formats.Application.Seismic.Formats;
 

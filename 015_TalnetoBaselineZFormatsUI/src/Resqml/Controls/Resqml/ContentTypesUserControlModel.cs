@@ -1,8 +1,6 @@
 using Talneto.BaselineZ.Client.Infrastructure.Disposables;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
-using Talneto.BaselineZ.Client.UI.Controls.VirtualKeyboard;
-using Talneto.BaselineZ.Client.UI.Converters.Iso19115;
 using Talneto.BaselineZ.Client.UI.Services;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;

@@ -1,5 +1,4 @@
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
-using Talneto.BaselineZ.Client.UI.Converters.Iso19115;
 using Talneto.BaselineZ.Client.UI.Services;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using reqsml.v201;

@@ -5,12 +5,12 @@ using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.UI.ViewModels.Import;
 using Talneto.BaselineZ.Client.UI.ViewModels.Reconcile;
 
-namespace Talneto.BaselineZ.Cores.Commands;
+namespace Talneto.BaselineZ.Formats.UI.Mesh;
 
 /// <summary>
 /// Toolbar command that opens the 3D mesh import view.
 /// </summary>
-internal sealed class SelectMeshCommand : ISelectCommand
+public sealed class SelectMeshCommand : ISelectCommand
 {
     public SelectMeshCommand(IRouter<Mesh3DImportViewModel> router)
     {
