@@ -12,6 +12,7 @@ using Talneto.BaselineZ.Client.Infrastructure.UI;
 using Talneto.BaselineZ.Formats.Application.Seismic.Commands;
 using Talneto.BaselineZ.Formats.Application.Seismic.Segy;
 using File = System.IO.File;
+using Path = System.IO.Path;
 
 namespace Talneto.BaselineZ.Formats.UI.Seismic.Import;
 
