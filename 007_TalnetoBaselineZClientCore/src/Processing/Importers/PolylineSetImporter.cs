@@ -4,6 +4,8 @@ using Talneto.BaselineZ.Client.Domain.Surfaces;
 using Talneto.BaselineZ.Client.Infrastructure;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry.Unity;
+using PolylineSet = Talneto.BaselineZ.Client.Domain.Surfaces.PolylineSet;
+using Polyline = Talneto.BaselineZ.Client.Domain.Surfaces.Polyline;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.Importers;
 /// <summary>

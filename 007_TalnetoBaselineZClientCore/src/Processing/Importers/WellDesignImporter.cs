@@ -3,6 +3,8 @@ using Talneto.BaselineZ.Client.Domain.Wells;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry.Unity;
 using Talneto.BaselineZ.Client.Infrastructure;
+using WellDesign = Talneto.BaselineZ.Client.Domain.Wells.WellDesign;
+using WellDesignTarget = Talneto.BaselineZ.Client.Domain.Wells.WellDesignTarget;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.Importers;
 /// <summary>

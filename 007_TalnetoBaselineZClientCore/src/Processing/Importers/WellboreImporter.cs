@@ -5,6 +5,8 @@ using Talneto.BaselineZ.Data.Geometry.Unity;
 using Talneto.BaselineZ.Client.Infrastructure;
 using Borehole = Talneto.BaselineZ.Client.Domain.Wells.Borehole;
 using BoreholeKind = Talneto.BaselineZ.Data.Geometry.Unity.Borehole;
+using Wellbore = Talneto.BaselineZ.Client.Domain.Wells.Wellbore;
+using XyzBorehole = Talneto.BaselineZ.Client.Domain.Wells.XyzBorehole;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.Importers;
 /// <summary>
