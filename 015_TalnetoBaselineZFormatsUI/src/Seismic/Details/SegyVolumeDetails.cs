@@ -5,6 +5,7 @@ using Talneto.BaselineZ.Client.UI.Controls;
 using Talneto.BaselineZ.Client.UI.Controls.Optimization;
 using Talneto.BaselineZ.Client.UI.ViewModels.Details;
 using Talneto.BaselineZ.Client.UI.ViewModels.Reconcile;
+using Talneto.BaselineZ.Client.Domain.Models;
 using Talneto.BaselineZ.Formats.Application.Seismic.Domain;
 
 namespace Talneto.BaselineZ.Formats.UI.Seismic.Details;
