@@ -18,6 +18,9 @@ public sealed class Module : IModule
         // Each pairing lets a resolved view model be shown in its matching control; a view model
         // created by the details converter needs its pairing here or it has no view.
         registration.RegisterViewModel<ContentTypesUserControlModel, ContentTypesUserControl>();
+        // The package browser's factories build a new row for each content file and each FIRP entry.
+        registration.Register<ContentFileDto>();
+        registration.Register<MyFirpDto>();
         registration.RegisterViewModel<RelationsUserControlModel, RelationsUserControl>();
         registration.RegisterViewModel<IjkGridUserControlModel, IjkGridUserControl>();
         registration.RegisterViewModel<SubRepresentationUserControlModel, SubRepresentationUserControl>();
