@@ -121,16 +121,16 @@ namespace Talneto.BaselineZ.Cores.UI
             services.Register<IBitmapFileCreator, BitmapFileCreator>(Lifetime.Transient);
             
             services.Register<ProgressMonitorContainerUserControlModel>(Lifetime.Transient);
-            services.Register<IProgressMonitorService, ProgressMonitorService>(Lifetime.Transient);
-            services.Register<NavigationUserControlModel>(Lifetime.Transient);
+            services.Register<IProgressMonitorService, ProgressMonitorService>(Lifetime.Singleton);
+            services.Register<NavigationUserControlModel>(Lifetime.Singleton);
             services.Register<ToolBarUserControlModel>(Lifetime.Transient);
 
             services.Register<FileUserControlModel>(Lifetime.Transient);
-            // Scoped view models are shared inside one scope, so the browse, summary, histogram,
-            // statistics and image panes seen within a workflow are the same instances. Changing
-            // one of these to transient would give each consumer its own copy.
-            services.Register<BrowseFileUserControlModel>(Lifetime.Scoped);
-            services.Register<BrowseFolderBatchUserControlModel>(Lifetime.Scoped);
+            // Scoped view models are shared inside one scope, so the summary, histogram, statistics
+            // and image panes are the same instances. The browse models are transient: an import
+            // step (input folder) and an export step (output folder) each need their own.
+            services.Register<BrowseFileUserControlModel>(Lifetime.Transient);
+            services.Register<BrowseFolderBatchUserControlModel>(Lifetime.Transient);
             services.Register<SummaryUserControlModel>(Lifetime.Scoped);
             services.Register<ShaderControllerUserControlModel>(Lifetime.Scoped);
             services.Register<ImportSettingsUserControlModel>(Lifetime.Scoped);
@@ -145,92 +145,92 @@ namespace Talneto.BaselineZ.Cores.UI
 
         private static void RegisterColorSets(IServiceRegistration services)
         {
-            services.Register<IColorSetService, ColorSetService>(Lifetime.Transient);
+            // One service, so every screen and the settings converter see the same ColorSet objects;
+            // the importer makes a new ColorSet for each set it reads.
+            services.Register<IColorSetService, ColorSetService>(Lifetime.Singleton);
             services.Register<IColorSetImporter, ColorSetImporter>(Lifetime.Transient);
-            // A ColorSet is shared within a scope, while the service and importer that handle
-            // color sets are transient.
-            services.Register<ColorSet>(Lifetime.Scoped);
+            services.Register<ColorSet>(Lifetime.Transient);
         }
 
         private static void RegisterDicomServices(IServiceRegistration services)
         {
-            services.Register<IDicomWorkflow, DicomWorkflow>(Lifetime.Transient);
+            services.Register<IDicomWorkflow, DicomWorkflow>(Lifetime.Singleton);
             services.Register<IDicomImageReader, DicomImageReader>(Lifetime.Transient);
             services.Register<IBmpImageReader, BmpImageReader>(Lifetime.Transient);
             services.Register<IImportCoreDataFromDicomHandler, ImportCoreDataFromDicomHandler>(Lifetime.Transient);
             services.Register<IDicomExporter, DicomExporter>(Lifetime.Transient);
 
-            // Workflow and step models are transient, so each resolve outside the screen-interface
-            // factory creates a new instance. Only the scoped screen registration in
-            // RegisterRoutingServices shares one per scope.
-            services.Register<DicomWorkflowUserControlModel>(Lifetime.Transient);
-            services.Register<ImportDicomUserControlModel>(Lifetime.Transient);
-            services.Register<AnalyzeDicomUserControlModel>(Lifetime.Transient);
-            services.Register<ExportDicomUserControlModel>(Lifetime.Transient);
+            // The workflow, its host model and its step models are single instances: the steps hold
+            // each other and share the workflow's Dto, the toolbar, the host view and the serializer
+            // must all reach the same ones.
+            services.Register<DicomWorkflowUserControlModel>(Lifetime.Singleton);
+            services.Register<ImportDicomUserControlModel>(Lifetime.Singleton);
+            services.Register<AnalyzeDicomUserControlModel>(Lifetime.Singleton);
+            services.Register<ExportDicomUserControlModel>(Lifetime.Singleton);
         }
 
         private static void RegisterTiffServices(IServiceRegistration services)
         {
-            services.Register<ITiffWorkflow, TiffWorkflow>(Lifetime.Transient);
+            services.Register<ITiffWorkflow, TiffWorkflow>(Lifetime.Singleton);
             services.Register<ITiffImageReader, TiffImageReader>(Lifetime.Transient);
             services.Register<IImportCoreDataFromTiffHandler, ImportCoreDataFromTiffHandler>(Lifetime.Transient);
             services.Register<ITiffExporter, TiffExporter>(Lifetime.Transient);
 
-            services.Register<TiffWorkflowUserControlModel>(Lifetime.Transient);
-            services.Register<ImportTiffUserControlModel>(Lifetime.Transient);
-            services.Register<AnalyzeTiffUserControlModel>(Lifetime.Transient);
-            services.Register<ExportTiffUserControlModel>(Lifetime.Transient);
+            services.Register<TiffWorkflowUserControlModel>(Lifetime.Singleton);
+            services.Register<ImportTiffUserControlModel>(Lifetime.Singleton);
+            services.Register<AnalyzeTiffUserControlModel>(Lifetime.Singleton);
+            services.Register<ExportTiffUserControlModel>(Lifetime.Singleton);
         }
 
         private static void RegisterPvlServices(IServiceRegistration services)
         {
-            services.Register<IPvlWorkflow, PvlWorkflow>(Lifetime.Transient);
+            services.Register<IPvlWorkflow, PvlWorkflow>(Lifetime.Singleton);
             services.Register<IImportCoreDataFromPvlNcHandler, ImportCoreDataFromPvlNcHandler>(Lifetime.Transient);
             services.Register<IPvlExporter, PvlExporter>(Lifetime.Transient);
 
-            services.Register<PvlWorkflowUserControlModel>(Lifetime.Transient);
-            services.Register<ImportPvlUserControlModel>(Lifetime.Transient);
-            services.Register<ExportPvlUserControlModel>(Lifetime.Transient);
-            services.Register<AnalyzePvlUserControlModel>(Lifetime.Transient);
+            services.Register<PvlWorkflowUserControlModel>(Lifetime.Singleton);
+            services.Register<ImportPvlUserControlModel>(Lifetime.Singleton);
+            services.Register<ExportPvlUserControlModel>(Lifetime.Singleton);
+            services.Register<AnalyzePvlUserControlModel>(Lifetime.Singleton);
         }
 
         private static void RegisterCore370Services(IServiceRegistration services)
         {
-            services.Register<ICore370Workflow, Core370Workflow>(Lifetime.Transient);
+            services.Register<ICore370Workflow, Core370Workflow>(Lifetime.Singleton);
             services.Register<IImportCoreDataFromCore370Handler, ImportCoreDataFromCore370Handler>(Lifetime.Transient);
             services.Register<ICore370BitmapFileCreator, Core370BitmapFileCreator>(Lifetime.Transient);
             services.Register<ICore370Exporter, Core370Exporter>(Lifetime.Transient);
 
-            services.Register<Core370WorkflowUserControlModel>(Lifetime.Transient);
-            services.Register<ImportCore370UserControlModel>(Lifetime.Transient);
-            services.Register<ExportCore370UserControlModel>(Lifetime.Transient);
-            services.Register<AnalyzeCore370UserControlModel>(Lifetime.Transient);
+            services.Register<Core370WorkflowUserControlModel>(Lifetime.Singleton);
+            services.Register<ImportCore370UserControlModel>(Lifetime.Singleton);
+            services.Register<ExportCore370UserControlModel>(Lifetime.Singleton);
+            services.Register<AnalyzeCore370UserControlModel>(Lifetime.Singleton);
         }
 
         private static void RegisterCoreTrayServices(IServiceRegistration services)
         {
-            services.Register<ICoreTrayWorkflow, CoreTrayWorkflow>(Lifetime.Transient);
+            services.Register<ICoreTrayWorkflow, CoreTrayWorkflow>(Lifetime.Singleton);
             services.Register<IImportCoreDataFromCoreTrayHandler, ImportCoreDataFromCoreTrayHandler>(Lifetime.Transient);
             services.Register<ICoreTrayBitmapFileCreator, CoreTrayBitmapFileCreator>(Lifetime.Transient);
             services.Register<ICoreTrayExporter, CoreTrayExporter>(Lifetime.Transient);
 
-            services.Register<CoreTrayWorkflowUserControlModel>(Lifetime.Transient);
-            services.Register<ImportCoreTrayUserControlModel>(Lifetime.Transient);
-            services.Register<ExportCoreTrayUserControlModel>(Lifetime.Transient);
-            services.Register<AnalyzeCoreTrayUserControlModel>(Lifetime.Transient);
+            services.Register<CoreTrayWorkflowUserControlModel>(Lifetime.Singleton);
+            services.Register<ImportCoreTrayUserControlModel>(Lifetime.Singleton);
+            services.Register<ExportCoreTrayUserControlModel>(Lifetime.Singleton);
+            services.Register<AnalyzeCoreTrayUserControlModel>(Lifetime.Singleton);
         }
 
         private static void RegisterImageToolsServices(IServiceRegistration services)
         {
-            services.Register<IImageToolsWorkflow, ImageToolsWorkflow>(Lifetime.Transient);
+            services.Register<IImageToolsWorkflow, ImageToolsWorkflow>(Lifetime.Singleton);
             services.Register<IImportCoreDataFromImageToolsHandler, ImportCoreDataFromImageToolsHandler>(Lifetime.Transient);
             services.Register<IImageToolsExporter, ImageToolsExporter>(Lifetime.Transient);
             services.Register<IImageToolsBitmapFileCreator, ImageToolsBitmapFileCreator>(Lifetime.Transient);
 
-            services.Register<ImageToolsWorkflowUserControlModel>(Lifetime.Transient);
-            services.Register<ImportImageToolsUserControlModel>(Lifetime.Transient);
-            services.Register<ExportImageToolsUserControlModel>(Lifetime.Transient);
-            services.Register<AnalyzeImageToolsUserControlModel>(Lifetime.Transient);
+            services.Register<ImageToolsWorkflowUserControlModel>(Lifetime.Singleton);
+            services.Register<ImportImageToolsUserControlModel>(Lifetime.Singleton);
+            services.Register<ExportImageToolsUserControlModel>(Lifetime.Singleton);
+            services.Register<AnalyzeImageToolsUserControlModel>(Lifetime.Singleton);
 
             // The image tools panes are scoped so the before/after, statistics and browser views
             // inside one workflow share their state. The CSV and file-name import models stay

@@ -15,7 +15,7 @@ internal static class CsvHelper
     /// Returns false only when the file is missing. An empty file gives a null header, and Split on
     /// it throws.
     /// </summary>
-    public static bool ReadCsvHeader(CsvViewModel dto)
+    public static bool ReadCsvHeader(this CsvViewModel dto)
     {
         if (!File.Exists(dto.CsvFilePath))
         {

@@ -6,6 +6,7 @@ using Talneto.BaselineZ.Client.Infrastructure.UI;
 using Talneto.BaselineZ.Cores.UI.Controls.Generic;
 using Talneto.BaselineZ.Cores.UI.Dtos;
 using Talneto.BaselineZ.Cores.UI.Services;
+using Talneto.BaselineZ.Cores.UI.Workflows.Dicom;
 using ReactiveUI;
 
 namespace Talneto.BaselineZ.Cores.UI.Controls.Dicom;

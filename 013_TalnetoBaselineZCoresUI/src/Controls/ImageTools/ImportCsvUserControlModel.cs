@@ -1,3 +1,4 @@
+using System.IO;
 namespace Talneto.BaselineZ.Cores.UI.Controls.ImageTools;
 
 using System.Reactive.Linq;

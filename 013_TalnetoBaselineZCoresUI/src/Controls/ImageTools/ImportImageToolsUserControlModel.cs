@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Talneto.BaselineZ.Cores.UI.Controls.Generic;
 using Talneto.BaselineZ.Cores.UI.Helpers;
 using Talneto.BaselineZ.Cores.UI.Utils;
+using Talneto.BaselineZ.Cores.UI.Workflows.ImageTools;
 using ReactiveUI;
 
 namespace Talneto.BaselineZ.Cores.UI.Controls.ImageTools;
