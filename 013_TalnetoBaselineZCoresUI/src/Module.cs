@@ -123,9 +123,11 @@ namespace Talneto.BaselineZ.Cores.UI
             services.Register<ProgressMonitorContainerUserControlModel>(Lifetime.Transient);
             services.Register<IProgressMonitorService, ProgressMonitorService>(Lifetime.Singleton);
             services.Register<NavigationUserControlModel>(Lifetime.Singleton);
-            services.Register<ToolBarUserControlModel>(Lifetime.Transient);
+            // One toolbar and one file model: the program's licence sets Enabled on the instance the
+            // ribbon contributions read, and the File ribbon buttons drive the File view's model.
+            services.Register<ToolBarUserControlModel>(Lifetime.Singleton);
 
-            services.Register<FileUserControlModel>(Lifetime.Transient);
+            services.Register<FileUserControlModel>(Lifetime.Singleton);
             // Scoped view models are shared inside one scope, so the summary, histogram, statistics
             // and image panes are the same instances. The browse models are transient: an import
             // step (input folder) and an export step (output folder) each need their own.
