@@ -13,6 +13,11 @@ namespace Talneto.BaselineZ.Data.Geometry
         }
 
         /// <summary>
+        /// True while no extent has been added.
+        /// </summary>
+        public bool IsEmpty => Center == null;
+
+        /// <summary>
         /// Grows the box to hold the given extent's axis-aligned bounds; an extent without a Center
         /// is ignored.
         /// </summary>
