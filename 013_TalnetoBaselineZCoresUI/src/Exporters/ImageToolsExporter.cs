@@ -20,7 +20,7 @@ namespace Talneto.BaselineZ.Cores.UI.Exporters
 
         public string Export(ImageToolsDto dto)
         {
-            // These summary values are used only in SingleImages mode or as starting values. The
+            // These summary values are used only in KeepOriginalName mode or as starting values. The
             // metadata modes replace them per image.
             m_imageToolsBitmapFileCreator.CreateAndSaveBitmapsWithNewNames(dto, dto.SummaryDto.CoreSet, dto.SummaryDto.ImageType,
                 dto.SummaryDto.CoreName, dto.SummaryDto.WellboreName, dto.SummaryDto.StartMd, dto.SummaryDto.Length,

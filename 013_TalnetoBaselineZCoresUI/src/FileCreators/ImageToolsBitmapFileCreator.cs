@@ -122,15 +122,15 @@ public class ImageToolsBitmapFileCreator : IImageToolsBitmapFileCreator
             string newOutputFile;
             switch (dataDto.ImportMode)
             {
-                // SingleImages keeps the source file name and writes straight into outputFolder
+                // KeepOriginalName keeps the source file name and writes straight into outputFolder
                 // with no core set subfolder.
-                case Cores.UI.Controls.ImageTools.ImageToolsImportMode.SingleImages:
+                case Cores.UI.Controls.ImageTools.ImageToolsImportMode.KeepOriginalName:
                     dataDto.OutputFile = outputFolder + "\\" + System.IO.Path.GetFileNameWithoutExtension(bitmap.FileName);
                     break;
 
-                case Cores.UI.Controls.ImageTools.ImageToolsImportMode.DefaultFileName:
+                case Cores.UI.Controls.ImageTools.ImageToolsImportMode.FromFileName:
                 case Cores.UI.Controls.ImageTools.ImageToolsImportMode.Csv:
-                case Cores.UI.Controls.ImageTools.ImageToolsImportMode.Batch:
+                case Cores.UI.Controls.ImageTools.ImageToolsImportMode.AutoGenerateFromStartMd:
                     if (bitmap.MetaData != null)
                     {
                         coreSet = bitmap.MetaData.CoreSet;

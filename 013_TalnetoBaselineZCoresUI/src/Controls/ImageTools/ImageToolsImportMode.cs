@@ -18,14 +18,5 @@ public enum ImageToolsImportMode
     Csv,
 
     [Description("Auto generate image name from start MD")]
-    AutoGenerateFromStartMd,
-
-    [Description("Single images")]
-    SingleImages,
-
-    [Description("Default file name")]
-    DefaultFileName,
-
-    [Description("Batch")]
-    Batch
+    AutoGenerateFromStartMd
 }
