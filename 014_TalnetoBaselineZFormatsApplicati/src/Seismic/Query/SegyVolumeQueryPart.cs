@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Formats.Application.Seismic.Domain;
+using Talneto.BaselineZ.Formats.Application.Seismic.Services;
 
 namespace Talneto.BaselineZ.Formats.Application.Seismic.Query;
 
@@ -30,6 +31,6 @@ internal sealed class SegyVolumeQueryPart : ModelQueryPartBase<SegyVolume, Seism
         Name = source.Name,
         Parent = context.Params is ChildsOfQueryParams { Parent: IModelBase parent }
             ? parent
-            : context.Query.Get<SolutionModel>(new ModelId<SolutionModel>(Ids.Solution), null)
+            : context.Query.Get<SolutionModel>(new ModelId<SolutionModel>(SegySolutionSource.RootId), null)
     };
 }
