@@ -1,7 +1,18 @@
 using System.Buffers.Binary;
 using System.Text;
+using Talneto.BaselineZ.Client.Application.Formats;
 using Talneto.BaselineZ.Client.Application.Processing.Voxels;
+using Talneto.BaselineZ.Client.Application.Services;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Seismic;
+using Talneto.BaselineZ.Client.Data.Processing;
+using Talneto.BaselineZ.Client.Data.Repository;
+using Talneto.BaselineZ.Client.Infrastructure.Application;
+using Talneto.BaselineZ.Client.Infrastructure.Commands;
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Client.Registration.LightInject;
+using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Data.Geometry;
+using Talneto.BaselineZ.Formats.Application.Seismic.Commands;
 using Talneto.BaselineZ.Formats.Application.Seismic.Domain;
 using Talneto.BaselineZ.Formats.Application.Seismic.Formats;
 using Talneto.BaselineZ.Formats.Application.Seismic.Segy;
@@ -45,27 +56,73 @@ public sealed class SegyTests : IDisposable
         Assert.Equal(Enumerable.Range(0, Samples).Select(s => Value(104, 23, s)), samples);
     }
 
-    // Until 014's Seismic module builds (it waits for 007's models and services), the reader is
-    // given a plain list store here instead of being resolved from the container.
     [Fact]
-    public async Task FormatReader_ImportsIntoTheStore_AndReportsAMalformedFile()
+    public async Task Commands_PreviewAndImport_AndTheVolumeProcessorWritesBricks()
     {
-        var store = new ListStore();
-        var reader = new SegyFormatReader(store);
+        using var container = ContainerFactory.CreateContainer<SeismicRoot>();
+        var bus = container.Resolve<ICommandBus>();
         var path = Write(SegySampleFormat.IbmFloat32, false);
         var settings = new SegyImportSettings { DepthConversion = SegyDepthConversion.ConstantVelocity, Velocity = 3000 };
-        var preview = SegyPreview.Read(path, settings);
 
-        Assert.Equal(Contracts.Result.Success, await reader.OpenAsync(path, settings, preview, " Survey "));
-        var volume = Assert.Single(store.Volumes);
-        Assert.Equal(("Survey", 12), (volume.Name, volume.Geometry.PresentTraces));
+        var (previewed, preview) = await bus.SendAsync(new PreviewSegyCommand(path, settings));
+        Assert.Equal((false, 12), (previewed.Failed, preview.TraceCount));
+        Assert.Equal(Result.Success, await bus.SendAsync(new ImportSegyCommand(path, settings, preview, " Survey ")));
+
+        var volume = Assert.Single(container.Resolve<ISeismicStore>().Volumes);
+        Assert.Equal("Survey", volume.Name);
         Assert.Same(preview.Geometry, volume.Geometry);
         Assert.Equal((150.0, 6.0), (volume.Vertical.First, volume.Vertical.Interval));   // 3000 m/s * 0.1 s / 2, 3000 * 0.004 / 2
 
-        var malformed = await reader.OpenAsync(Write(SegySampleFormat.IeeeFloat32, true, oneLine: true));
-        Assert.True(malformed.Failed);
-        Assert.Contains("does not hold a regular 3D grid", malformed.Message);
-        Assert.Single(store.Volumes);
+        // The whole volume, as stored simplifier settings give it (with none stored the simplifier
+        // service refuses a float volume: see the report).
+        container.Resolve<ISeismicVolumeSimplifierSettingsStorage>().Add(volume, new SeismicVolumeSimplifierSettings
+        {
+            StartI = 1, StartJ = 1, StartK = 1, EndI = CrossLines, EndJ = InLines, EndK = Samples,
+            UpscaleI = 1, UpscaleJ = 1, UpscaleK = 1, StorageTypeConvert = "No conversion"
+        });
+        var root = new RepositoryTree("", []).ToBuilder();
+        var context = container.Resolve<IProcessingService>().CreateContext(root);
+        root.Merge(context.Pipeline.Process(volume, context));
+        var tree = await root.ToTreeAsync();
+
+        var blob = (IRepositoryBlob)tree.Children.Single(x => x.Name == "data");
+        using var stream = new MemoryStream();
+        await (await blob.ReadAsync()).CopyToAsync(stream);
+        var voxels = Floats(stream.ToArray());
+        Assert.Equal(16 * 16 * 16, voxels.Length);
+        // The inline axis turns clockwise from the crossline axis here, so X runs along inlines:
+        // voxel (x 2, y 3, z 1) is inline 104, crossline 23, sample 1.
+        Assert.Equal(Value(104, 23, 1), voxels[(1 * 16 + 3) * 16 + 2]);
+        Assert.True(float.IsNaN(voxels[(Samples * 16 + 0) * 16 + 0]));
+    }
+
+    [Fact]
+    public async Task MalformedFiles_TakeTheReadersErrorPaths()
+    {
+        using var container = ContainerFactory.CreateContainer<SeismicRoot>();
+        var bus = container.Resolve<ICommandBus>();
+
+        // An unknown sample format code is refused when the file is opened, unless a format is chosen.
+        var unknown = Write(SegySampleFormat.IeeeFloat32, true, formatCode: 7);
+        var (refused, _) = await bus.SendAsync(new PreviewSegyCommand(unknown, SegyImportSettings.Default));
+        Assert.True(refused.Failed);
+        Assert.Contains("sample format code is 7", refused.Message);
+        var chosen = new SegyImportSettings { SampleFormat = SegySampleFormat.IeeeFloat32, ByteOrder = SegyByteOrder.BigEndian };
+        Assert.Equal(7, (await bus.SendAsync(new PreviewSegyCommand(unknown, chosen))).Value.HeaderFormatCode);
+
+        // Traces that sit on one line form no grid: the preview says why, the import fails with it.
+        var line = Write(SegySampleFormat.IeeeFloat32, true, oneLine: true);
+        var (_, preview) = await bus.SendAsync(new PreviewSegyCommand(line, SegyImportSettings.Default));
+        Assert.Null(preview.Geometry);
+        Assert.Contains("does not hold a regular 3D grid", preview.GeometryError);
+        var failed = await bus.SendAsync(new ImportSegyCommand(line, SegyImportSettings.Default));
+        Assert.Equal(preview.GeometryError, failed.Message);
+
+        // A file cut short inside its headers fails to open.
+        var cut = Write(SegySampleFormat.IeeeFloat32, true);
+        File.WriteAllBytes(cut, File.ReadAllBytes(cut)[..3400]);
+        Assert.True((await bus.SendAsync(new ImportSegyCommand(cut, SegyImportSettings.Default))).Failed);
+        Assert.Empty(container.Resolve<ISeismicStore>().Volumes);
     }
 
     [Fact]
@@ -95,26 +152,6 @@ public sealed class SegyTests : IDisposable
         Assert.Equal((2 / k * Math.Log(1 + k * z / v0) - 0.1) / 0.004, published[2], 3);
         Assert.Equal(0, published[0], 3);
         Assert.Equal(4, published[4], 3);
-    }
-
-    [Fact]
-    public void MalformedFiles_TakeTheReadersErrorPaths()
-    {
-        // An unknown sample format code is refused when the file is opened, unless a format is chosen.
-        var unknown = Write(SegySampleFormat.IeeeFloat32, true, formatCode: 7);
-        var error = Assert.Throws<InvalidDataException>(() => SegyPreview.Read(unknown, SegyImportSettings.Default));
-        Assert.Contains("sample format code is 7", error.Message);
-        Assert.Equal(7, SegyPreview.Read(unknown, new SegyImportSettings { SampleFormat = SegySampleFormat.IeeeFloat32, ByteOrder = SegyByteOrder.BigEndian }).HeaderFormatCode);
-
-        // Traces that sit on one line form no grid: the preview says why instead of failing.
-        var line = SegyPreview.Read(Write(SegySampleFormat.IeeeFloat32, true, oneLine: true), SegyImportSettings.Default);
-        Assert.Null(line.Geometry);
-        Assert.Contains("does not hold a regular 3D grid", line.GeometryError);
-
-        // A file cut short inside its headers fails to open.
-        var cut = Write(SegySampleFormat.IeeeFloat32, true);
-        File.WriteAllBytes(cut, File.ReadAllBytes(cut)[..3400]);
-        Assert.Throws<EndOfStreamException>(() => new SegyFile(cut));
     }
 
     [Fact]
@@ -214,17 +251,37 @@ public sealed class SegyTests : IDisposable
         return (uint)(exponent + 64) << 24 | (uint)Math.Round(fraction * 16777216);
     }
 
-    private sealed class ListStore : ISeismicStore
+    /// <summary>
+    /// The container as the program builds it for SEG-Y: the infrastructure and application modules,
+    /// the lines of Client.Core's module that the volume processor needs (that module waits on parts
+    /// not yet built), what the host gives (the application's information; an optimization service
+    /// that never upscales in place of 010's), and what 015's SeismicModule adds: 014's Seismic module
+    /// and the reader, as FormatRegistration registers it.
+    /// </summary>
+    private sealed class SeismicRoot : IModule
     {
-        private readonly List<SegyVolume> m_volumes = [];
+        public void Configure(IServiceRegistration registration)
+        {
+            registration.AddModule<global::Talneto.BaselineZ.Client.Infrastructure.Module>();
+            registration.AddModule<global::Talneto.BaselineZ.Client.Application.Module>();
+            registration.Register<IApplicationInformation>(_ => new AppInfo(), Lifetime.Singleton);
+            registration.Register<IOptimizationService, NoUpscaling>(Lifetime.Singleton);
+            registration.Register<IProcessingService, ProcessingService>(Lifetime.Shared);
+            registration.Register<ISeismicVolumeSimplifierSettingsStorage, SeismicVolumeSimplifierSettingsStorage>(Lifetime.Shared);
+            registration.Register<ISeismicVolumeSimplifierService, SeismicVolumeSimplifierService>(Lifetime.Singleton);
+            registration.AddModule<global::Talneto.BaselineZ.Formats.Application.Seismic.Module>();
+            registration.Register<SegyFormatReader>(Lifetime.Singleton);
+            registration.Register<IFormatReader>(x => x.Resolve<SegyFormatReader>(), Lifetime.Singleton);
+        }
+    }
 
-        public IReadOnlyList<SegyVolume> Volumes => m_volumes;
+    private sealed class AppInfo : BaseAppInfo;
 
-        public SegyVolume? Find(string id) => m_volumes.Find(x => x.Id == id);
-
-        public void Add(SegyVolume volume) => m_volumes.Add(volume);
-
-        public void Clear() => m_volumes.Clear();
+    private sealed class NoUpscaling : IOptimizationService
+    {
+        public UpscaleDto CalculateSeismic(int startI, int startJ, int startK, int endI, int endJ, int endK, int bytesPerVoxel) => new(1, 1, 1);
+        public UpscaleDto CalculateGrid3D(int startI, int startJ, int startK, int endI, int endJ, int endK) => new(1, 1, 1);
+        public Upscale2DDto CalculateGrid2D(int startI, int startJ, int endI, int endJ) => new(1, 1);
     }
 
     public void Dispose()

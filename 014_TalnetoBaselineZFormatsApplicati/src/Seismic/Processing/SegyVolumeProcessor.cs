@@ -63,9 +63,11 @@ internal sealed class SegyVolumeProcessor : ProcessorBase<SegyVolume>
         var extraction = new SegyExtraction(volume, simplifier);
 
         // The scan runs once and its result feeds all four blobs below, each of which picks one
-        // part of it.
-        var volumeAndData = transformation.Transform((_) => Task.Run(
+        // part of it. The blobs are built side by side, so the first request starts it and the
+        // others wait for the same task.
+        var extracted = new Lazy<Task<SeismicCubeExtractResult>>(() => Task.Run(
             () => extraction.Execute(EdgeLength, progress, context.CancelToken)));
+        var volumeAndData = transformation.Transform((_) => extracted.Value);
 
         yield return volumeAndData.Transform((x) => x.Volume).AsBlob("volume");
         yield return volumeAndData.Transform((x) => x.Data).AsStreamedBlob("data");
