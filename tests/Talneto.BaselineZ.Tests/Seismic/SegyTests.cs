@@ -11,6 +11,7 @@ using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Contracts;
+using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Formats.Application.Seismic.Commands;
 using Talneto.BaselineZ.Formats.Application.Seismic.Domain;
@@ -83,12 +84,22 @@ public sealed class SegyTests : IDisposable
         var root = new RepositoryTree("", []).ToBuilder();
         var context = container.Resolve<IProcessingService>().CreateContext(root);
         root.Merge(context.Pipeline.Process(volume, context));
+        root.Merge(context.Pipeline.Process(container.Resolve<ISeismicStore>(), context));
         var tree = await root.ToTreeAsync();
 
-        var blob = (IRepositoryBlob)tree.Children.Single(x => x.Name == "data");
-        using var stream = new MemoryStream();
-        await (await blob.ReadAsync()).CopyToAsync(stream);
-        var voxels = Floats(stream.ToArray());
+        async Task<byte[]> Read(string name)
+        {
+            using var stream = new MemoryStream();
+            await (await ((IRepositoryBlob)tree.Children.Single(x => x.Name == name)).ReadAsync()).CopyToAsync(stream);
+            return stream.ToArray();
+        }
+
+        var entity = EntityT.DeserializeFromBinary(await Read("entity"));
+        Assert.Equal((volume.Id, "seismic"), (entity.Id, entity.DomainType));
+        Assert.Equal("V = 3000 m/s, datum at 0 m", entity.Metadata.Single(x => x.Key == "segy.depth-conversion").Value);
+        Assert.Equal("SEG-Y", EntityT.DeserializeFromBinary(await Read("segy")).DomainType);
+
+        var voxels = Floats(await Read("data"));
         Assert.Equal(16 * 16 * 16, voxels.Length);
         // The inline axis turns clockwise from the crossline axis here, so X runs along inlines:
         // voxel (x 2, y 3, z 1) is inline 104, crossline 23, sample 1.
