@@ -18,7 +18,7 @@ internal sealed class CoreValidator : BaseValidator<CoreSetT>
 
     protected override async Task<Result> Validate(IList<IRepositoryBlob> blobs, Permission permission)
     {
-        var mapping = DataMapping.Default[typeof(CoreSetT)];
+        var mapping = Talneto.BaselineZ.Data.DataMapping.Default[typeof(CoreSetT)];
         long total = 0;
         foreach (var blob in blobs)
         {

@@ -18,7 +18,7 @@ internal sealed class OutcropValidator : BaseValidator<OutcropT>
 
     protected override async Task<Result> Validate(IList<IRepositoryBlob> blobs, Permission permission)
     {
-        var mapping = DataMapping.Default[typeof(OutcropT)];
+        var mapping = Talneto.BaselineZ.Data.DataMapping.Default[typeof(OutcropT)];
         foreach (var blob in blobs)
         {
             var data = await blob.ReadBytesAsync();

@@ -16,7 +16,7 @@ internal sealed class PillarGridValidator : BaseValidator<PillarGridT>
 
     protected override async Task<Result> Validate(IList<IRepositoryBlob> blobs, Permission permission)
     {
-        var mapping = DataMapping.Default[typeof(PillarGridT)];
+        var mapping = Talneto.BaselineZ.Data.DataMapping.Default[typeof(PillarGridT)];
         foreach (var blob in blobs)
         {
             var data = await blob.ReadBytesAsync();

@@ -16,7 +16,7 @@ internal sealed class TrimeshValidator : BaseValidator<TrimeshT>
 
     protected override async Task<Result> Validate(IList<IRepositoryBlob> blobs, Permission permission)
     {
-        var mapping = DataMapping.Default[typeof(TrimeshT)];
+        var mapping = Talneto.BaselineZ.Data.DataMapping.Default[typeof(TrimeshT)];
         long total = 0;
         foreach (var blob in blobs)
         {

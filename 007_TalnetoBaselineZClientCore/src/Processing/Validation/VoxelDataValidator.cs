@@ -18,7 +18,7 @@ internal sealed class VoxelDataValidator : BaseValidator<VoxelData>
 
     protected override async Task<Result> Validate(IList<IRepositoryBlob> blobs, Permission permission)
     {
-        var mapping = DataMapping.Default[typeof(VoxelVolumeT)];
+        var mapping = Talneto.BaselineZ.Data.DataMapping.Default[typeof(VoxelVolumeT)];
         long total = 0;
         foreach (var blob in blobs)
         {
