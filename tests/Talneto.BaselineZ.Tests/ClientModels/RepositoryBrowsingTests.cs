@@ -65,7 +65,7 @@ public class RepositoryBrowsingTests
         Assert.Same(well, point.Parent.Parent);
 
         // The domain items are imported on demand from the folder each model came from.
-        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        await Loaded(container);
         var resolver = container.Resolve<IModelResolverService>();
         var wellbore = (await resolver.Get<Wellbore>(well))!;
         Assert.Equal(("W1", BoreholeType.MdBorehole, new Point3D(1, 2, 3)), (wellbore.Name, wellbore.BoreholeType, wellbore.Wellhead));
@@ -94,7 +94,7 @@ public class RepositoryBrowsingTests
             Folder("Plan", Entity("d1", "Plan", "well design"),
                 Blob(new WellDesignT { WellboreId = "w1", Targets = [new WellDesignTargetT { Name = "Toe", Location = F(0, 0, -100) }] }))));
         Watcher.Tree = await root.ToTreeAsync();
-        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        await Loaded(container);
         var models = container.Resolve<IModelQuery>().All<IModelBase>().ToDictionary(x => x.Name);
         var resolver = container.Resolve<IModelResolverService>();
 
@@ -147,7 +147,7 @@ public class RepositoryBrowsingTests
     {
         using var container = ContainerFactory.CreateContainer<Root>();
         Watcher.Tree = await SampleTree();
-        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        await Loaded(container);
         var query = container.Resolve<IModelQuery>();
         var well = query.All<WellboreModel>().Single();
         var points = container.Resolve<IInformationPointsContainer>();
@@ -177,7 +177,7 @@ public class RepositoryBrowsingTests
     {
         using var container = ContainerFactory.CreateContainer<Root>();
         Watcher.Tree = await SampleTree();
-        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        await Loaded(container);
         var well = container.Resolve<IModelQuery>().All<WellboreModel>().Single();
         var builder = container.Resolve<IModelTreeBuilder>();
         container.Resolve<IInformationPointsContainer>().AddOrUpdate(new WellboreInformationPoint { Id = "a", Name = "A", Target = new(well.Id, well.Name) });
@@ -223,12 +223,12 @@ public class RepositoryBrowsingTests
     public async Task UnknownIds_ResolveToNothing_AndAnUnknownPointKindIsRefused()
     {
         using var container = ContainerFactory.CreateContainer<Root>();
-        var resolver = container.Resolve<IModelResolverService>();
         Watcher.Tree = null;
         Assert.Empty(await container.Resolve<IQuery>().ProcessAsync(new RepositoryContents()));
 
         Watcher.Tree = await SampleTree(pointKind: InformationPointType.NONE);
-        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        await Loaded(container);
+        var resolver = container.Resolve<IModelResolverService>();
         var point = container.Resolve<IModelQuery>().All<InformationPointModel>().Single();
 
         Assert.Null(await resolver.Get<Wellbore>(new ModelId<WellboreModel>("missing")));
@@ -278,6 +278,12 @@ public class RepositoryBrowsingTests
 
         static StationT Station(float md) => new() { Md = md, Location = new float3T { Z = -md } };
     }
+
+    /// <summary>
+    /// The repository cache loads the watcher's tree once, when it is made.
+    /// </summary>
+    private static async Task Loaded(IServiceContainer container) =>
+        await container.Resolve<IDynamicCache<RepositoryItem>>().Items.CountChanged.Where(x => x > 0).FirstAsync().Timeout(TimeSpan.FromSeconds(10));
 
     private static float3T F(float x, float y, float z) => new() { X = x, Y = y, Z = z };
 
