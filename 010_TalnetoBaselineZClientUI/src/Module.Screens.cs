@@ -1,12 +1,8 @@
-using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Infrastructure.Validation;
-using Talneto.BaselineZ.Client.UI.Commands.Select;
 using Talneto.BaselineZ.Client.UI.Controls.Optimization;
-using Talneto.BaselineZ.Client.UI.Posts;
 using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.UI.Services;
-using Talneto.BaselineZ.Client.UI.Services.Default;
 using Talneto.BaselineZ.Client.UI.ViewModels.About;
 using Talneto.BaselineZ.Client.UI.ViewModels.Connection;
 using Talneto.BaselineZ.Client.UI.ViewModels.Cores;
@@ -83,7 +79,6 @@ public sealed partial class Module
         registration.Register<IValidator<PushConfirmationViewModel>, PushConfirmationValidator>(Lifetime.Singleton);
 
         // Details panels
-        registration.Register<IIdToDetailsConverterService, IdToDetailsConverterService>(Lifetime.Singleton);
         registration.RegisterDetails<GenericDetailsViewModel, GenericDetailsView>(Lifetime.Transient);
         registration.RegisterDetails<FolderDetailsViewModel, FolderDetailsView>();
         registration.RegisterDetails<SolutionDetailsViewModel, SolutionDetailsView>();
@@ -102,13 +97,5 @@ public sealed partial class Module
         registration.RegisterViewModel<Grid3DOptimizationUserControlModel, Grid3DOptimizationUserControl>(Lifetime.Transient);
         registration.RegisterViewModel<SurfaceOptimizationUserControlModel, SurfaceOptimizationUserControl>(Lifetime.Transient);
         registration.RegisterViewModel<SeismicVolumeOptimizationUserControlModel, SeismicVolumeOptimizationUserControl>(Lifetime.Transient);
-        registration.Register<IOptimizationService, OptimizationService>(Lifetime.Singleton);
-
-        // Posts offered by the web page, and the window picker they use
-        registration.Register<ICreatePost, PostClipboard>(Lifetime.Singleton);
-        registration.Register<ICreatePost, PostScreenShot>(Lifetime.Singleton);
-        registration.Register<ICreatePost, PostBigFiles>(Lifetime.Singleton);
-        registration.Register<IScreenShotService, ScreenShotService>(Lifetime.Singleton);
-        registration.AddCommand<SelectWindowCommandHandler>();
     }
 }

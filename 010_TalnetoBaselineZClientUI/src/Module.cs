@@ -1,7 +1,11 @@
 using Talneto.BaselineZ.Client.Application.Client;
+using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Client.UI.Commands.Select;
+using Talneto.BaselineZ.Client.UI.Posts;
 using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.UI.Services;
+using Talneto.BaselineZ.Client.UI.Services.Default;
 using Talneto.BaselineZ.Client.UI.ViewModels.Help;
 using Talneto.BaselineZ.Client.UI.WebBridge;
 using Talneto.BaselineZ.Data.Net;
@@ -34,6 +38,17 @@ public sealed partial class Module : IModule
 
         // Help page (the shell adds it to the pages)
         registration.Register<HelpViewModel>(Lifetime.Singleton);
+
+        // Details and optimization services
+        registration.Register<IIdToDetailsConverterService, IdToDetailsConverterService>(Lifetime.Singleton);
+        registration.Register<IOptimizationService, OptimizationService>(Lifetime.Singleton);
+
+        // Posts offered by the web page, and the window picker they use
+        registration.Register<ICreatePost, PostClipboard>(Lifetime.Singleton);
+        registration.Register<ICreatePost, PostScreenShot>(Lifetime.Singleton);
+        registration.Register<ICreatePost, PostBigFiles>(Lifetime.Singleton);
+        registration.Register<IScreenShotService, ScreenShotService>(Lifetime.Singleton);
+        registration.AddCommand<SelectWindowCommandHandler>();
 
         RegisterScreens(registration);
     }
