@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reactive.Linq;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Application.Services;
-using Talneto.BaselineZ.Client.Application.Visualizations;
 using Talneto.BaselineZ.Client.Domain.Surfaces;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.Enums;
@@ -53,19 +52,19 @@ public class Mesh3DDetailsViewModel : DomainDetailsViewModel<OutcropModel, Surfa
     public List<SubMesh> Meshes
     {
         // Defaults to an empty list so consumers never see null until a null is assigned.
-        get => this.GetOrDefault([]);
+        get => this.GetOrDefault<List<SubMesh>>([]);
         set => this.RaiseAndSetIfChanged(value);
     }
 
     public int TotalVertices
     {
-        get => this.GetOrDefault();
+        get => this.GetOrDefault<int>();
         private set => this.RaiseAndSetIfChanged(value);
     }
 
     public int TotalTriangles
     {
-        get => this.GetOrDefault();
+        get => this.GetOrDefault<int>();
         private set => this.RaiseAndSetIfChanged(value);
     }
 }

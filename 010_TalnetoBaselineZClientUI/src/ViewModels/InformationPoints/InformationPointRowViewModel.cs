@@ -5,7 +5,6 @@ using System.Reactive;
 using System.IO;
 
 using Talneto.BaselineZ.Client.Infrastructure.UI;
-using Talneto.BaselineZ.Client.Application.Commands.Directions;
 using Talneto.BaselineZ.Client.Application.Commands.InformationPoints;
 using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Client.Infrastructure;

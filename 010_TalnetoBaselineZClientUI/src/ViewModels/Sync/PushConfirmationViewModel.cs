@@ -3,7 +3,6 @@ using System.Reactive;
 using System.Reactive.Linq;
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.Projects;
-using Talneto.BaselineZ.Client.Application.Extensions;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Data.Query;
@@ -49,7 +48,7 @@ public class PushConfirmationViewModel : WorkflowViewModel
             .Subscribe(x => Summary = x!);
 
         // Runs only after validation has passed, which is expected to guarantee a chosen Project.
-        ExecuteAsync = async () => await bus.SendAsync(new ProjectSelectCommand(Project!.Id));
+        ExecuteAsync = async () => (await bus.SendAsync(new ProjectSelectCommand(Project!.Id))).Inner;
     }
 
     public ReadOnlyObservableCollection<ProjectModel> Projects { get; }
