@@ -8,6 +8,7 @@ using Talneto.BaselineZ.Cores.UI.Exporters;
 using Talneto.BaselineZ.Cores.UI.Dtos;
 using Talneto.BaselineZ.Cores.UI.Controls;
 using Talneto.BaselineZ.Client.UI.ViewModels.Details;
+using Details = Talneto.BaselineZ.Client.UI.Details;
 using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Infrastructure.Validation;
