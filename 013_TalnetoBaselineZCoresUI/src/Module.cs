@@ -49,6 +49,9 @@ namespace Talneto.BaselineZ.Cores.UI
         {
             services.Register<IViewFor<ToolBarUserControlModel>, ToolBarUserControl>(Lifetime.Transient);
             services.Register<IViewFor<NavigationUserControlModel>, NavigationUserControl>(Lifetime.Transient);
+            // The program's extension bar and page find these two through the client's view locator.
+            services.Register<Client.UI.Views.IView<ToolBarUserControlModel>, ToolBarUserControl>(Lifetime.Transient);
+            services.Register<Client.UI.Views.IView<NavigationUserControlModel>, NavigationUserControl>(Lifetime.Transient);
 
             // The core log import screen is routed through the popup router, so it opens as a
             // popup rather than replacing the main screen.

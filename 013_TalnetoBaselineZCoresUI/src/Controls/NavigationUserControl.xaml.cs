@@ -4,7 +4,7 @@ using ReactiveUI;
 
 namespace Talneto.BaselineZ.Cores.UI.Controls;
 
-public class NavigationUserControlBase : ReactiveUserControl<NavigationUserControlModel>;
+public class NavigationUserControlBase : ReactiveUserControl<NavigationUserControlModel>, Client.UI.Views.IView<NavigationUserControlModel>;
 
 /// <summary>
 /// Shows the view of the current wizard, found through the view locator.

@@ -6,6 +6,6 @@ namespace Talneto.BaselineZ.Cores.UI.Controls;
 /// Non-generic base so XAML can name it as the root element, since XAML cannot declare a generic
 /// base type.
 /// </summary>
-public class ToolBarUserControlBase : ReactiveUserControl<ToolBarUserControlModel>
+public class ToolBarUserControlBase : ReactiveUserControl<ToolBarUserControlModel>, Client.UI.Views.IView<ToolBarUserControlModel>
 {
 }
