@@ -53,6 +53,7 @@ public sealed partial class Module
         registration.Register<IAppPage>(x => x.Resolve<WebClientViewModel>(), Lifetime.Transient);
         registration.Register<IAppPage>(x => x.Resolve<PublishViewModel>(), Lifetime.Transient);
         registration.Register<IAppPage>(x => x.Resolve<ExtensionPageModel>(), Lifetime.Transient);
+        registration.AddCommand<Commands.ShowBaselineZCommandHandler>();
 
         // Dialogs
         registration.RegisterViewModel<AboutViewModel, AboutView, PopupRouter>(Lifetime.Transient);

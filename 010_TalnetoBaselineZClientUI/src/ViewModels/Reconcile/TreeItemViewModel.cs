@@ -155,7 +155,7 @@ public sealed class TreeItemViewModel : DynamicBase, IIdentifiable
     /// Group nodes import all of their children; any other model gets an ImportObjectCommand typed
     /// by the model's runtime type.
     /// </summary>
-    private ICommand GetImportCommand(IModelBase model)
+    private Infrastructure.Commands.ICommand GetImportCommand(IModelBase model)
     {
         if (model is SolutionModel or CollectionModel)
         {
@@ -165,7 +165,7 @@ public sealed class TreeItemViewModel : DynamicBase, IIdentifiable
 
         var type = model.GetType();
         var id = Activator.CreateInstance(typeof(ModelId<>).MakeGenericType(type), model.Id);
-        return Activator.CreateInstance(typeof(ImportObjectCommand<>).MakeGenericType(type), id) as ICommand;
+        return Activator.CreateInstance(typeof(ImportObjectCommand<>).MakeGenericType(type), id) as Infrastructure.Commands.ICommand;
     }
 
     private static Result CheckBiDirectionalLicense()
