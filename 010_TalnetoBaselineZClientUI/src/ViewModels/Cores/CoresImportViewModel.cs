@@ -18,7 +18,6 @@ using Talneto.BaselineZ.Client.Infrastructure.Settings;
 using Talneto.BaselineZ.Client.Infrastructure.UI;
 using Talneto.BaselineZ.Client.Infrastructure.Validation;
 using Talneto.BaselineZ.Client.UI.Properties;
-using Talneto.BaselineZ.Client.UI.Common;
 using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Contracts;
 using System.Text.RegularExpressions;
@@ -177,7 +176,7 @@ namespace Talneto.BaselineZ.Client.UI.ViewModels.Cores
                                    return Result.Error(Resources.NoFilesSelected);
                                }
 
-                               return await commandBus.SendAsync(command);
+                               return (await commandBus.SendAsync(command)).Inner;
                            };
 
             GetWellboreName = target => ((target as CoreFileViewModel)?.Wellbore)?.Name;

@@ -24,7 +24,7 @@ public class CreateWellboreViewModel : WorkflowViewModel
 	        // A failed send resets CreatedWellbore to the Unknown placeholder, so a stale wellbore
 	        // from an earlier run is never left showing.
 	        CreatedWellbore = result.Failed ? CoresImportViewModel.Unknown : result.Value;
-	        return result;
+	        return result.Inner;
 	    };
 
 	    SelectColor = Command.Create(() =>

@@ -35,7 +35,7 @@ public class InformationPointImportViewModel : WorkflowViewModel
                 .ToArray();
             var command = new InformationPointsImportCommand(points);
             // The cast to the non-generic ICommand selects that SendAsync overload.
-            return await commandBus.SendAsync((ICommand)command);
+            return await commandBus.SendAsync((Infrastructure.Commands.ICommand)command);
         };
     }
 

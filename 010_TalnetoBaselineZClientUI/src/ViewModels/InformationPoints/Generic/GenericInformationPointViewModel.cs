@@ -9,9 +9,8 @@ using Infrastructure.Dynamic;
 using Infrastructure.Geometry;
 using Infrastructure.Validation;
 using Properties;
-using Resources;
 using System.Reactive.Linq;
-using Command = InformationPointsImportCommand;
+using Command = Application.Commands.InformationPoints.InformationPointsImportCommand;
 
 /// <summary>
 /// The <see cref="GenericInformationPointViewModel" /> ViewModel class.
