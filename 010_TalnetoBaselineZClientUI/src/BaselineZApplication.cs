@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Reactive.Concurrency;
 using System.Windows;
 using System.Windows.Threading;
@@ -39,9 +40,13 @@ public abstract class BaselineZApplication : System.Windows.Application
         m_container = CreateContainer();
         ServiceRoot.Set(m_container);
 
+        // The services start side by side with the first window (the client may wait on its server);
+        // a failed start is traced.
         m_hosted = m_container.Resolve<IEnumerable<IHostedService>>().ToList();
         foreach (var service in m_hosted)
-            service.StartAsync(CancellationToken.None).GetAwaiter().GetResult();
+            service.StartAsync(CancellationToken.None).ContinueWith(
+                x => Trace.TraceError($"{service.GetType().Name} did not start: {x.Exception}"),
+                TaskContinuationOptions.OnlyOnFaulted);
 
         foreach (var lifecycle in m_container.Resolve<IEnumerable<IApplicationLifecycle>>())
             lifecycle.OnStarted();
