@@ -7,4 +7,8 @@ namespace Talneto.BaselineZ.Client.Application.Models;
 /// </summary>
 public class CollectionModel : ModelBase
 {
+    /// <summary>
+    /// The name of the folder's own icon, where it has one.
+    /// </summary>
+    public string? IconName { get; set; }
 }
