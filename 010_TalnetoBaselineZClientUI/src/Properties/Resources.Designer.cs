@@ -215,35 +215,7 @@ namespace Talneto.BaselineZ.Client.UI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to
-        ///Version {1}.
-        ///Logic {2}.
-        ///Reactive {3}.
-        ///Log4Net {4}.
-        ///Math.NET {5}.
-        ///Open XML SDK {6}.
-        ///System.Text.Json {7}.
-        ///Typewriter T4 {8}.
-        ///Mussels TK {9}.
-        ///SixLabors.Text {10}.
-        ///Meshoptimizer {11}.
-        ///OBJReader {12}.
-        ///EnTK {13}.
-        ///CSCore {14}
-        ///CMake {15}.
-        ///Glad {16}.
-        ///GLFW {17}.
-        ///GLM {18}.
-        ///ImGui {19}.
-        ///ImPlot {20}.
-        ///Turbo Color Map {21}.
-        ///OpenXLSX {22}.
-        ///NLog {23}.
-        ///ASIO {24}.
-        ///Googletest {25}.
-        ///Gsl-lite {26}.
-        ///PicoSHA2 {27}.
-        ///Rapidjson {28}.
+        ///   Looks up a localized string similar to Copyright © {0} {1}.
         /// </summary>
         public static string CopyrightTemplate {
             get {
