@@ -12,9 +12,17 @@ namespace Talneto.BaselineZ.Data.Net
             return (T)serializer.Deserialize(typeof(T), content);
         }
 
-        public static string ToJsonString(this IJsonSerializer serializer, object value)
+        /// <summary>
+        /// With <paramref name="indented"/> the serializer's output is written again, indented.
+        /// </summary>
+        public static string ToJsonString(this IJsonSerializer serializer, object value, bool indented = false)
         {
             byte[] array = serializer.Serialize(value);
+            if (indented)
+            {
+                using var document = System.Text.Json.JsonDocument.Parse(array);
+                return System.Text.Json.JsonSerializer.Serialize(document.RootElement, new System.Text.Json.JsonSerializerOptions { WriteIndented = true });
+            }
             // The serializer output is assumed to be UTF-8 encoded.
             return Encoding.UTF8.GetString(array);
         }

@@ -46,7 +46,7 @@ public sealed class AccountCardModel : DynamicBase
     /// </summary>
     public IReadOnlyList<string> AddOns { get => field; private set => RaiseAndSetIfChanged(ref field, value); } = [];
 
-    private void Update(Talneto.BaselineZ.ApiClient.Models.AccountModel user, Talneto.BaselineZ.ApiClient.Models.LicenseModel license)
+    private void Update(Talneto.BaselineZ.Contracts.Accounts.AccountModel user, Talneto.BaselineZ.Contracts.Accounts.LicenseModel license)
     {
         IsConnected = user is not null;
 
@@ -69,20 +69,20 @@ public sealed class AccountCardModel : DynamicBase
 
         // A null IsTrial counts as not a trial, for example "Standard licence" rather than
         // "Standard licence (trial)".
-        License = $"{license.LicenseType} licence{(license.IsTrial == true ? " (trial)" : "")}";
+        License = $"{license.License} licence{(license.IsTrial == true ? " (trial)" : "")}";
 
         var expiry = license.ExpirationDate;
         // Compares whole UTC dates, so a licence expiring today is still valid until the next UTC
         // day.
         IsExpired = expiry.HasValue && expiry.Value.Date < System.DateTime.UtcNow.Date;
         Expiry = expiry is null ? null
-               : IsExpired ? $"Expired on {expiry.Value.LocalDateTime:d MMM yyyy}"
-                           : $"Valid until {expiry.Value.LocalDateTime:d MMM yyyy}";
+               : IsExpired ? $"Expired on {expiry.Value.ToLocalTime():d MMM yyyy}"
+                           : $"Valid until {expiry.Value.ToLocalTime():d MMM yyyy}";
 
         // Each add-on uses its description when present and otherwise the description
         // of its feature name.
         AddOns = license.AddOns?
-            .Select(x => NullIfEmpty(x.Description) ?? ApiClient.Models.LicenseAddOn.DescriptionOf(x.Feature ?? ""))
+            .Select(x => NullIfEmpty(x.Description) ?? Contracts.Accounts.LicenseAddOn.DescriptionOf(x.Feature ?? ""))
             .Where(x => !string.IsNullOrWhiteSpace(x))
             .Distinct()
             .OrderBy(x => x)

@@ -1,4 +1,5 @@
-using Talneto.BaselineZ.ApiClient.Models;
+using Result = Talneto.BaselineZ.Contracts.Result;
+using Talneto.BaselineZ.Contracts.Projects;
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Client.Data.Repository;

@@ -1,4 +1,3 @@
-using Talneto.BaselineZ.ApiClient.Models;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.UI.Commands.Toolbar;
 using Talneto.BaselineZ.Client.UI.Modules;

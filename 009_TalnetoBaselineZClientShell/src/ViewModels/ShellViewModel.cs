@@ -1,4 +1,4 @@
-using Talneto.BaselineZ.ApiClient.Models;
+using Talneto.BaselineZ.Contracts.Accounts;
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;

@@ -27,6 +27,9 @@ namespace Talneto.BaselineZ.Contracts.Accounts
                 _ => Feature
             };
 
+        /// <summary>The display name of a feature code, as <see cref="Description"/> gives it.</summary>
+        public static string DescriptionOf(string feature) => new LicenseAddOn(feature).Description;
+
         /// <summary>
         /// Lets a plain feature string be used where an add-on is expected, such as in AllFeatures.
         /// </summary>
