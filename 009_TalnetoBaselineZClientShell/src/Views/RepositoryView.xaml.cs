@@ -16,6 +16,13 @@ public partial class RepositoryView : UserControl, IView<RepositoryViewModel>
         InitializeComponent();
     }
 
+    /// <summary>The tree's selection is read-only in WPF, so it is handed to the view model here.</summary>
+    private void OnSelectedItemChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<object> e)
+    {
+        if (ViewModel is { } viewModel)
+            viewModel.SelectedEntry = e.NewValue as RepositoryEntryModel;
+    }
+
     /// <inheritdoc />
     public RepositoryViewModel ViewModel
     {
