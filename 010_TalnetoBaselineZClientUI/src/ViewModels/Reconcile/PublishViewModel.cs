@@ -21,7 +21,7 @@ namespace Talneto.BaselineZ.Client.UI.ViewModels.Reconcile;
 public sealed class PublishViewModel : DynamicBase, IAppPage
 {
     public SyncTreeViewModel Tree { get; }
-    public List<ISelectCommand> SelectCommands { get; }
+    public List<SelectCommandModel> SelectCommands { get; }
     public ICommand<ISelectCommand, Unit> Select { get; }
     public ICommand<Unit, Result> Push { get; }
     public ICommand<Unit, Unit> Cancel { get; }
@@ -39,13 +39,14 @@ public sealed class PublishViewModel : DynamicBase, IAppPage
     {
         m_commandBus = commandBus;
         Tree = tree;
-        SelectCommands = selectCommands.ToList();
+        var commands = selectCommands.ToList();
         // With no registered select commands the page still offers one, so the selection list is
         // never empty.
-        if (SelectCommands.Count == 0)
+        if (commands.Count == 0)
         {
-            SelectCommands.Add(new SelectAllCommand());
+            commands.Add(new SelectAllCommand());
         }
+        SelectCommands = commands.Select(x => new SelectCommandModel(x)).ToList();
 
         Select = Command.CreateAsync<ISelectCommand>(async cmd =>
         {
@@ -130,6 +131,8 @@ public sealed class PublishViewModel : DynamicBase, IAppPage
     public double ProgressPercentage { get => GetOrDefault<double>(0d); set => RaiseAndSetIfChanged(value); }
     public bool IsConnected { get => GetOrDefault<bool>(false); set => RaiseAndSetIfChanged(value); }
     public bool IsEnabled { get => GetOrDefault<bool>(false); set => RaiseAndSetIfChanged(value); }
+    /// <summary>Whether the page shows its own bar of select commands (the shell shows them in its toolbar instead).</summary>
+    public bool ShowCommandBar { get => GetOrDefault<bool>(true); set => RaiseAndSetIfChanged(value); }
     public string Name => "Publish";
 
     /// <summary>

@@ -86,6 +86,13 @@ public sealed class SyncTreeViewModel : ActivatableViewModel
         set => RaiseAndSetIfChanged(value);
     }
 
+    /// <summary>Picks the project the tree is published to; shown above the tree when set.</summary>
+    public object ProjectSelector
+    {
+        get => GetOrDefault<object>();
+        set => RaiseAndSetIfChanged(value);
+    }
+
     public IIdentifiable SelectedItem
     {
         get => GetOrDefault<IIdentifiable>();
