@@ -18,6 +18,8 @@ public sealed class Module : IModule
     {
         // The shell's view model lives for as long as the application runs.
         registration.Register<ShellViewModel>(Lifetime.Singleton);
+        // One project picker, shown by the publish tree and the repository page alike.
+        registration.Register<ProjectPickerViewModel>(Lifetime.Singleton);
         // A new window is built on each resolve, while all of them share the single shell view
         // model.
         registration.Register<ShellWindow>(Lifetime.Transient);
