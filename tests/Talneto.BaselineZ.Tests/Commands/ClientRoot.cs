@@ -4,6 +4,7 @@ using System.Reactive.Subjects;
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.Sync;
 using Talneto.BaselineZ.Client.Application.Queries;
+using Talneto.BaselineZ.Client.Application.Registration;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Core.Client;
 using Talneto.BaselineZ.Client.Core.Handlers.Connect;
@@ -24,8 +25,7 @@ namespace Talneto.BaselineZ.Tests.Commands;
 
 /// <summary>
 /// The container as the program builds it for the commands under test: the infrastructure and
-/// application modules and, in its order, the lines of Client.Core's module for them (that module
-/// waits on parts not yet built), with what the host gives: a token provider signed in as the
+/// application modules and Client.Core's module, with what the host gives: a token provider signed in as the
 /// stand-in's test user, a web page whose events the test raises, a logger, the application's
 /// information and settings in a temporary file.
 /// </summary>
@@ -42,33 +42,8 @@ internal sealed class ClientRoot : IModule
         registration.Register<IWebClient>(x => x.Resolve<WebPage>());
         registration.Register<IApplicationInformation>(_ => new AppInfo { LicenseFeature = LicenseAddOn.Features.Igloo }, Lifetime.Singleton);
 
-        // From Client.Core's module.
-        registration.Register<BaselineZClient>(Lifetime.Shared);
-        registration.Register<IHostedService>(x => x.Resolve<BaselineZClient>());
-        registration.Register<IConnection, Connection>(Lifetime.Shared);
-        registration.Register<IProjects, Projects>(Lifetime.Shared);
-        registration.Register<IProjectsQuery, ProjectsQuery>(Lifetime.Shared);
-        registration.Register<Talneto.BaselineZ.Client.Data.Repository.Net.IHttpClientFactory, BzHttpClientFactory>(Lifetime.Shared);
-        registration.Register<IRepositoryFactory, RepositoryFactory>(Lifetime.Shared);
-        registration.AddCommand<ConnectCommandHandler>();
-        registration.AddCommand<ProjectSelectCommandHandler>();
-        registration.AddCommand<ProjectImportCommandHandler>();
-        registration.AddCommand<PostCreateCommandHandler>();
-        registration.AddCommand<ClearActiveRepositoryCommandHandler>();
-        registration.AddCommand<ClearAllRepositoriesCommandHandler>();
-        registration.AddCommand<ValidateRepositoryCommandHandler>();
-        registration.AddCommand<RemoveServerCommandHandler>();
-        registration.AddCommand<TryConnectCommandHandler>();
-        registration.AddCommand<CanPublishCommandHandler>();
-        registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
-        registration.Register<ISyncRequirement, SyncUserRequirement>();
-        registration.Register<ISyncRequirement, PushPermissionRequirement>();
-        registration.Register<IModelQueryPart, InformationPointQueryPart>();
-        registration.Register<IInformationPointNamingService, InformationPointNamingService>(Lifetime.Shared);
-        registration.AddCommand<InformationPointAddCommandHandler>();
-        registration.AddCommand<InformationPointUpdateCommandHandler>();
-        registration.AddCommand<InformationPointTargetTypeCommandHandler>();
-        registration.AddModule<global::Talneto.BaselineZ.Client.Domain.Module>();
+        registration.AddBaselineZSolutionService();
+        registration.AddModule<global::Talneto.BaselineZ.Client.Core.Module>();
     }
 
     private sealed class TokenProvider : IAccessTokenProvider

@@ -17,6 +17,8 @@ using Progress = Talneto.BaselineZ.Client.Data.Repository.Progress;
 
 namespace Talneto.BaselineZ.Tests.Commands;
 
+// One collection with RepositoryCommandTests: both use the shared repository folder, which clearing deletes.
+[Collection("Repository folder")]
 public sealed class PublishTests(ServerStandInFixture server) : IClassFixture<ServerStandInFixture>
 {
     private sealed class Root : IModule
@@ -24,11 +26,6 @@ public sealed class PublishTests(ServerStandInFixture server) : IClassFixture<Se
         public void Configure(IServiceRegistration registration)
         {
             registration.AddModule<ClientRoot>();
-            registration.AddModule<global::Talneto.BaselineZ.Client.Application.Module>();
-            CoreParts.Register(registration);
-            registration.AddBaselineZSolutionService();
-            registration.Register<IRepositoryBuilder, DefaultRepositoryBuilder>(Lifetime.Transient);
-            registration.Register<IActiveProjectWatcher, global::Talneto.BaselineZ.Client.Core.Repository.ActiveProjectWatcher>(Lifetime.Shared);
         }
     }
 

@@ -13,6 +13,7 @@ using Xunit;
 
 namespace Talneto.BaselineZ.Tests.Commands;
 
+[Collection("Repository folder")]
 public sealed class RepositoryCommandTests(ServerStandInFixture server) : IClassFixture<ServerStandInFixture>
 {
     [Fact]

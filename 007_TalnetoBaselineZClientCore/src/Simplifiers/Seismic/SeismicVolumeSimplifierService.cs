@@ -99,6 +99,7 @@ internal sealed class SeismicVolumeSimplifierService : ISeismicVolumeSimplifierS
             DataType.UnsignedInteger16Bit => sizeof(ushort),
             DataType.SignedInteger32Bit => sizeof(int),
             DataType.SignedInteger64Bit => sizeof(long),
+            DataType.Float => sizeof(float),
             _ => throw new ArgumentOutOfRangeException(nameof(dataType), dataType, null)
         };
     }

@@ -4,6 +4,7 @@ using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Data.Geometry.Unity;
+using TrimeshT = Talneto.BaselineZ.Data.Geometry.Unity.TrimeshT;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Numerics;

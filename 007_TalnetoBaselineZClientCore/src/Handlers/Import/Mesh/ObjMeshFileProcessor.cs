@@ -7,6 +7,7 @@ using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Data.Geometry.Unity;
+using TrimeshT = Talneto.BaselineZ.Data.Geometry.Unity.TrimeshT;
 
 namespace Talneto.BaselineZ.Client.Core.Handlers.Import.Mesh;
 
