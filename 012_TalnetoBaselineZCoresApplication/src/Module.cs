@@ -51,6 +51,7 @@ public sealed class Module : IModule
         registration.AddCommand<ImportCsvLogCommandHandler>();
         registration.AddCommand<ImportLasLogCommandHandler>();
         registration.AddCommand<PreviewLasLogCommandHandler>();
+        registration.AddCommand<ImportOutcropMeshCommandHandler>();
 
         // Processors
         registration.Register<IProcessor, SolutionProcessor>(Lifetime.Transient);
