@@ -74,10 +74,11 @@ public sealed class MeshImportTests : IDisposable
         Assert.False(validation.Failed);
         Assert.Equal("Wavefront OBJ (.obj file)", found.FormatName);
 
-        var result = await Bus.SendAsync(new ImportMeshFileCommand(file, "Cliff")
+        var result = await Bus.SendAsync(new ImportMeshFileCommand(file)
         {
+            Name = "Cliff",
             Index = found.Index,
-            Meshes = [new MeshMaterial("rock", "", false, ColorModel.White)],
+            Meshes = [new("rock", ColorModel.White, null)],
             DistanceUnit = Unit(WellKnownTemplates.Distance, "m"),
             DepthUnit = Unit(WellKnownTemplates.Depth, "ft"),
             Origin = new(100, 200, 0)
@@ -101,9 +102,10 @@ public sealed class MeshImportTests : IDisposable
     {
         var file = Write("broken.obj", Obj + "f 1/1 3/3 9/4\n");
 
-        var error = await Assert.ThrowsAsync<AggregateException>(() => Bus.SendAsync(new ImportMeshFileCommand(file, "Broken")
+        var error = await Assert.ThrowsAsync<AggregateException>(() => Bus.SendAsync(new ImportMeshFileCommand(file)
         {
-            Meshes = [new MeshMaterial("rock", "", false, null)]
+            Name = "Broken",
+            Meshes = [new("rock", null, null)]
         }));
         Assert.IsType<ArgumentOutOfRangeException>(Assert.Single(error.InnerExceptions));
         Assert.Empty(m_container.Resolve<CoresRepository>().Outcrops);
@@ -140,12 +142,13 @@ public sealed class MeshImportTests : IDisposable
         Assert.False(validation.Failed);
         Assert.Equal(new(1, 3, 2), found.Index);
         var material = Assert.Single(found.Materials);
-        Assert.True(material.TextureExists);
+        Assert.True(material.HasTexture);
 
-        var result = await Bus.SendAsync(new ImportMeshFileCommand(file, "Scan")
+        var result = await Bus.SendAsync(new ImportMeshFileCommand(file)
         {
+            Name = "Scan",
             Index = found.Index,
-            Meshes = found.Materials,
+            Meshes = [.. found.Materials.Select(x => new ImportMeshFileCommand.Mesh(x.Name, x.Color, x.TexturePath))],
             DistanceUnit = Unit(WellKnownTemplates.Distance, "m"),
             DepthUnit = Unit(WellKnownTemplates.Depth, "m")
         });

@@ -8,19 +8,23 @@ using Talneto.BaselineZ.Contracts;
 namespace Talneto.BaselineZ.Client.Application.Commands.Import;
 
 /// <summary>
-/// Imports a mesh file as an outcrop surface. Meshes holds, per mesh of the file, its colour and
-/// texture file; Index is the 1-based axis order; units left null use the display units; Rotation
-/// is in degrees.
+/// Imports a mesh file as an outcrop surface. Meshes holds, per mesh of the file in its order, the
+/// colour and the texture file (null for none); Index is the 1-based axis order; units left null
+/// use the display units; Rotation is in degrees.
 /// </summary>
-public sealed record ImportMeshFileCommand(string FileName, string Name) : ICommand
+public sealed record ImportMeshFileCommand(string FileName) : ICommand
 {
+    public sealed record Mesh(string Name, ColorModel? Color, string? Texture);
+
+    public required string Name { get; init; }
+
     public ColorModel Color { get; init; } = ColorModel.White;
 
     public SurfaceType SurfaceType { get; init; } = SurfaceType.OutcropSurface;
 
     public Index3D Index { get; init; } = new(1, 2, 3);
 
-    public IReadOnlyList<MeshMaterial> Meshes { get; init; } = [];
+    public IReadOnlyList<Mesh> Meshes { get; init; } = [];
 
     public MaxTextureSize Compression { get; init; } = MaxTextureSize.Size2048;
 

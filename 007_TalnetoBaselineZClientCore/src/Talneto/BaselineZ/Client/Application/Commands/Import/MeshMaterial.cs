@@ -3,7 +3,7 @@ using Talneto.BaselineZ.Contracts;
 namespace Talneto.BaselineZ.Client.Application.Commands.Import;
 
 /// <summary>
-/// A material of a mesh file: its name, its texture file (TextureExists tells whether that file
-/// was found) and its diffuse colour, if any.
+/// A material of a mesh file: its name, its texture file (HasTexture tells whether that file was
+/// found) and its diffuse colour, if any.
 /// </summary>
-public sealed record MeshMaterial(string Name, string Texture, bool TextureExists, ColorModel? Color);
+public sealed record MeshMaterial(string Name, string TexturePath, bool HasTexture, ColorModel? Color);

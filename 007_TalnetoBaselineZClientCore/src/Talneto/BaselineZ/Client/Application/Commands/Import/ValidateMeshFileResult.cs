@@ -8,7 +8,7 @@ namespace Talneto.BaselineZ.Client.Application.Commands.Import;
 /// and the materials that its meshes use.
 /// </summary>
 public sealed record ValidateMeshFileResult(
-    string FileName,
+    string File,
     string FormatName,
     Index3D Index,
     Vector3 Mirror,
