@@ -66,4 +66,20 @@ public sealed class ViewerDataAndLicenceLimitTests
         Assert.Empty(await Errors(1));
         Assert.Equal("No more than 1 Wellbore allowed by your license. Found 2.", Assert.Single(await Errors(2)));
     }
+
+    [Fact]
+    public async Task A_volume_whose_sample_cube_holds_more_traces_than_allowed_is_refused()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var folder = new TreeBuilder("volume");
+        var context = container.Resolve<IProcessingService>().CreateContext(folder);
+        folder.Add(context.Data.Add(new VoxelVolumeT { Samples = new int3T { I = 500, J = 401, K = 8 } }).AsBlob("volume"));
+        folder.Add(context.Data.Add(new VoxelData { Data = new byte[64] }).AsStreamedBlob("data"));
+        var tree = await new TreeBuilder("") { folder }.ToTreeAsync();
+
+        var results = await Task.WhenAll(container.Resolve<IEnumerable<IRepositoryTreeValidator>>()
+            .Select(x => x.Validate(null!, Permissions.Viewer, tree)));
+
+        Assert.Equal("No more than 200000 seismic traces allowed by your license. Found 200500 traces.", Assert.Single(results, x => x.Failed).Message);
+    }
 }
