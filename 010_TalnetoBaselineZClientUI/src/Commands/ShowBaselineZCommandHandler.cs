@@ -1,3 +1,4 @@
+using System.Reactive.Linq;
 using Talneto.BaselineZ.Client.Application.Commands.Connect;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Client.UI.ViewModels.Reconcile;

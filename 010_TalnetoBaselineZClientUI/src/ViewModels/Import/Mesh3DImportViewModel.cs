@@ -3,6 +3,7 @@ using System.Reactive;
 using System.Reactive.Linq;
 using Microsoft.Win32;
 using Talneto.BaselineZ.Client.Application.Commands.Import;
+using Talneto.BaselineZ.Client.Application.UnitSystem;
 using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
@@ -20,9 +21,11 @@ namespace Talneto.BaselineZ.Client.UI.ViewModels.Import;
 /// </summary>
 public sealed class Mesh3DImportViewModel : WorkflowViewModel
 {
-    public Mesh3DImportViewModel(ICommandBus bus)
+    public Mesh3DImportViewModel(ICommandBus bus, IUnitSystemService unitSystem)
     {
         Title = "Import 3D mesh";
+        DistanceUnits = unitSystem.FindTemplate(WellKnownTemplates.Distance)?.Units ?? [];
+        DepthUnits = unitSystem.FindTemplate(WellKnownTemplates.Depth)?.Units ?? [];
 
         SelectFile = Command.Create(() =>
         {
@@ -57,8 +60,8 @@ public sealed class Mesh3DImportViewModel : WorkflowViewModel
                 Meshes = result.Value.Materials.Select(x => new Mesh3DMaterialViewModel(x)).ToList();
             });
 
-        CanExecute = this.WhenAnyValue(x => x.Validation, x => x.Name,
-            (validation, name) => validation is not null && !string.IsNullOrWhiteSpace(name));
+        CanExecute = this.WhenAnyValue(x => x.Validation, x => x.Name)
+            .Select(x => x.Item1 is not null && !string.IsNullOrWhiteSpace(x.Item2));
 
         ExecuteAsync = () => bus.SendAsync(new ImportMeshFileCommand(FileName!)
         {
@@ -133,21 +136,26 @@ public sealed class Mesh3DImportViewModel : WorkflowViewModel
     /// <summary>The largest texture size kept.</summary>
     public MaxTextureSize Compression
     {
-        get => GetOrDefault<MaxTextureSize>();
+        get => GetOrDefault(MaxTextureSize.Size2048);
         set => RaiseAndSetIfChanged(value);
     }
 
+    /// <summary>The units the file's distances and depths may be given in.</summary>
+    public IUnitInfo[] DistanceUnits { get; }
+
+    public IUnitInfo[] DepthUnits { get; }
+
     /// <summary>The file's horizontal unit; null for the display unit.</summary>
-    public string? DistanceUnit
+    public IUnitInfo? DistanceUnit
     {
-        get => GetOrDefault<string?>();
+        get => GetOrDefault<IUnitInfo?>();
         set => RaiseAndSetIfChanged(value);
     }
 
     /// <summary>The file's depth unit; null for the display unit.</summary>
-    public string? DepthUnit
+    public IUnitInfo? DepthUnit
     {
-        get => GetOrDefault<string?>();
+        get => GetOrDefault<IUnitInfo?>();
         set => RaiseAndSetIfChanged(value);
     }
 
