@@ -58,9 +58,9 @@ internal sealed class ApplicationRoot : IModule
         registration.AddBaselineZModuleCatalog();
         registration.AddBaselineZModuleLicenseGate();
 
-        // Module goes through AddModule, while the feature modules below go through
+        // The Shell module goes through AddModule, while the feature modules below go through
         // AddApplicationModule.
-        registration.AddModule<Module>();
+        registration.AddModule<Client.Shell.Module>();
         registration.AddApplicationModule<CoresModule>();
         registration.AddApplicationModule<ResqmlModule>();
         registration.AddApplicationModule<SeismicModule>();
