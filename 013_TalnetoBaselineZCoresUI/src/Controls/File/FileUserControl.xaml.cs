@@ -28,6 +28,7 @@ public partial class FileUserControl : FileUserControlBase
         this.BindCommand(ViewModel, viewModel => viewModel.Open, view => view.Open).DisposeWith(disposableRegistration);
         this.BindCommand(ViewModel, viewModel => viewModel.New, view => view.New).DisposeWith(disposableRegistration);
         this.BindCommand(ViewModel, viewModel => viewModel.Save, view => view.Save).DisposeWith(disposableRegistration);
+        this.OneWayBind(ViewModel, viewModel => viewModel.IsVisible, view => view.Visibility, isVisible => isVisible ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed).DisposeWith(disposableRegistration);
       }
     );
   }

@@ -37,6 +37,17 @@ public class FileUserControlModel : DynamicBase
 
   public ICommand? Save { get; }
 
+  private bool m_isVisible = true;
+
+  /// <summary>
+  /// False when another entry point (the ribbon's File group) offers these commands instead of the view.
+  /// </summary>
+  public bool IsVisible
+  {
+    get => m_isVisible;
+    set => RaiseAndSetIfChanged(ref m_isVisible, value);
+  }
+
   private void OnSave()
   {
     // Example: a workflow named "Cores" gives ".cores.json", so each workflow only offers its own

@@ -197,7 +197,8 @@ namespace Talneto.BaselineZ.Cores.UI.ViewModels.CoreLogs
         {
             // Every reload rebuilds mappings from scratch, so earlier Import, Discrete and
             // template choices are lost and the guessed well and depth columns are reset to -1.
-            LogMappings.Clear();
+            // A new list is set, so that the view sees the change.
+            var mappings = new List<CoreLogImportMapping>();
 
             WellColumn = -1;
             DepthColumn = -1;
@@ -228,9 +229,11 @@ namespace Talneto.BaselineZ.Cores.UI.ViewModels.CoreLogs
                         Discrete = IsDiscrete(header.Samples.ElementAtOrDefault(1))
                     };
 
-                    LogMappings.Add(mapping);
+                    mappings.Add(mapping);
                 }
             }
+
+            LogMappings = mappings;
         }
 
         public bool IsDiscrete(string text)

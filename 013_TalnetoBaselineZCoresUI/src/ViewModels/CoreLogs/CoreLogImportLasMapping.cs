@@ -5,6 +5,7 @@ using Talneto.BaselineZ.Client.Application.UnitSystem;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Cores.Application.Commands;
 using Talneto.BaselineZ.Utils.PropertyTemplates;
+using IPropertyTemplate = Talneto.BaselineZ.Client.Application.UnitSystem.IPropertyTemplate;
 
 namespace Talneto.BaselineZ.Cores.UI.ViewModels.CoreLogs;
 

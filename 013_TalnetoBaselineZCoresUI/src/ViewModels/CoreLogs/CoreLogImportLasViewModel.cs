@@ -16,6 +16,7 @@ using Talneto.BaselineZ.Client.Infrastructure.Validation;
 using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.UI.ViewModels.Cores;
 using Talneto.BaselineZ.Cores.Application.Commands;
+using ICommand = Talneto.BaselineZ.Client.Infrastructure.Commands.ICommand;
 
 namespace Talneto.BaselineZ.Cores.UI.ViewModels.CoreLogs;
 

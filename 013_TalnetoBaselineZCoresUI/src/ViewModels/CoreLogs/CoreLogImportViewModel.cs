@@ -1,3 +1,4 @@
+using System.IO;
 using System.Reactive;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
