@@ -32,9 +32,9 @@ internal sealed class ApplicationRoot : IModule
         registration.AddModule<Cores.UI.Module>();
         // Four ISelectCommand registrations share one service type, so consumers are expected to
         // resolve them as a collection; registration order may set their order.
-        registration.Register<Client.UI.Commands.ISelectCommand, Cores.Commands.SelectCoresCommand>();
-        registration.Register<Client.UI.Commands.ISelectCommand, Cores.Commands.SelectInfoPointsCommand>();
-        registration.Register<Client.UI.Commands.ISelectCommand, Cores.Commands.SelectLogsCommand>();
+        registration.Register<Client.UI.Commands.ISelectCommand, Cores.UI.Commands.SelectCoresCommand>();
+        registration.Register<Client.UI.Commands.ISelectCommand, Cores.UI.Commands.SelectInfoPointsCommand>();
+        registration.Register<Client.UI.Commands.ISelectCommand, Cores.UI.Commands.SelectLogsCommand>();
         registration.Register<Client.UI.Commands.ISelectCommand, Formats.UI.Mesh.SelectMeshCommand>();
         registration.Register<Client.UI.Views.Extension.IExtensionBarChildService, Cores.Controls.ExtensionBarChildService>();
         registration.Register<Client.UI.Views.Extension.IExtensionPageChildService, Cores.Controls.ExtensionPageChildService>();

@@ -87,7 +87,7 @@ public class FileUserControlModel : DynamicBase
         {
           // Navigation touches bound UI state, so it must run on the scheduler captured from the
           // command's UI thread.
-          m_navigationUserControlModel.CurrentWorkflow.Router.NavigateAndReset.Execute(m_navigationUserControlModel.CurrentWorkflow.GetWorkflowStep(0)); // First step
+          m_navigationUserControlModel.CurrentWorkflow.Router.NavigateAndReset.Execute(m_navigationUserControlModel.CurrentWorkflow.GetWorkflowStep(0)).Subscribe(); // First step
           m_navigationUserControlModel.CurrentWorkflow.Reconcile(); // Reconcile the workflow subscribers
         },
         TaskScheduler.FromCurrentSynchronizationContext() // GUI thread

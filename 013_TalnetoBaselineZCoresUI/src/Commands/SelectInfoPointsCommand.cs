@@ -5,12 +5,12 @@ using Talneto.BaselineZ.Client.UI.ViewModels.InformationPoints;
 using Talneto.BaselineZ.Client.UI.ViewModels.Reconcile;
 using System.Windows.Media;
 
-namespace Talneto.BaselineZ.Cores.Commands;
+namespace Talneto.BaselineZ.Cores.UI.Commands;
 
 /// <summary>
 /// Toolbar command that opens the information point import view.
 /// </summary>
-internal sealed class SelectInfoPointsCommand : ISelectCommand
+public sealed class SelectInfoPointsCommand : ISelectCommand
 {
     public SelectInfoPointsCommand(IRouter<InformationPointImportViewModel> router)
     {

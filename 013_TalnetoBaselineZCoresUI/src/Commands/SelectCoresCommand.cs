@@ -5,12 +5,12 @@ using Talneto.BaselineZ.Client.UI.ViewModels.Cores;
 using Talneto.BaselineZ.Client.UI.ViewModels.Reconcile;
 using System.Windows.Media;
 
-namespace Talneto.BaselineZ.Cores.Commands;
+namespace Talneto.BaselineZ.Cores.UI.Commands;
 
 /// <summary>
 /// Toolbar command that opens the core image import view.
 /// </summary>
-internal sealed class SelectCoresCommand : ISelectCommand
+public sealed class SelectCoresCommand : ISelectCommand
 {
     public SelectCoresCommand(IRouter<CoresImportViewModel> router)
     {

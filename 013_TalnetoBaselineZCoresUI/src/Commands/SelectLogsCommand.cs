@@ -6,12 +6,12 @@ using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.UI.ViewModels.Reconcile;
 using Talneto.BaselineZ.Cores.UI.ViewModels.CoreLogs;
 
-namespace Talneto.BaselineZ.Cores.Commands;
+namespace Talneto.BaselineZ.Cores.UI.Commands;
 
 /// <summary>
 /// Toolbar command that opens the core log import view; the logger parameter is not used here.
 /// </summary>
-internal sealed class SelectLogsCommand : ISelectCommand
+public sealed class SelectLogsCommand : ISelectCommand
 {
     public SelectLogsCommand(IRouter<CoreLogImportViewModel> router, IBaselineZLogger logger)
     {
