@@ -1,3 +1,4 @@
+using System.IO;
 using Talneto.BaselineZ.Client.Infrastructure.Validation;
 
 namespace Talneto.BaselineZ.Cores.UI.ViewModels.CoreLogs;
