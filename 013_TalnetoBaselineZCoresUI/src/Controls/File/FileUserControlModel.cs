@@ -37,6 +37,17 @@ public class FileUserControlModel : DynamicBase
 
   public ICommand? Save { get; }
 
+  private bool m_isVisible = true;
+
+  /// <summary>
+  /// False when another entry point (the ribbon's File group) offers these commands instead of the view.
+  /// </summary>
+  public bool IsVisible
+  {
+    get => m_isVisible;
+    set => RaiseAndSetIfChanged(ref m_isVisible, value);
+  }
+
   private void OnSave()
   {
     // Example: a workflow named "Cores" gives ".cores.json", so each workflow only offers its own
@@ -76,7 +87,7 @@ public class FileUserControlModel : DynamicBase
         {
           // Navigation touches bound UI state, so it must run on the scheduler captured from the
           // command's UI thread.
-          m_navigationUserControlModel.CurrentWorkflow.Router.NavigateAndReset.Execute(m_navigationUserControlModel.CurrentWorkflow.GetWorkflowStep(0)); // First step
+          m_navigationUserControlModel.CurrentWorkflow.Router.NavigateAndReset.Execute(m_navigationUserControlModel.CurrentWorkflow.GetWorkflowStep(0)).Subscribe(); // First step
           m_navigationUserControlModel.CurrentWorkflow.Reconcile(); // Reconcile the workflow subscribers
         },
         TaskScheduler.FromCurrentSynchronizationContext() // GUI thread
