@@ -29,7 +29,7 @@ public sealed class SimplifierTests : IDisposable
         }
     }
 
-    private sealed class Halving : IOptimizationService
+    internal sealed class Halving : IOptimizationService
     {
         public int BytesPerVoxel { get; private set; }
         public UpscaleDto CalculateSeismic(int startI, int startJ, int startK, int endI, int endJ, int endK, int bytesPerVoxel)
