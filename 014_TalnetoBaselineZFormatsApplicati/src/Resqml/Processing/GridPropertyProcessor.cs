@@ -15,7 +15,6 @@ using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using Talneto.BaselineZ.Data.Net;
-using Talneto.BaselineZ.Formats.Application.Resqml.Models.v201;
 using reqsml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
@@ -245,8 +244,8 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
                 if (_propertyHelper.IsTimeProperty(property))
                 {
                     var dt = _propertyHelper.GetDateTime(property);
-                    e.StartDate = dt.ToString("O");
-                    e.Series = property.Citation.Title;
+                    e.SetMetadata("start-date", dt.ToString("O"));
+                    e.SetMetadata("series", property.Citation.Title);
                     e.Name = $"{property.Citation.Title} [{dt:MMM dd,yyyy}]";
                 }
 
@@ -452,7 +451,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
                 if (_propertyHelper.IsTimeProperty(property))
                 {
                     var dt = _propertyHelper.GetDateTime(property);
-                    e.StartDate = dt.ToString("O");
+                    e.SetMetadata("start-date", dt.ToString("O"));
                 }
 
                 e.SetMetadata("template", GetTemplate(property));
@@ -630,7 +629,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
                 if (_propertyHelper.IsTimeProperty(property))
                 {
                     var dt = _propertyHelper.GetDateTime(property);
-                    e.StartDate = dt.ToString("O");
+                    e.SetMetadata("start-date", dt.ToString("O"));
                 }
 
                 e.SetMetadata("template", GetTemplate(property));

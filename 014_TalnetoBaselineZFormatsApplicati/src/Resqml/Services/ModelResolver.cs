@@ -17,4 +17,10 @@ internal sealed class ModelResolver(IAbstractObjectHelper abstractObjectHelper) 
     /// True for AbstractResqmlDataObject and every subclass of it.
     /// </summary>
     public bool CanResolve(Type type) => ResqmlObject.IsAssignableFrom(type);
+
+    /// <summary>
+    /// The loaded object of that uuid, or default when none is loaded or it is not a <typeparamref name="T"/>.
+    /// </summary>
+    public Task<T> Get<T>(IIdentifiable id) =>
+        Task.FromResult(abstractObjectHelper.AbstractObjects?.FirstOrDefault(x => x.uuid == id.Id) is T item ? item : default!);
 }
