@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using System.Linq;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Surface;
+using Talneto.BaselineZ.Client.Data.Processing;
+using Talneto.BaselineZ.Data.Domain;
+using Talneto.BaselineZ.Data.Geometry;
+using Talneto.BaselineZ.Data.Net;
+using Talneto.BaselineZ.Formats.Application.Resqml.Helpers;
+using Talneto.BaselineZ.Formats.Application.Resqml.Models;
+using Talneto.BaselineZ.Formats.Application.Resqml.Processing.Transformations;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
+using reqsml.v201;
+
+namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing;
+
+/// <summary>
+/// Stores a 2D grid as a mesh of its nodes: X and Y from the lattice of the supporting geometry, Z
+/// from the grid's values (undefined nodes drop their triangles), with its extent; hands the mesh
+/// on to the viewer processors and the grid's properties on to the properties processor.
+/// </summary>
+internal sealed class Grid2DProcessor : ProcessorBase<obj_Grid2dRepresentation>
+{
+    private readonly IGrid2DHelper m_grid2DHelper;
+    private readonly ISurfaceSimplifierService m_simplifierService;
+    private readonly IJsonSerializer m_serializer;
+
+    public Grid2DProcessor(IGrid2DHelper grid2DHelper, ISurfaceSimplifierService simplifierService, IJsonSerializer serializer)
+    {
+        m_grid2DHelper = grid2DHelper;
+        m_simplifierService = simplifierService;
+        m_serializer = serializer;
+    }
+
+    protected override IEnumerable<IRepositoryObjectBuilder> Process(obj_Grid2dRepresentation value, IProcessingContext context)
+    {
+        var dimensions = m_grid2DHelper.ReadGridDimensions(value);
+        // The grid's properties read the same simplifier, so it is set up before any of them.
+        var simplifier = m_simplifierService.InitSimplifier(value.ToId(),
+            new SurfaceSimplifierData(ResqmlNameHelper.GetName(value), new Index2D(dimensions.Ni, dimensions.Nj)));
+
+        yield return DomainTransformations.ToEntityBlob(value, "surface", ProcessorType.Resqml,
+            e => e.WriteSettings(m_serializer, simplifier.Settings));
+
+        var trimesh = context.Data.Add(value).Transform(ToTrimeshT);
+        yield return trimesh.AsBlob("trimesh");
+        yield return trimesh.Transform(x => ExtentT.Create(x.Vertices)).AsBlob("extent");
+
+        foreach (var item in context.Pipeline.Process(trimesh, context))
+            yield return item;
+
+        var properties = m_grid2DHelper.GetProperties(value).ToList();
+        if (properties.Count > 0)
+        {
+            foreach (var item in context.Pipeline.Process(properties, context))
+                yield return item;
+        }
+    }
+
+    private TrimeshT ToTrimeshT(obj_Grid2dRepresentation value)
+    {
+        var z = m_grid2DHelper.GetZValues(value);
+        var lattice = (Point3dLatticeArray)((Point3dZValueArray)value.Grid2dPatch.Geometry.Points).SupportingGeometry;
+        // Offset 0 runs along the slowest axis (I), offset 1 along the fastest (J).
+        var (di, si) = Step(lattice.Offset[0]);
+        var (dj, sj) = Step(lattice.Offset[1]);
+        int ni = z.GetLength(0), nj = z.GetLength(1);
+
+        var result = GeometryTransformations.Empty();
+        for (int i = 0; i < ni; i++)
+        for (int j = 0; j < nj; j++)
+        {
+            result.Vertices.Add(new double3T
+            {
+                X = lattice.Origin.Coordinate1 + i * si * di.Coordinate1 + j * sj * dj.Coordinate1,
+                Y = lattice.Origin.Coordinate2 + i * si * di.Coordinate2 + j * sj * dj.Coordinate2,
+                Z = z[i, j]
+            });
+        }
+
+        for (int i = 0; i + 1 < ni; i++)
+        for (int j = 0; j + 1 < nj; j++)
+        {
+            int a = i * nj + j, b = a + 1, c = a + nj, d = c + 1;
+            if (IsDefined(result, a, b, c))
+                result.Tris.AddRange([a, c, b]);
+            if (IsDefined(result, b, c, d))
+                result.Tris.AddRange([b, c, d]);
+        }
+
+        return result;
+    }
+
+    private static bool IsDefined(TrimeshT mesh, params int[] nodes) => nodes.All(n => !double.IsNaN(mesh.Vertices[n].Z));
+
+    private static (Point3d Direction, double Spacing) Step(Point3dOffset offset) =>
+        (offset.Offset, offset.Spacing is DoubleConstantArray constant ? constant.Value : 1);
+}
