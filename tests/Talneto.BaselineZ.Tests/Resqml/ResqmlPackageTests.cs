@@ -82,7 +82,7 @@ public sealed class ResqmlPackageTests : IDisposable
         Directory.Delete(Path.Combine(Path.GetTempPath(), "Raft", Path.GetFileNameWithoutExtension(epc)), true);
     }
 
-    private string WritePackage(bool withArrays)
+    internal string WritePackage(bool withArrays)
     {
         var epc = Path.Combine(m_folder.FullName, Guid.NewGuid() + ".epc");
         var parts = new Dictionary<string, string>
@@ -98,7 +98,9 @@ public sealed class ResqmlPackageTests : IDisposable
                 "</resqml2:Values></resqml2:CellGeometryIsDefined><resqml2:KDirection>down</resqml2:KDirection><resqml2:PillarShape>vertical</resqml2:PillarShape>" +
                 "<resqml2:GridIsRighthanded>false</resqml2:GridIsRighthanded></resqml2:Geometry></resqml2:IjkGridRepresentation>",
             [Part("ContinuousProperty", Poro)] = string.Format(ResqmlPartsTests.Head, "ContinuousProperty", Poro, "Porosity") +
-                ResqmlPartsTests.Property.Replace(Tri, Grid) + "</resqml2:ContinuousProperty>",
+                ResqmlPartsTests.Property.Replace(Tri, Grid).Replace("<resqml2:SupportingRepresentation>",
+                    "<resqml2:SupportingRepresentation><eml:ContentType>application/x-resqml+xml;version=2.0;type=obj_IjkGridRepresentation</eml:ContentType>") +
+                "<resqml2:MinimumValue>0.25</resqml2:MinimumValue><resqml2:MaximumValue>0.3</resqml2:MaximumValue>" + "</resqml2:ContinuousProperty>",
         };
         var rels = new Dictionary<string, (string Uuid, string Type)[]>
         {
