@@ -21,12 +21,14 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing;
 internal sealed class Grid2DProcessor : ProcessorBase<obj_Grid2dRepresentation>
 {
     private readonly IGrid2DHelper m_grid2DHelper;
+    private readonly IValuesHelper m_valuesHelper;
     private readonly ISurfaceSimplifierService m_simplifierService;
     private readonly IJsonSerializer m_serializer;
 
-    public Grid2DProcessor(IGrid2DHelper grid2DHelper, ISurfaceSimplifierService simplifierService, IJsonSerializer serializer)
+    public Grid2DProcessor(IGrid2DHelper grid2DHelper, IValuesHelper valuesHelper, ISurfaceSimplifierService simplifierService, IJsonSerializer serializer)
     {
         m_grid2DHelper = grid2DHelper;
+        m_valuesHelper = valuesHelper;
         m_simplifierService = simplifierService;
         m_serializer = serializer;
     }
@@ -60,10 +62,12 @@ internal sealed class Grid2DProcessor : ProcessorBase<obj_Grid2dRepresentation>
     {
         var z = m_grid2DHelper.GetZValues(value);
         var lattice = (Point3dLatticeArray)((Point3dZValueArray)value.Grid2dPatch.Geometry.Points).SupportingGeometry;
-        // Offset 0 runs along the slowest axis (I), offset 1 along the fastest (J).
-        var (di, si) = Step(lattice.Offset[0]);
-        var (dj, sj) = Step(lattice.Offset[1]);
         int ni = z.GetLength(0), nj = z.GetLength(1);
+        // Offset 0 runs along the slowest axis (I), offset 1 along the fastest (J).
+        var di = lattice.Offset[0].Offset;
+        var dj = lattice.Offset[1].Offset;
+        var si = Distances(lattice.Offset[0].Spacing, ni);
+        var sj = Distances(lattice.Offset[1].Spacing, nj);
 
         var result = GeometryTransformations.Empty();
         for (int i = 0; i < ni; i++)
@@ -71,8 +75,8 @@ internal sealed class Grid2DProcessor : ProcessorBase<obj_Grid2dRepresentation>
         {
             result.Vertices.Add(new double3T
             {
-                X = lattice.Origin.Coordinate1 + i * si * di.Coordinate1 + j * sj * dj.Coordinate1,
-                Y = lattice.Origin.Coordinate2 + i * si * di.Coordinate2 + j * sj * dj.Coordinate2,
+                X = lattice.Origin.Coordinate1 + si[i] * di.Coordinate1 + sj[j] * dj.Coordinate1,
+                Y = lattice.Origin.Coordinate2 + si[i] * di.Coordinate2 + sj[j] * dj.Coordinate2,
                 Z = z[i, j]
             });
         }
@@ -92,6 +96,19 @@ internal sealed class Grid2DProcessor : ProcessorBase<obj_Grid2dRepresentation>
 
     private static bool IsDefined(TrimeshT mesh, params int[] nodes) => nodes.All(n => !double.IsNaN(mesh.Vertices[n].Z));
 
-    private static (Point3d Direction, double Spacing) Step(Point3dOffset offset) =>
-        (offset.Offset, offset.Spacing is DoubleConstantArray constant ? constant.Value : 1);
+    /// <summary>
+    /// The distance of each node from the first along one axis: a constant spacing times the
+    /// index, or the running sum of the stored spacings.
+    /// </summary>
+    private double[] Distances(AbstractDoubleArray spacing, int count)
+    {
+        var result = new double[count];
+        var steps = spacing is DoubleConstantArray constant
+            ? Enumerable.Repeat(constant.Value, count - 1).ToArray()
+            : m_valuesHelper.ReadDataSet(spacing).Data.Cast<object>().Select(System.Convert.ToDouble).ToArray();
+        for (int n = 1; n < count; n++)
+            result[n] = result[n - 1] + steps[n - 1];
+
+        return result;
+    }
 }
