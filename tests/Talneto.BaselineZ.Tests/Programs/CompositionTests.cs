@@ -28,6 +28,7 @@ public sealed class CompositionTests
             registration.Register<IOptimizationService, SimplifierTests.Halving>(Lifetime.Singleton);
             registration.AddModule<global::Talneto.BaselineZ.Cores.Application.Module>();
             registration.AddModule<global::Talneto.BaselineZ.Formats.Application.Seismic.Module>();
+            registration.AddModule<global::Talneto.BaselineZ.Formats.Application.Resqml.Module>();
             // As 015's SeismicModule registers the reader through 010's FormatRegistration.
             registration.Register<SegyFormatReader>(Lifetime.Singleton);
             registration.Register<IFormatReader>(x => x.Resolve<SegyFormatReader>(), Lifetime.Singleton);
