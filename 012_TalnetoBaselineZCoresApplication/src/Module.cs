@@ -1,3 +1,4 @@
+using Talneto.BaselineZ.Client.Application.Processing;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Application.UnitSystem;
 using Talneto.BaselineZ.Client.Data.Processing;

@@ -1,21 +1,25 @@
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Data;
+using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry;
 
-namespace Talneto.BaselineZ.Client.Application.Processing;
-
-/// <summary>
-/// Writes the global extent as a single "global-extent" blob, at scale 1 in Z; the format modules
-/// register it beside their own processors.
-/// </summary>
-public sealed class GlobalExtentProcessor : ProcessorBase<GlobalExtentT>
+namespace Talneto.BaselineZ.Client.Application.Processing
 {
-    protected override IEnumerable<IRepositoryObjectBuilder> Process(GlobalExtentT value, IProcessingContext context)
+    /// <summary>
+    /// Writes the global extent as a single "global-extent" blob.
+    /// </summary>
+    public sealed class GlobalExtentProcessor : ProcessorBase<GlobalExtentT>
     {
-        yield return new BlobBuilder("global-extent", DataMapping.Default[typeof(GlobalExtentT)].ContentType, () =>
+        protected override IEnumerable<IRepositoryObjectBuilder> Process(GlobalExtentT value, IProcessingContext context)
         {
-            value.ScaleZ = 1;
-            return value.SerializeToBinary();
-        });
+            yield return new BlobBuilder("global-extent", DataMapping.Default[typeof(GlobalExtentT)].ContentType, () =>
+            {
+                // This runs inside the deferred content callback, so ScaleZ is forced to 1 on the
+                // passed-in value only when the blob is built.
+                value.ScaleZ = 1;
+
+                return value.SerializeToBinary();
+            });
+        }
     }
 }
