@@ -7,25 +7,33 @@ using Talneto.BaselineZ.Client.Application.Registration;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Core.Queries;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Data.Repository;
 using Talneto.BaselineZ.Client.Domain.InformationPoints;
 using Talneto.BaselineZ.Client.Domain.Surfaces;
+using Talneto.BaselineZ.Client.Domain.Targets;
 using Talneto.BaselineZ.Client.Domain.Wells;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.Infrastructure.Enums;
 using Talneto.BaselineZ.Client.Infrastructure.Geometry;
+using Talneto.BaselineZ.Client.Infrastructure.IO;
 using Talneto.BaselineZ.Client.Infrastructure.Query;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Contracts.Projects;
 using Talneto.BaselineZ.Data;
 using Talneto.BaselineZ.Data.Domain;
+using Talneto.BaselineZ.Data.Net;
 using Talneto.BaselineZ.Data.Geometry.Unity;
 using Xunit;
 using Wellbore = Talneto.BaselineZ.Client.Domain.Wells.Wellbore;
 using Trimesh = Talneto.BaselineZ.Client.Domain.Surfaces.Trimesh;
+using PolylineSet = Talneto.BaselineZ.Client.Domain.Surfaces.PolylineSet;
+using PointSet = Talneto.BaselineZ.Client.Domain.Surfaces.PointSet;
+using GeoTarget = Talneto.BaselineZ.Client.Domain.Targets.GeoTarget;
+using WellDesign = Talneto.BaselineZ.Client.Domain.Wells.WellDesign;
 using InformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.InformationPoint;
 using float3T = Talneto.BaselineZ.Data.Geometry.float3T;
 using GenericInformationPoint = Talneto.BaselineZ.Client.Domain.InformationPoints.GenericInformationPoint;
@@ -70,6 +78,71 @@ public class RepositoryBrowsingTests
     }
 
     [Fact]
+    public async Task LinesPointsTargetsAndDesigns_AreReadAndImported()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        var root = new TreeBuilder("");
+        root.Add(Folder("Field", Entity("field", "Field", "petrel solution"),
+            Folder("Lines", Entity("l1", "Lines", "fault", ("TextureId", "tex-2"), ("ZMin", "-5"), ("ZMax", "5")),
+                Blob(new PolylineSetT { Polylines = [new PolylineT { Points = [F(0, 0, 0), F(1, 0, 0)] }, new PolylineT { Points = [] }] })),
+            Folder("Points", Entity("p1", "Points", "horizon"), Blob(new PointSetT { Points = [F(1, 2, 3)] })),
+            Folder("Target", Entity("t1", "Target", "target"), Blob(new GeoTargetT
+            {
+                Location = F(7, 8, 9),
+                Shape = new ShapeT { Geometry = new ShapeTypeUnion { Type = ShapeType.Circular, Value = new CircularT { Radius = 50 } } }
+            })),
+            Folder("Plan", Entity("d1", "Plan", "well design"),
+                Blob(new WellDesignT { WellboreId = "w1", Targets = [new WellDesignTargetT { Name = "Toe", Location = F(0, 0, -100) }] }))));
+        Watcher.Tree = await root.ToTreeAsync();
+        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        var models = container.Resolve<IModelQuery>().All<IModelBase>().ToDictionary(x => x.Name);
+        var resolver = container.Resolve<IModelResolverService>();
+
+        var lines = Assert.IsType<SurfaceModel>(models["Lines"]);
+        Assert.Equal((SurfaceType.Fault, SurfaceGeometry.Lines), (lines.SurfaceType, lines.SurfaceGeometry));
+        Assert.Equal(new PolylineSetTexture("tex-2", -5, 5), container.Resolve<ITextureService>().GetPolylineSetTexture(lines));
+        Assert.Equal([2, 0], (await resolver.Get<PolylineSet>(lines))!.Polylines.Select(x => x.Points.Length));
+        Assert.Equal(SurfaceGeometry.Points, Assert.IsType<SurfaceModel>(models["Points"]).SurfaceGeometry);
+        Assert.Equal([new Point3D(1, 2, 3)], (await resolver.Get<PointSet>(models["Points"]))!.Points);
+        var target = (await resolver.Get<GeoTarget>(Assert.IsType<GeoTargetModel>(models["Target"])))!;
+        Assert.Equal((new Point3D(7, 8, 9), GeoTargetShape.Circular, 50d), (target.Location, target.Shape, Assert.IsType<GeoTargetCircularGeometry>(target.Geometry).Radius));
+        var design = (await resolver.Get<WellDesign>(Assert.IsType<WellDesignModel>(models["Plan"])))!;
+        Assert.Equal(("w1", "Toe", -100d), (design.WellboreId, design.Targets.Single().Name, design.Targets.Single().Location.Z));
+    }
+
+    [Fact]
+    public async Task CoresGridSettingsAndLogs_AreRead()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        var photo = new BlobBuilder("c1-top.png", "image/png", () => [1, 2, 3]);
+        var stored = ((IRepositoryBlob)await photo.ToObjectAsync()).Hash.ToHashUnion();
+        var elsewhere = ((IRepositoryBlob)await new BlobBuilder("x.png", "image/png", () => [9]).ToObjectAsync()).Hash.ToHashUnion();
+        var grid = new EntityT { Id = "g1", Name = "Grid", DomainType = "grid" };
+        grid.WriteSettings(new DefaultJsonSerializer(), new Grid3DSimplifierSettings { UpscaleI = 4 });
+        var root = new TreeBuilder("");
+        root.Add(Folder("Field", Entity("field", "Field", "cores"),
+            Folder("Set", Entity("cs1", "Set", "core set"), photo, Blob(new CoreSetT
+            {
+                Cores = [new CoreT { Id = "c1", Name = "C1", Wellbore = "w1", Images = [new CoreImageT { Id = "i1", Image = stored }, new CoreImageT { Id = "i2", Image = elsewhere }] }]
+            })),
+            Folder("Grid", Blob(grid), Blob(new PillarGridT())),
+            Folder("GR", Entity("log1", "GR", "well log"))));
+        Watcher.Tree = await root.ToTreeAsync();
+
+        var models = (await container.Resolve<IQuery>().ProcessAsync(new RepositoryContents())).ToDictionary(x => x.Model.Name, x => x.Model);
+
+        Assert.Equal(SolutionSource.Cores, Assert.IsType<SolutionModel>(models["Field"]).Source);
+        var core = Assert.IsType<CoreModel>(models["C1"]);
+        Assert.Equal(("w1", "Set"), (core.Wellbore!.Id, Assert.IsType<CoreSetModel>(core.Parent).Name));
+        // An image is named by its stored file, or by its id when the file is not beside it.
+        Assert.Same(core, Assert.IsType<CoreImageModel>(models["c1-top.png"]).Parent);
+        Assert.Equal("i2", Assert.IsType<CoreImageModel>(models["i2"]).Id);
+        Assert.IsType<Grid3DModel>(models["Grid"]);
+        Assert.Equal(4, container.Resolve<IGrid3DSimplifierSettingsStorage>().Get(new ModelId<Grid3DModel>("g1")).UpscaleI);
+        Assert.IsType<PropertyModel>(models["GR"]);
+    }
+
+    [Fact]
     public async Task InformationPoints_AreListedPerTarget_AndClearedWhenTheProjectChanges()
     {
         using var container = ContainerFactory.CreateContainer<Root>();
@@ -97,6 +170,53 @@ public class RepositoryBrowsingTests
         Projects.Select(new ProjectModel { Id = "other" });
         Assert.Empty(points);
         Assert.Empty(source.Query());
+    }
+
+    [Fact]
+    public async Task SyncTree_HoldsTheLocalModelsUnderTheirParents_MarkingThoseNotYetPushed()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        Watcher.Tree = await SampleTree();
+        await container.Resolve<IDynamicCache<RepositoryItem>>().Refresh.Execute(CancellationToken.None);
+        var well = container.Resolve<IModelQuery>().All<WellboreModel>().Single();
+        var builder = container.Resolve<IModelTreeBuilder>();
+        container.Resolve<IInformationPointsContainer>().AddOrUpdate(new WellboreInformationPoint { Id = "a", Name = "A", Target = new(well.Id, well.Name) });
+        ModelTree? changed = null;
+        using var _ = builder.TreeChanged.Subscribe(x => changed = x);
+
+        await builder.Refresh(false, new QueryParams { Filter = x => x.Id == "a" });
+
+        // Field / Wells / W1 / information-points / A: only A is on this machine alone.
+        var w1 = Assert.Single(Assert.Single(Assert.Single(changed!).Children).Children);
+        var a = Assert.Single(Assert.Single(w1.Children).Children);
+        Assert.Equal((ItemState.Existing, false), (w1.State, w1.Selected));
+        Assert.Equal(("A", ItemState.Created, true), (a.Name, a.State, a.Selected));
+        Assert.Equal(["a"], builder.Tree.GetSelection().Keys);
+    }
+
+    [Fact]
+    public async Task InformationPoint_IsStoredWithItsSelectedFiles_AndReadBack()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        var photo = Path.Combine(Path.GetTempPath(), $"core-{Guid.NewGuid():N}.png");
+        using (var bitmap = new System.Drawing.Bitmap(8, 4))
+            bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Png);
+        var point = new WellboreInformationPoint { Id = "ip9", Name = "Photo", Target = new("w1", "W1"), MD = 120, Angle = 45, Text = "Fracture" };
+        point.Files.Add(new InformationPointFile(new LocalFile(photo)));
+        point.Files.Add(new InformationPointFile(new LocalFile(photo + ".txt")) { Selected = false });
+
+        var folder = new TreeBuilder("Photo");
+        var context = container.Resolve<IProcessingService>().CreateContext(folder);
+        folder.AddRange(context.Pipeline.Process(point, context));
+        var tree = await folder.ToTreeAsync();
+        File.Delete(photo);
+
+        var files = tree.Children.OfType<IRepositoryTree>().Single(x => x.Name == "files");
+        Assert.Equal(new[] { Path.GetFileName(photo), Path.GetFileNameWithoutExtension(photo) + "_thumb.png" }.Order(), files.Children.Select(x => x.Name).Order());
+        var read = Assert.IsType<WellboreInformationPoint>(await container.Resolve<IImporterService>().Import<InformationPoint>(tree, tree.Hash));
+        Assert.Equal(("Photo", 120d, 45d, "Fracture", "w1"), (read.Name, read.MD, read.Angle, read.Text, read.Target.Id));
+        var file = Assert.Single(read.Files);
+        Assert.Equal((Path.GetFileName(photo), true, "image/png"), (file.FileName, file.InCloud, file.File.Type));
     }
 
     [Fact]
@@ -158,6 +278,8 @@ public class RepositoryBrowsingTests
 
         static StationT Station(float md) => new() { Md = md, Location = new float3T { Z = -md } };
     }
+
+    private static float3T F(float x, float y, float z) => new() { X = x, Y = y, Z = z };
 
     private static TreeBuilder Folder(string name, params IRepositoryObjectBuilder[] children)
     {

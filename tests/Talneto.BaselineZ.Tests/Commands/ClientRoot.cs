@@ -2,16 +2,24 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using Talneto.BaselineZ.Client.Application.Client;
+using Talneto.BaselineZ.Client.Application.Commands.Sync;
 using Talneto.BaselineZ.Client.Application.Queries;
+using Talneto.BaselineZ.Client.Application.Services;
+using Talneto.BaselineZ.Client.Core.Handlers.InformationPoints;
+using Talneto.BaselineZ.Client.Core.InformationPoints;
+using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Core.Client;
 using Talneto.BaselineZ.Client.Core.Handlers.Connect;
 using Talneto.BaselineZ.Client.Core.Handlers.Posts;
 using Talneto.BaselineZ.Client.Core.Handlers.Projects;
+using Talneto.BaselineZ.Client.Core.Handlers.Repository;
+using Talneto.BaselineZ.Client.Core.Repository;
 using Talneto.BaselineZ.Client.Core.Handlers.Sync;
 using Talneto.BaselineZ.Client.Infrastructure.Application;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Infrastructure.Settings;
 using Talneto.BaselineZ.Contracts.Accounts;
+using Talneto.BaselineZ.Data.Net;
 
 namespace Talneto.BaselineZ.Tests.Commands;
 
@@ -30,6 +38,7 @@ internal sealed class ClientRoot : IModule
         registration.Register<ISettingsService>(_ => new SettingsService(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json")), Lifetime.Singleton);
         registration.Register<IAccessTokenProvider, TokenProvider>(Lifetime.Singleton);
         registration.Register<IBaselineZLogger, Logger>(Lifetime.Singleton);
+        registration.Register<IJsonSerializer, DefaultJsonSerializer>(Lifetime.Singleton);
         registration.Register<WebPage>(Lifetime.Singleton);
         registration.Register<IWebClient>(x => x.Resolve<WebPage>());
         registration.Register<IApplicationInformation>(_ => new AppInfo { LicenseFeature = LicenseAddOn.Features.Igloo }, Lifetime.Singleton);
@@ -47,6 +56,20 @@ internal sealed class ClientRoot : IModule
         registration.AddCommand<ProjectImportCommandHandler>();
         registration.AddCommand<PostCreateCommandHandler>();
         registration.AddCommand<CanPublishCommandHandler>();
+        registration.Register<ISyncRequirement, SyncUserRequirement>();
+        registration.Register<ISyncRequirement, PushPermissionRequirement>();
+        registration.Register<IRepositoryFactory, RepositoryFactory>(Lifetime.Shared);
+        registration.AddCommand<ClearActiveRepositoryCommandHandler>();
+        registration.AddCommand<ClearAllRepositoriesCommandHandler>();
+        registration.AddCommand<ValidateRepositoryCommandHandler>();
+        registration.AddCommand<RemoveServerCommandHandler>();
+        registration.Register<IModelQuery, ModelQuery>(Lifetime.Shared);
+        registration.Register<IModelQueryPart, InformationPointQueryPart>();
+        registration.Register<IInformationPointNamingService, InformationPointNamingService>(Lifetime.Shared);
+        registration.AddCommand<InformationPointAddCommandHandler>();
+        registration.AddCommand<InformationPointUpdateCommandHandler>();
+        registration.AddCommand<InformationPointTargetTypeCommandHandler>();
+        registration.AddModule<global::Talneto.BaselineZ.Client.Domain.Module>();
     }
 
     private sealed class TokenProvider : IAccessTokenProvider

@@ -1,7 +1,6 @@
 using Talneto.BaselineZ.Client.Application.Commands.Sync;
 using Talneto.BaselineZ.Client.Data.Repository.Net;
 using Talneto.BaselineZ.Client.Infrastructure.Http;
-using Talneto.BaselineZ.Client.Application.Extensions;
 using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Contracts.Projects;
 

@@ -2,7 +2,6 @@ using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.Posts;
 using Talneto.BaselineZ.Client.Application.Commands.Projects;
 using Talneto.BaselineZ.Client.Application.Commands.Sync;
-using Talneto.BaselineZ.Client.Application.Extensions;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Data.Repository;

@@ -1,0 +1,72 @@
+using System.Text;
+using Talneto.BaselineZ.Client.Application.Client;
+using Talneto.BaselineZ.Client.Application.Commands.Connect;
+using Talneto.BaselineZ.Client.Application.Commands.Projects;
+using Talneto.BaselineZ.Client.Application.Commands.Repository;
+using Talneto.BaselineZ.Client.Data.Repository;
+using Talneto.BaselineZ.Client.Infrastructure.Commands;
+using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Client.Registration.LightInject;
+using Talneto.BaselineZ.Contracts;
+using Talneto.BaselineZ.Tests.Server;
+using Xunit;
+
+namespace Talneto.BaselineZ.Tests.Commands;
+
+public sealed class RepositoryCommandTests(ServerStandInFixture server) : IClassFixture<ServerStandInFixture>
+{
+    [Fact]
+    public async Task ClearActiveRepository_drops_the_local_commits_of_the_project()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var (project, committed) = await CommitLocallyAsync(container);
+
+        Assert.Equal(Result.Success, await container.Resolve<ICommandBus>().SendAsync(new ClearActiveRepositoryCommand(project)));
+
+        using var reopened = await container.Resolve<IRepositoryFactory>().Open(project);
+        Assert.NotEqual(committed.Hash, (await reopened.GetHeadCommit()).Hash);
+    }
+
+    [Fact]
+    public async Task A_repository_validates_against_the_server_and_ClearAll_empties_the_local_storage()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var (project, _) = await CommitLocallyAsync(container);
+        var bus = container.Resolve<ICommandBus>();
+        var factory = container.Resolve<IRepositoryFactory>();
+
+        Assert.Equal(Result.Success, await bus.SendAsync(new ValidateRepositoryCommand(project)));
+        Assert.True(factory.GetTotalSize() > 0);
+        Assert.Equal(Result.Success, await bus.SendAsync(new ClearAllRepositoriesCommand()));
+        Assert.Equal(0, factory.GetTotalSize());
+    }
+
+    [Fact]
+    public async Task ClearActiveRepository_is_forbidden_for_a_server_with_its_own_storage_folder()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var bus = container.Resolve<ICommandBus>();
+        var (_, found) = await bus.SendAsync(new TryConnectCommand(server.BaseAddress.ToString(), false, Path.GetTempPath()));
+        await bus.SendAsync(new ConnectCommand(found));
+
+        Assert.Equal(Result.Errors.Forbidden, await bus.SendAsync(new ClearActiveRepositoryCommand("project")));
+    }
+
+    /// <summary>
+    /// Connects, imports a project, waits for the project list to hold it and commits a note to
+    /// its local repository.
+    /// </summary>
+    private async Task<(string Project, IRepositoryCommit Commit)> CommitLocallyAsync(IServiceContainer container)
+    {
+        await ConnectCommandTests.ConnectAsync(container, server);
+        var file = Path.GetTempFileName();
+        await File.WriteAllTextAsync(file, "project");
+        var (_, project) = await container.Resolve<ICommandBus>().SendAsync(new ProjectImportCommand(file));
+        container.Resolve<ClientRoot.WebPage>().Raised.OnNext("OnProjectsChanged");
+        await ConnectCommandTests.WaitFor(() => container.Resolve<IProjects>().Items.Any(x => x.Id == project.Id));
+
+        using var repository = await container.Resolve<IRepositoryFactory>().Open(project.Id);
+        var tree = new RepositoryTree("", [new MemoryBlob("note", "text/plain", Encoding.UTF8.GetBytes("local"))]);
+        return (project.Id, await repository.CommitAsync(await repository.GetHeadCommit(), "user", "message", tree));
+    }
+}
