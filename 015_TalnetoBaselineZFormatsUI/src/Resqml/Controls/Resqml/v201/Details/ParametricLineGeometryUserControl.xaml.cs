@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.UI.Views;
 using Talneto.BaselineZ.Data.Geometry;
-using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 
 namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
