@@ -8,6 +8,7 @@ using Talneto.BaselineZ.Cores.UI.Exporters;
 using Talneto.BaselineZ.Cores.UI.Dtos;
 using Talneto.BaselineZ.Cores.UI.Controls;
 using Talneto.BaselineZ.Client.UI.ViewModels.Details;
+using Details = Talneto.BaselineZ.Client.UI.Details;
 using Talneto.BaselineZ.Client.UI.Routing;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Infrastructure.Validation;
@@ -48,6 +49,9 @@ namespace Talneto.BaselineZ.Cores.UI
         {
             services.Register<IViewFor<ToolBarUserControlModel>, ToolBarUserControl>(Lifetime.Transient);
             services.Register<IViewFor<NavigationUserControlModel>, NavigationUserControl>(Lifetime.Transient);
+            // The program's extension bar and page find these two through the client's view locator.
+            services.Register<Client.UI.Views.IView<ToolBarUserControlModel>, ToolBarUserControl>(Lifetime.Transient);
+            services.Register<Client.UI.Views.IView<NavigationUserControlModel>, NavigationUserControl>(Lifetime.Transient);
 
             // The core log import screen is routed through the popup router, so it opens as a
             // popup rather than replacing the main screen.
