@@ -421,6 +421,15 @@ namespace Talneto.BaselineZ.Client.UI.Controls.Optimization
             }
         }
 
+        /// <summary>
+        /// The volume's survey geometry, where its details panel gives it.
+        /// </summary>
+        public SeismicVolumeGeometry? Geometry
+        {
+            get => GetOrDefault<SeismicVolumeGeometry?>(null);
+            set => RaiseAndSetIfChanged(value);
+        }
+
         public int? OriginalEndI
         {
             get => GetOrDefault<int?>(null);
