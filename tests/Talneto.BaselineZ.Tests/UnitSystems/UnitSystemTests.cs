@@ -1,5 +1,6 @@
 using System.Globalization;
 using Talneto.BaselineZ.Client.Application.UnitSystem;
+using Talneto.BaselineZ.Client.Infrastructure.Settings;
 using Talneto.BaselineZ.Utils.UnitSystems;
 using Talneto.BaselineZ.Utils.UnitSystems.Quantities;
 using Talneto.BaselineZ.Utils.UnitSystems.Units;
@@ -7,11 +8,15 @@ using Xunit;
 
 namespace Talneto.BaselineZ.Tests.UnitSystems;
 
-public class UnitSystemTests
+public class UnitSystemTests : IDisposable
 {
     private static readonly CultureInfo English = CultureInfo.GetCultureInfo("en-US");
 
+    private readonly string m_settings = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+
     public UnitSystemTests() => UnitAbbreviationsRegistration.EnsureRegistered();
+
+    public void Dispose() => File.Delete(m_settings);
 
     [Fact]
     public void Petroleum_quantity_is_parsed_from_its_abbreviation_and_converted()
@@ -34,7 +39,7 @@ public class UnitSystemTests
     [Fact]
     public void Jewel_property_template_is_found_by_name_and_an_unknown_name_is_not()
     {
-        var service = new UnitSystemService();
+        var service = new UnitSystemService(new SettingsService(m_settings));
 
         var depth = service.FindTemplate(WellKnownTemplates.Depth);
 
@@ -47,12 +52,20 @@ public class UnitSystemTests
     [Fact]
     public void Depth_in_feet_is_shown_in_metres()
     {
-        var service = new UnitSystemService { ActiveUnitSystem = "Metric" };
+        var service = new UnitSystemService(new SettingsService(m_settings)) { ActiveUnitSystem = "Metric" };
         var depth = service.FindTemplate(WellKnownTemplates.Depth);
         var feet = depth.Units.Single(unit => unit.Symbol == "ft");
 
         Assert.Equal("m", depth.DisplayUnit.Symbol);
         Assert.Equal(304.8, depth.GetConverter(feet, depth.DisplayUnit).Convert(1000), 9);
         Assert.Equal(1000, depth.GetSiConverter(feet).Convert(3280.84), 2);
+    }
+
+    [Fact]
+    public void Unit_system_set_is_active_at_the_next_start()
+    {
+        new UnitSystemService(new SettingsService(m_settings)).ActiveUnitSystem = "Metric";
+
+        Assert.Equal("Metric", new UnitSystemService(new SettingsService(m_settings)).ActiveUnitSystem);
     }
 }

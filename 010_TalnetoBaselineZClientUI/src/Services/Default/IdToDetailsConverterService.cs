@@ -53,7 +53,7 @@ public sealed class IdToDetailsConverterService : IIdToDetailsConverterService
             locator.TryResolve(typeof(IEnumerable<>).MakeGenericType(typeof(IDetailsResolver<>).MakeGenericType(vmType)), out var details);
             // DetailsRunner is built by reflection because the model and view model types are
             // known only at runtime.
-            vm = ((IDetailsGetter)Activator.CreateInstance(typeof(DetailsRunner<,>).MakeGenericType(modelType, vmType), obj, details)).GetDetails(id);
+            vm = ((IDetailsGetter)Activator.CreateInstance(typeof(DetailsRunner<,>).MakeGenericType(modelType, vmType), obj, details)).GetDetails(model);
         }
 
         var result = vm ?? new GenericDetailsViewModel { Model = model };
@@ -76,8 +76,6 @@ public sealed class IdToDetailsConverterService : IIdToDetailsConverterService
 
         public IDetailsViewModel GetDetails(IIdentifiable model)
         {
-            // Casts the passed id rather than the resolved model, so this requires the id itself
-            // to be a T.
             vm.Model = (T)model;
             // Resolvers run in enumeration order, each filling the same view model; none
             // registered is allowed.

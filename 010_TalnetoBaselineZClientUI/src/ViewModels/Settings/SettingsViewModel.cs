@@ -25,10 +25,10 @@ public sealed class SettingsViewModel : WorkflowViewModel
         Title = Resources.BaselineZSettings;
 
         var hasActiveProject = projects.WhenAnyValue( x => x.Active ).Select( x =>  x is not null );
-        var hasServer = connection.WhenAnyValue( x => x.ConnectedServer ).Select( x => !string.IsNullOrWhiteSpace( x?.CustomPath ) );
+        var hasServer = connection.WhenAnyValue( x => x.ConnectedServer ).Select( x => x is not null && string.IsNullOrWhiteSpace( x.CustomPath ) );
 
-        // Clearing a folder needs both a server with a non-blank custom path and an active
-        // project.
+        // Clearing a folder needs both a connected server on the default storage (no custom path)
+        // and an active project.
         var canClearFolder = Observable.CombineLatest( hasServer, hasActiveProject, ( a, b ) => a && b );
 
         canClearFolder.Subscribe( x => CanClearFolder = x );

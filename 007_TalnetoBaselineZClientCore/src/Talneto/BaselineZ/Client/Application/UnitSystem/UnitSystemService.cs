@@ -1,3 +1,4 @@
+using Talneto.BaselineZ.Client.Infrastructure.Settings;
 using Talneto.BaselineZ.Utils.PropertyTemplates;
 using Talneto.BaselineZ.Utils.UnitSystems;
 using JewelTemplate = Talneto.BaselineZ.Utils.PropertyTemplates.IPropertyTemplate;
@@ -6,7 +7,8 @@ namespace Talneto.BaselineZ.Client.Application.UnitSystem;
 
 /// <summary>
 /// The unit system service over the Jewel unit systems (Field, Field/UTM, Metric, SI) and the
-/// Jewel property templates of Talneto.BaselineZ.Utils.UnitSystems. Field is active at start.
+/// Jewel property templates of Talneto.BaselineZ.Utils.UnitSystems. The active system is kept in the
+/// settings; Field is active until one is set.
 /// </summary>
 public sealed class UnitSystemService : IUnitSystemService
 {
@@ -18,10 +20,13 @@ public sealed class UnitSystemService : IUnitSystemService
     private readonly JewelPropertyTemplateMapper m_mapper = new();
     private readonly Dictionary<JewelTemplate, UnitSystemPropertyTemplate> m_templates;
     private readonly Dictionary<string, UnitSystemPropertyTemplate> m_templatesByName;
-    private IUnitSystem m_active = JewelUnitSystems.Field;
+    private readonly ISettingsService m_settings;
+    private IUnitSystem m_active;
 
-    public UnitSystemService()
+    public UnitSystemService(ISettingsService settings)
     {
+        m_settings = settings;
+        m_active = JewelUnitSystems.FindJewelUnitSystem(settings.Get("UnitSystem", JewelUnitSystems.Field.Name));
         UnitAbbreviationsRegistration.EnsureRegistered();
 
         m_templates = JewelPropertyTemplateMapper.ByName.Values
@@ -42,8 +47,12 @@ public sealed class UnitSystemService : IUnitSystemService
     public string ActiveUnitSystem
     {
         get => m_active.Name;
-        set => m_active = JewelUnitSystems.FindJewelUnitSystem(value)
-                          ?? throw new ArgumentException($"'{value}' is not a unit system.", nameof(value));
+        set
+        {
+            m_active = JewelUnitSystems.FindJewelUnitSystem(value)
+                       ?? throw new ArgumentException($"'{value}' is not a unit system.", nameof(value));
+            m_settings.Set("UnitSystem", m_active.Name);
+        }
     }
 
     internal IUnitSystem Active => m_active;
