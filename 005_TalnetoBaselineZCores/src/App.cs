@@ -12,22 +12,26 @@ namespace Talneto.BaselineZ.Cores;
 /// Application entry point: builds the service container, ties the toolbar's enabled state to the
 /// licence tier and runs the shared start and exit hooks.
 /// </summary>
-public class App : System.Windows.Application
+public class App : Client.UI.BaselineZApplication
 {
-    private IServiceContainer m_container;
-
     public App()
     {
         StartupUri = new Uri("pack://application:,,,/Talneto.BaselineZ.Client.UI;component/Views/Main/MainWindow.xaml");
     }
 
+    protected override IServiceContainer CreateContainer()
+    {
+        return ContainerFactory.CreateContainer<ApplicationRoot>();
+    }
+
     protected override void OnStartup(StartupEventArgs e)
     {
-        m_container = ContainerFactory.CreateContainer<ApplicationRoot>();
+        // base.OnStartup runs first: it creates the container and starts the hosted services.
+        base.OnStartup(e);
         // Null licences are skipped, so the toolbar keeps its prior state until a licence arrives;
         // only Enterprise and Trial enable it. Results are marshalled to the UI thread before
         // setting Enabled.
-        m_container
+        Services
             .Resolve<IConnection>()
             .WhenAnyValue(x => x.License)
             .Where(x => x is not null)
@@ -38,20 +42,17 @@ public class App : System.Windows.Application
                 ServiceRoot.Resolve<Cores.UI.Controls.ToolBarUserControlModel>().Enabled = x;
             });
 
-        // The container and licence subscription are set up before the shared start hook and
-        // before the base call loads the StartupUri window.
+        // The licence subscription is set up before the shared start hook, and both before the
+        // StartupUri window loads once OnStartup returns.
         AppStartAndExit.OnStart();
-
-        base.OnStartup(e);
     }
 
     protected override void OnExit(ExitEventArgs e)
     {
         AppStartAndExit.OnExit();
 
-        // Shared exit hook runs first, while container services can still be resolved.
-        m_container.Dispose();
-
+        // Shared exit hook runs first, while container services can still be resolved; the base call
+        // then stops the hosted services and disposes the container.
         base.OnExit(e);
     }
 }

@@ -70,12 +70,11 @@ internal sealed class ColorSetImporter: IColorSetImporter
         var bytes = new byte[256, 3];
         for (var i = 0; i < 256; i++)
         {
-            // i / 256 gives 0 to 255/256, so labda never reaches 1.
-            var labda = (double)i / 256;
+            var labda = (double)i / 255;
             var (index1, index2) = GetInterval(byteColors, labda);
 
-            // Example: stops at 0 (black) and 1 (white). i = 128 gives labda 0.5, alpha 0.5 and
-            // red 127.5, stored as 127 by truncation.
+            // Example: stops at 0 (black) and 1 (white). i = 128 gives labda 128/255, alpha 128/255
+            // and red 128.
             var alpha = (labda - byteColors[index1].Labda) / (byteColors[index2].Labda - byteColors[index1].Labda);
             var r = byteColors[index1].Red + alpha * (byteColors[index2].Red - byteColors[index1].Red);
             var g = byteColors[index1].Green + alpha * (byteColors[index2].Green - byteColors[index1].Green);

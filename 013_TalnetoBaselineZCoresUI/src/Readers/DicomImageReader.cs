@@ -100,9 +100,7 @@ public class DicomImageReader : IDicomImageReader
         // 65536 - 2048 = 63488.
         var maxValue = (ushort)(Math.Pow(2, 16) - Math.Pow(2, 11));
 
-        // Rows are passed first and columns second, the reverse of the order used by the other
-        // readers.
-        var pixelData = new PixelDataDto(height, width)
+        var pixelData = new PixelDataDto(width, height)
         {
             Values = pixelValues,
             Undef = undef,
