@@ -18,6 +18,7 @@ public sealed class ResqmlPackageTests : IDisposable
     private const string Tri = "00000000-0000-0000-0000-000000000002";
     private const string Grid = "00000000-0000-0000-0000-000000000003";
     private const string Poro = "00000000-0000-0000-0000-000000000004";
+    private const string Facies = "00000000-0000-0000-0000-000000000005";
 
     private readonly DirectoryInfo m_folder = Directory.CreateTempSubdirectory("resqml-epc");
 
@@ -38,12 +39,13 @@ public sealed class ResqmlPackageTests : IDisposable
             Assert.Same(store, Assert.Single(changes));
             Assert.Equal(Path.ChangeExtension(epc, ".h5"), repository.Hd5FilePath);
             var objects = new AbstractObjectHelper(repository);
-            Assert.Equal(new[] { Crs, Tri, Grid, Poro }, objects.AbstractObjects.Select(x => x.uuid).Order());
+            Assert.Equal(new[] { Crs, Tri, Grid, Poro, Facies }, objects.AbstractObjects.Select(x => x.uuid).Order());
             var grid = objects.Get<obj_IjkGridRepresentation>(Grid);
 
             var relations = new RelationsHelper(repository);
-            var poro = Assert.Single(relations.GetRelatedFromSelf<AbstractValuesProperty>(Grid));
-            Assert.Equal(Poro, poro.uuid);
+            var properties = relations.GetRelatedFromSelf<AbstractValuesProperty>(Grid).ToList();
+            Assert.Equal(new[] { Poro, Facies }, properties.Select(x => x.uuid));
+            var poro = properties[0];
             Assert.Equal(new[] { Tri, Grid }, relations.GetRelatedFromOther<AbstractObject>(Crs).Select(x => x.uuid).Order());
 
             var values = new ValuesHelper(repository);
@@ -53,7 +55,7 @@ public sealed class ResqmlPackageTests : IDisposable
             Assert.Equal((2, 1, 1), (dimensions.Ni, dimensions.Nj, dimensions.Nk));
             Assert.Equal(new[] { true, false }, grids.GetActnums(grid));
             Assert.Equal(new[] { 200d, 100d, 1010d }, Enumerable.Range(0, 3).Select(c => grids.ReadIjkGridGeometryPoints3(grid)[1, 5, c]));
-            Assert.Same(poro, Assert.Single(grids.GetProperties(grid)));
+            Assert.Equal(properties, grids.GetProperties(grid));
             var porosity = new PropertyHelper(relations, values, objects).ReadPropertyValuesFloat(poro, dimensions);
             Assert.Equal((0.25f, 0.3f), (porosity[0, 0, 0], porosity[0, 0, 1]));
 
@@ -85,6 +87,8 @@ public sealed class ResqmlPackageTests : IDisposable
     internal string WritePackage(bool withArrays)
     {
         var epc = Path.Combine(m_folder.FullName, Guid.NewGuid() + ".epc");
+        var onGrid = ResqmlPartsTests.Property.Replace(Tri, Grid).Replace("<resqml2:SupportingRepresentation>",
+            "<resqml2:SupportingRepresentation><eml:ContentType>application/x-resqml+xml;version=2.0;type=obj_IjkGridRepresentation</eml:ContentType>");
         var parts = new Dictionary<string, string>
         {
             [Part("LocalDepth3dCrs", Crs)] = string.Format(ResqmlPartsTests.Head, "LocalDepth3dCrs", Crs, "Local CRS") + ResqmlPartsTests.Crs + "</resqml2:LocalDepth3dCrs>",
@@ -97,16 +101,17 @@ public sealed class ResqmlPackageTests : IDisposable
                 "<resqml2:CellGeometryIsDefined xsi:type=\"resqml2:BooleanHdf5Array\"><resqml2:Values><eml:PathInHdfFile>/RESQML/grid/defined</eml:PathInHdfFile>" +
                 "</resqml2:Values></resqml2:CellGeometryIsDefined><resqml2:KDirection>down</resqml2:KDirection><resqml2:PillarShape>vertical</resqml2:PillarShape>" +
                 "<resqml2:GridIsRighthanded>false</resqml2:GridIsRighthanded></resqml2:Geometry></resqml2:IjkGridRepresentation>",
-            [Part("ContinuousProperty", Poro)] = string.Format(ResqmlPartsTests.Head, "ContinuousProperty", Poro, "Porosity") +
-                ResqmlPartsTests.Property.Replace(Tri, Grid).Replace("<resqml2:SupportingRepresentation>",
-                    "<resqml2:SupportingRepresentation><eml:ContentType>application/x-resqml+xml;version=2.0;type=obj_IjkGridRepresentation</eml:ContentType>") +
+            [Part("ContinuousProperty", Poro)] = string.Format(ResqmlPartsTests.Head, "ContinuousProperty", Poro, "Porosity") + onGrid +
                 "<resqml2:MinimumValue>0.25</resqml2:MinimumValue><resqml2:MaximumValue>0.3</resqml2:MaximumValue>" + "</resqml2:ContinuousProperty>",
+            [Part("DiscreteProperty", Facies)] = string.Format(ResqmlPartsTests.Head, "DiscreteProperty", Facies, "Facies") +
+                onGrid.Replace("Double", "Integer").Replace("/RESQML/poro", "/RESQML/facies") + "</resqml2:DiscreteProperty>",
         };
         var rels = new Dictionary<string, (string Uuid, string Type)[]>
         {
             [Part("TriangulatedSetRepresentation", Tri)] = [(Crs, "LocalDepth3dCrs")],
-            [Part("IjkGridRepresentation", Grid)] = [(Crs, "LocalDepth3dCrs"), (Poro, "ContinuousProperty")],
+            [Part("IjkGridRepresentation", Grid)] = [(Crs, "LocalDepth3dCrs"), (Poro, "ContinuousProperty"), (Facies, "DiscreteProperty")],
             [Part("ContinuousProperty", Poro)] = [(Grid, "IjkGridRepresentation")],
+            [Part("DiscreteProperty", Facies)] = [(Grid, "IjkGridRepresentation")],
         };
 
         using (var zip = ZipFile.Open(epc, ZipArchiveMode.Create))
@@ -151,6 +156,7 @@ public sealed class ResqmlPackageTests : IDisposable
                         ["defined"] = new byte[,,] { { { 1, 0 } } },
                     },
                     ["poro"] = new double[,,] { { { 0.25, 0.3 } } },
+                    ["facies"] = new int[,,] { { { 1, 2 } } },
                 },
             }.Write(Path.ChangeExtension(epc, ".h5"));
         }

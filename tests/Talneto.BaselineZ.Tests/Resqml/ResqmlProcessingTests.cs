@@ -1,3 +1,4 @@
+using System.Globalization;
 using reqsml.v201;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Application.Services;
@@ -39,9 +40,10 @@ public sealed class ResqmlProcessingTests : IDisposable
         var store = Open(container, epc);
         var grid = container.Resolve<IAbstractObjectHelper>().Get<obj_IjkGridRepresentation>("00000000-0000-0000-0000-000000000003");
         var context = container.Resolve<IProcessingService>().CreateContext(new TreeBuilder("root"));
-        // The property is selected in the tree the sync hands over.
+        // The properties are selected in the tree the sync hands over.
         var porosity = new PropertyModel { Id = "00000000-0000-0000-0000-000000000004" };
-        context.Global.Add(new ModelTree(new SolutionModel(), children: [new ModelTree(porosity) { Selected = true }]));
+        var facies = new PropertyModel { Id = "00000000-0000-0000-0000-000000000005" };
+        context.Global.Add(new ModelTree(new SolutionModel(), children: [new ModelTree(porosity) { Selected = true }, new ModelTree(facies) { Selected = true }]));
 
         var solution = Assert.Single(context.Pipeline.Process(store, context).OfType<IRepositoryBlobBuilder>());
         var gridObjects = context.Pipeline.Process(grid, context).ToList();
@@ -52,9 +54,12 @@ public sealed class ResqmlProcessingTests : IDisposable
         var pillarGrid = await ((IRepositoryBlobBuilder)gridObjects[1]).TryRead<PillarGridT>();
         Assert.Equal((2, 1, 1), (pillarGrid.Dimensions.I, pillarGrid.Dimensions.J, pillarGrid.Dimensions.K));
         Assert.Equal(new[] { true, false }, pillarGrid.ActNum);
-        var property = ((IRepositoryTreeBuilder)gridObjects[4]).OfType<IRepositoryBlobBuilder>().ToList();
-        Assert.Equal(["entity", "float-array", "statistics", "classes"], property.Select(x => x.Name));
-        var propertyEntity = await property[0].TryRead<EntityT>();
+        // Each property stands in its own node, named by its title.
+        var properties = ((IRepositoryTreeBuilder)gridObjects[4]).Cast<IRepositoryTreeBuilder>().ToList();
+        Assert.Equal(["Porosity", "Facies"], properties.Select(x => x.Name));
+        Assert.Equal(["entity", "float-array", "statistics", "classes"], properties[0].Select(x => x.Name));
+        Assert.Equal(["entity", "int32-array", "statistics", "classes"], properties[1].Select(x => x.Name));
+        var propertyEntity = await ((IRepositoryBlobBuilder)properties[0].First()).TryRead<EntityT>();
         Assert.Equal(("property", "Porosity"), (propertyEntity.DomainType, propertyEntity.Name));
     }
 
@@ -65,15 +70,27 @@ public sealed class ResqmlProcessingTests : IDisposable
         Open(container, m_package.WritePackage(withArrays: true));
         var objects = container.Resolve<IAbstractObjectHelper>();
         var deck = Path.GetTempFileName();
+        // The deck's numbers take a decimal point under a culture with a decimal comma too.
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
 
-        container.Resolve<IEclipseWriter>().Write(deck, objects.Get<obj_IjkGridRepresentation>("00000000-0000-0000-0000-000000000003"),
-            objects.GetAllObjects<AbstractValuesProperty>());
+        try
+        {
+            container.Resolve<IEclipseWriter>().Write(deck, objects.Get<obj_IjkGridRepresentation>("00000000-0000-0000-0000-000000000003"),
+                objects.GetAllObjects<AbstractValuesProperty>());
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
 
         var lines = File.ReadAllLines(deck).Select(x => x.Trim()).ToList();
         File.Delete(deck);
         Assert.Equal("2 1 1 1 F /", lines[lines.IndexOf("SPECGRID") + 1]);
         Assert.Equal(6, lines.Skip(lines.IndexOf("COORD") + 1).TakeWhile(x => x != "/").Count());
-        Assert.Equal(16, string.Join(" ", lines.Skip(lines.IndexOf("ZCORN") + 1)).Split('/')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries).Length);
+        Assert.Equal("0.00 0.00 1000.00 0.00 0.00 1010.00", lines[lines.IndexOf("COORD") + 1]);
+        Assert.Equal([.. Enumerable.Repeat("1000.00", 8), .. Enumerable.Repeat("1010.00", 8)],
+            string.Join(" ", lines.Skip(lines.IndexOf("ZCORN") + 1)).Split('/')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries));
         Assert.Equal("0.25 0.3 /", lines.Skip(lines.IndexOf("Porosity") + 1).First(x => x != ""));
         Assert.Equal("1 0 /", string.Join(" ", lines.Skip(lines.IndexOf("ACTNUM") + 1)).Trim());
     }

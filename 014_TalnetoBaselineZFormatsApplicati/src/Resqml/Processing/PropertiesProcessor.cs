@@ -28,11 +28,11 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
             foreach (var item in values.Where(p => selection.IsSelected(p.ToId())).GroupBy(x => x.Citation.Title).ToDictionary(x => x.Key, x => x.ToList()))
             {
                 var count = item.Value.Count;
-                // A title held by only one selected property stays unchanged and is added straight
-                // to the root builder.
+                // A title held by only one selected property stays unchanged and names that
+                // property's own node in the root builder.
                 if (count == 1)
                 {
-                    builder.AddRange(context.Pipeline.Process(item.Value[0], context));
+                    builder.FindOrCreate(item.Key).AddRange(context.Pipeline.Process(item.Value[0], context));
                 }
                 else
                 {
@@ -54,7 +54,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
                         {
                             current.Citation.Title += $" ({i})";
                         }
-                        parent.AddRange(context.Pipeline.Process(current, context));
+                        parent.FindOrCreate(current.Citation.Title).AddRange(context.Pipeline.Process(current, context));
                     }
                 }
             }

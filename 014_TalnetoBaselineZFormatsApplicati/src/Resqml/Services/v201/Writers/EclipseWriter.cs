@@ -213,8 +213,8 @@ internal class EclipseWriter : IEclipseWriter
             }
             else
             {
-                // Values are rounded to two decimals using the current culture's format.
-                sw.WriteLine("{0:0.00} {1:0.00} {2:0.00} {3:0.00} {4:0.00} {5:0.00} ", x1, x2, x3, x4, x5, x6);
+                // Values are rounded to two decimals, with a decimal point whatever the culture.
+                sw.WriteLine(FormattableString.Invariant($"{x1:0.00} {x2:0.00} {x3:0.00} {x4:0.00} {x5:0.00} {x6:0.00} "));
             }
         }
 
@@ -233,7 +233,7 @@ internal class EclipseWriter : IEclipseWriter
             }
             else
             {
-                sw.Write("{0:0.00} ", val);
+                sw.Write(FormattableString.Invariant($"{val:0.00} "));
             }
 
             zCorn++;
@@ -348,7 +348,7 @@ internal class EclipseWriter : IEclipseWriter
                     }
 
                     var val = intValues[k, j, i];
-                    sw.Write($"{val} ");
+                    sw.Write(FormattableString.Invariant($"{val} "));
                     inValuesCount++;
                 }
             }
@@ -373,12 +373,11 @@ internal class EclipseWriter : IEclipseWriter
                     var val = floatValues[k, j, i];
                     if (float.IsNaN(val))
                     {
-                        // NaN is replaced by the conventional -999.25 null value; text follows the
-                        // current culture.
+                        // NaN is replaced by the conventional -999.25 null value.
                         val = -999.25f;
                     }
 
-                    sw.Write($"{val} ");
+                    sw.Write(FormattableString.Invariant($"{val} "));
                     floatValuesCount++;
                 }
             }
