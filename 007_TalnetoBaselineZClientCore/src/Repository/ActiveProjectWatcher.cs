@@ -101,15 +101,18 @@ internal sealed class ActiveProjectWatcher : DynamicBase, IActiveProjectWatcher
 
     private async Task Pull(string id)
     {
+        // Taken before opening, so a project switch during the open or the pull cancels this pull.
+        var token = m_cancellationTokenSource.Token;
         // A separate repository is opened per pull and disposed here; m_current is never used for
         // the pull itself.
         using var repo = await m_factory.OpenLazy(id); // Each thread must open a new repo
-        // Taken after opening, so a project switch during the open still cancels this pull.
-        var token = m_cancellationTokenSource.Token;
         token.ThrowIfCancellationRequested(); // Check if we need to bail out
         await repo.PullAsync(new Progress<Data.Repository.Progress>(), token);
 
         var commit = await repo.GetHeadCommit();
+        // A pull of a project that is no longer the current one leaves the state alone.
+        if (id != m_current?.Id)
+            return;
 
         // No new head? Then do nothing
         if (CurrentHead != null)
@@ -150,10 +153,19 @@ internal sealed class ActiveProjectWatcher : DynamicBase, IActiveProjectWatcher
         m_cancellationTokenSource.Cancel();
         m_cancellationTokenSource.Dispose();
         m_cancellationTokenSource = new CancellationTokenSource();
+        var token = m_cancellationTokenSource.Token;
         // Open new repo
         if (!string.IsNullOrEmpty(id))
         {
-            m_current = await m_factory.OpenLazy(id);
+            var repo = await m_factory.OpenLazy(id);
+            // A later selection made during the open wins: this repository is dropped.
+            if (token.IsCancellationRequested)
+            {
+                repo.Dispose();
+                return m_current == null;
+            }
+
+            m_current = repo;
             await Refresh();
         }
 

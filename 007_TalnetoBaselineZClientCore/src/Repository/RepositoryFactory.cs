@@ -121,10 +121,10 @@ internal sealed class RepositoryFactory : IRepositoryFactory
 
     public void ClearAll()
     {
-        // Removes and recreates the default folder only; Directory.Delete throws if it does not
-        // exist.
+        // Removes and recreates the default folder only; an absent folder is just created.
         var dataPath = SettingsEx.GetStoragePath(null);
-        Directory.Delete(dataPath, true);
+        if (Directory.Exists(dataPath))
+            Directory.Delete(dataPath, true);
         Directory.CreateDirectory(dataPath);
     }
 }

@@ -9,7 +9,7 @@ public static class BaselineZFolders
     /// The program's folder under the user's application data.
     /// </summary>
     public static string ApplicationData { get; } =
-        Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BaselineZ");
+        Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "BaselineZ");
 
     public static string MyDocuments { get; } = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 }

@@ -6,6 +6,7 @@ using Talneto.BaselineZ.Client.Application.Commands.Repository;
 using Talneto.BaselineZ.Client.Data.Repository;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
+using Talneto.BaselineZ.Client.Infrastructure.Settings;
 using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Tests.Server;
@@ -43,6 +44,18 @@ public sealed class RepositoryCommandTests(ServerStandInFixture server) : IClass
     }
 
     [Fact]
+    public async Task ClearAll_before_anything_is_stored_leaves_an_empty_folder()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var folder = Path.Combine(BaselineZFolders.ApplicationData, "repository");
+        if (Directory.Exists(folder))
+            Directory.Delete(folder, true);
+
+        Assert.Equal(Result.Success, await container.Resolve<ICommandBus>().SendAsync(new ClearAllRepositoriesCommand()));
+        Assert.Empty(Directory.EnumerateFileSystemEntries(folder));
+    }
+
+    [Fact]
     public async Task ClearActiveRepository_is_forbidden_for_a_server_with_its_own_storage_folder()
     {
         using var container = ContainerFactory.CreateContainer<ClientRoot>();
@@ -51,6 +64,24 @@ public sealed class RepositoryCommandTests(ServerStandInFixture server) : IClass
         await bus.SendAsync(new ConnectCommand(found));
 
         Assert.Equal(Result.Errors.Forbidden, await bus.SendAsync(new ClearActiveRepositoryCommand("project")));
+    }
+
+    [Fact]
+    public async Task Selecting_two_projects_in_a_row_leaves_the_watcher_on_the_last_ones_head()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var (alpha, committed) = await CommitLocallyAsync(container);
+        var (beta, _) = await CommitLocallyAsync(container);
+        var watcher = container.Resolve<IActiveProjectWatcher>();
+        var bus = container.Resolve<ICommandBus>();
+
+        await bus.SendAsync(new ProjectSelectCommand(beta));
+        await bus.SendAsync(new ProjectSelectCommand(alpha));
+
+        await ConnectCommandTests.WaitFor(() => committed.Hash.Equals(watcher.CurrentHead));
+        // A refresh pulls the project the watcher holds, which must be the one selected last.
+        await watcher.Refresh();
+        Assert.Equal(committed.Hash, watcher.CurrentHead);
     }
 
     /// <summary>

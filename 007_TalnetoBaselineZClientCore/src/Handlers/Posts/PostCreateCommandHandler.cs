@@ -62,8 +62,7 @@ internal sealed class PostCreateCommandHandler : ICommandHandler<PostCreateComma
         var (result, created) = await client.Post($"/api/v2/Posts/{project}", post).SendAsync<PostModel>();
         if (result.Failed)
         {
-            // A failed create returns null, not the failure result.
-            return null;
+            return result;
         }
 
         if (command.Attachments.Length == 0)
