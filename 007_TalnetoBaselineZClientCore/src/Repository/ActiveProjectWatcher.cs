@@ -125,8 +125,13 @@ internal sealed class ActiveProjectWatcher : DynamicBase, IActiveProjectWatcher
         {
             // Update state
             m_loading.OnNext(true);
-            CurrentHead = commit.Hash;
-            CurrentTree = await repo.GetTreeAsync(commit.Tree);
+            var tree = await repo.GetTreeAsync(commit.Tree);
+            // A pull cancelled by a project switch during the tree load leaves head and tree alone.
+            if (!token.IsCancellationRequested)
+            {
+                CurrentHead = commit.Hash;
+                CurrentTree = tree;
+            }
         }
         catch
         {
@@ -166,6 +171,8 @@ internal sealed class ActiveProjectWatcher : DynamicBase, IActiveProjectWatcher
             }
 
             m_current = repo;
+            // A state update still running for the previous project would make Refresh skip this pull.
+            await m_loading.FirstAsync(x => !x);
             await Refresh();
         }
 
