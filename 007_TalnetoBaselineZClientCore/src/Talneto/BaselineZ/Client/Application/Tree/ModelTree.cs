@@ -64,7 +64,7 @@ public sealed class ModelTree : DynamicBase, IEnumerable<ModelTree>
     public bool IsSelected(IIdentifiable id) =>
         Children.SelectMany(Flatten).Any(x => x.Selected && x.Id == id.Id);
 
-    private static IEnumerable<ModelTree> Flatten(ModelTree node) =>
+    internal static IEnumerable<ModelTree> Flatten(ModelTree node) =>
         node.Children.SelectMany(Flatten).Prepend(node);
 
     public IEnumerator<ModelTree> GetEnumerator() => Children.GetEnumerator();

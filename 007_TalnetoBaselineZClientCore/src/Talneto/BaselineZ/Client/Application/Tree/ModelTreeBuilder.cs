@@ -40,7 +40,7 @@ internal sealed class ModelTreeBuilder : IModelTreeBuilder
         m_refreshing.OnNext(true);
         try
         {
-            var before = keepSelection ? Flatten(Tree).Where(x => x.Id is not null).GroupBy(x => x.Id).ToDictionary(x => x.Key, x => x.First().Selected) : null;
+            var before = keepSelection ? ModelTree.Flatten(Tree).Where(x => x.Id is not null).GroupBy(x => x.Id).ToDictionary(x => x.Key, x => x.First().Selected) : null;
             var filter = @params?.Filter ?? m_solution.DefaultFilter;
             var stored = m_repository.Items.Items.Where(x => x.Id is not null).GroupBy(x => x.Id).ToDictionary(x => x.Key, x => x.First());
 
@@ -95,6 +95,4 @@ internal sealed class ModelTreeBuilder : IModelTreeBuilder
 
     private static string Names(IModelBase? model) =>
         model is null ? string.Empty : model.Name + "/" + Names(model.Parent);
-
-    private static IEnumerable<ModelTree> Flatten(ModelTree node) => node.Children.SelectMany(Flatten).Prepend(node);
 }
