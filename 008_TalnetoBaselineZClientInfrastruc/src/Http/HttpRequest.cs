@@ -75,11 +75,7 @@ public sealed class HttpRequest
                 return new Result<T>(string.IsNullOrWhiteSpace(body) ? default! : JsonSerializer.Deserialize<T>(body, JsonOptions)!);
             }
 
-            failure = new Result((int)response.StatusCode)
-            {
-                Message = response.ReasonPhrase ?? response.StatusCode.ToString(),
-                Details = body
-            };
+            failure = Failure(response, body);
         }
         catch (HttpRequestException e)
         {
@@ -100,4 +96,15 @@ public sealed class HttpRequest
         var result = await SendAsync<T>();
         return result.Failed ? default : result.Value;
     }
+
+    /// <summary>
+    /// The failed result of a response whose status is not a success: its status code, its reason
+    /// phrase as the message and its body as the details.
+    /// </summary>
+    internal static Result Failure(HttpResponseMessage response, string body) =>
+        new((int)response.StatusCode)
+        {
+            Message = response.ReasonPhrase ?? response.StatusCode.ToString(),
+            Details = body
+        };
 }

@@ -63,11 +63,7 @@ public sealed class HttpUploadCommand
             if (response.IsSuccessStatusCode)
                 return Result.Success;
 
-            return new Result((int)response.StatusCode)
-            {
-                Message = response.ReasonPhrase ?? response.StatusCode.ToString(),
-                Details = await response.Content.ReadAsStringAsync()
-            };
+            return HttpRequest.Failure(response, await response.Content.ReadAsStringAsync());
         }
         catch (HttpRequestException e)
         {
