@@ -8,7 +8,6 @@ using Talneto.BaselineZ.Client.UI.Services;
 using Talneto.BaselineZ.Client.UI.Services.Default;
 using Talneto.BaselineZ.Client.UI.ViewModels.Help;
 using Talneto.BaselineZ.Client.UI.WebBridge;
-using Talneto.BaselineZ.Data.Net;
 
 namespace Talneto.BaselineZ.Client.UI;
 
@@ -30,7 +29,6 @@ public sealed partial class Module : IModule
         registration.Register<WebView2Service>(Lifetime.Singleton);
         registration.Register<IWebView2Service>(x => x.Resolve<WebView2Service>(), Lifetime.Singleton);
         registration.Register<IHostedService>(x => x.Resolve<WebView2Service>(), Lifetime.Singleton);
-        registration.Register<IJsonSerializer, DefaultJsonSerializer>(Lifetime.Singleton);
         registration.Register<WebClient>(Lifetime.Singleton);
         registration.Register<IWebView2WebClient>(x => x.Resolve<WebClient>(), Lifetime.Singleton);
         registration.Register<IWebClient>(x => x.Resolve<WebClient>(), Lifetime.Singleton);
