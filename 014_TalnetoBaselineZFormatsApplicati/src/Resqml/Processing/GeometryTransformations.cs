@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Talneto.BaselineZ.Data.Geometry;
+using Talneto.BaselineZ.Formats.Application.Resqml.Converters;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing;
 
@@ -9,10 +10,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing;
 /// </summary>
 internal static class GeometryTransformations
 {
-    public static List<double3T> ToPoints(double[,] nodes) =>
-        Enumerable.Range(0, nodes.GetLength(0))
-            .Select(i => new double3T { X = nodes[i, 0], Y = nodes[i, 1], Z = nodes[i, 2] })
-            .ToList();
+    public static List<double3T> ToPoints(double[,] nodes) => Point3dConverter.Convert(nodes).ToList();
 
     /// <summary>
     /// Adds a mesh to another, its triangle indices shifted past the vertices already there.
