@@ -94,7 +94,8 @@ internal sealed class Grid2DProcessor : ProcessorBase<obj_Grid2dRepresentation>
         return result;
     }
 
-    private static bool IsDefined(TrimeshT mesh, params int[] nodes) => nodes.All(n => !double.IsNaN(mesh.Vertices[n].Z));
+    private static bool IsDefined(TrimeshT mesh, int a, int b, int c) =>
+        !double.IsNaN(mesh.Vertices[a].Z) && !double.IsNaN(mesh.Vertices[b].Z) && !double.IsNaN(mesh.Vertices[c].Z);
 
     /// <summary>
     /// The distance of each node from the first along one axis: a constant spacing times the
