@@ -76,7 +76,12 @@ internal sealed class Grid3DProcessor : ProcessorBase<obj_IjkGridRepresentation>
     /// <summary>
     /// The simplifier of the grid, with its stored settings or the service's defaults.
     /// </summary>
-    private IGrid3DSimplifier InitSimplifier(obj_IjkGridRepresentation grid) =>
-        m_simplifierService.InitSimplifier(grid.ToId(), new Grid3DSimplifierData(ResqmlNameHelper.GetName(grid),
-            new Index3D(int.Parse(grid.Ni), int.Parse(grid.Nj), int.Parse(grid.Nk))));
+    private IGrid3DSimplifier InitSimplifier(obj_IjkGridRepresentation grid)
+    {
+        var id = grid.ToId();
+        var name = ResqmlNameHelper.GetName(grid);
+        var dimensions = m_gridHelper.ReadGridDimensions(grid);
+        return m_simplifierService.InitSimplifier(id, new Grid3DSimplifierData(name,
+            new Index3D(dimensions.Ni, dimensions.Nj, dimensions.Nk)));
+    }
 }
