@@ -27,6 +27,13 @@ namespace Talneto.BaselineZ.Cores.UI.Handlers
 
             var separators = csvDto.Separators.ToCharArray();
             var defaults = csvDto.DefaultsDto;
+            var defaultStartMd = defaults.GetDefaultStartMd();
+            var defaultLength = defaults.GetDefaultLength();
+            var defaultCoreSet = defaults.GetDefaultCoreSetText();
+            var defaultWellBoreName = defaults.GetDefaultWellBoreNameText();
+            var defaultCoreName = defaults.GetDefaultCoreNameText();
+            var defaultDiameter = defaults.GetDefaultDiameter();
+            var defaultCoreType = defaults.GetDefaultCoreTypeText();
 
             foreach (var line in CsvHelper.ReadAllLines(csvDto.CsvFilePath).Skip(1))
             {
@@ -39,19 +46,19 @@ namespace Talneto.BaselineZ.Cores.UI.Handlers
                 fileName = Path.GetFileName(fileName.Trim());
                 if (!Mapping.ContainsKey(fileName)) continue;
 
-                var startMd = Number(fields, csvDto.StartMdColumnIndex, defaults.GetDefaultStartMd());
-                var length = Number(fields, csvDto.LengthColumnIndex, defaults.GetDefaultLength());
+                var startMd = Number(fields, csvDto.StartMdColumnIndex, defaultStartMd);
+                var length = Number(fields, csvDto.LengthColumnIndex, defaultLength);
                 Mapping[fileName] = new ImageMetaData
                 {
                     Filename = fileName,
-                    CoreSet = Text(fields, csvDto.CoreSetColumnIndex, defaults.GetDefaultCoreSetText()),
-                    WellboreName = Text(fields, csvDto.WellboreNameColumnIndex, defaults.GetDefaultWellBoreNameText()),
-                    CoreName = Text(fields, csvDto.CoreNameColumnIndex, defaults.GetDefaultCoreNameText()),
+                    CoreSet = Text(fields, csvDto.CoreSetColumnIndex, defaultCoreSet),
+                    WellboreName = Text(fields, csvDto.WellboreNameColumnIndex, defaultWellBoreName),
+                    CoreName = Text(fields, csvDto.CoreNameColumnIndex, defaultCoreName),
                     StartMD = startMd,
                     EndMD = Number(fields, csvDto.EndMdColumnIndex, startMd + length),
                     Length = length,
-                    Diameter = Number(fields, csvDto.DiameterColumnIndex, defaults.GetDefaultDiameter()),
-                    CoreType = Text(fields, csvDto.CoreTypeColumnIndex, defaults.GetDefaultCoreTypeText())
+                    Diameter = Number(fields, csvDto.DiameterColumnIndex, defaultDiameter),
+                    CoreType = Text(fields, csvDto.CoreTypeColumnIndex, defaultCoreType)
                 };
             }
 
