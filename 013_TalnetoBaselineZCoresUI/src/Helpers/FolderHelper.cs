@@ -4,7 +4,7 @@ using System.IO;
 namespace Talneto.BaselineZ.Cores.UI.Helpers;
 
 /// <summary>
-/// Folder helpers of the browse controls and the batch exporters.
+/// Folder helpers of the browse controls, the batch workflows and the batch exporters.
 /// </summary>
 public static class FolderHelper
 {
@@ -38,5 +38,14 @@ public static class FolderHelper
 
         var relative = Path.GetRelativePath(rootFolder, imageFolder);
         return relative == "." ? "" : relative;
+    }
+
+    /// <summary>
+    /// A batch is analyzed on its first folder; the export imports the others in turn. With no
+    /// batch folders the single folder is used.
+    /// </summary>
+    public static string FirstFolder(string[] folders, string folder)
+    {
+        return folders is { Length: > 0 } ? folders[0] : folder;
     }
 }

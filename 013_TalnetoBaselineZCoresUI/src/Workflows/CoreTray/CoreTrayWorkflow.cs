@@ -1,6 +1,7 @@
 using Talneto.BaselineZ.Cores.UI.Dtos;
 using Talneto.BaselineZ.Cores.UI.Exporters;
 using Talneto.BaselineZ.Cores.UI.Handlers;
+using Talneto.BaselineZ.Cores.UI.Helpers;
 
 namespace Talneto.BaselineZ.Cores.UI.Workflows.CoreTray;
 
@@ -32,7 +33,7 @@ public sealed class CoreTrayWorkflow : Workflow<CoreTrayDto>, ICoreTrayWorkflow
 
     public override bool OnAnalyze()
     {
-        return m_importHandler.ImportImageData(Dto, Dto.FileExtension, FirstFolder(Dto.InputFolders, Dto.InputFolder));
+        return m_importHandler.ImportImageData(Dto, Dto.FileExtension, FolderHelper.FirstFolder(Dto.InputFolders, Dto.InputFolder));
     }
 
     /// <summary>
@@ -48,11 +49,5 @@ public sealed class CoreTrayWorkflow : Workflow<CoreTrayDto>, ICoreTrayWorkflow
     public override string DoExport()
     {
         return m_exporter.Export(Dto);
-    }
-
-    private static string FirstFolder(string[] folders, string folder)
-    {
-        // A batch is analyzed on its first folder; the export imports the others in turn.
-        return folders is { Length: > 0 } ? folders[0] : folder;
     }
 }
