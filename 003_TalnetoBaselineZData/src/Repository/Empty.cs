@@ -1,5 +1,3 @@
-using System.Security.Cryptography;
-
 namespace Talneto.BaselineZ.Data.Repository
 {
     /// <summary>
@@ -14,7 +12,7 @@ namespace Talneto.BaselineZ.Data.Repository
 
         public static readonly TreeT Tree = new TreeT { Name = string.Empty, Children = new List<BlobOrTreeUnion>() };
 
-        public static readonly HashUnion TreeHash = HashOf(Tree.SerializeToBinary());
+        public static readonly HashUnion TreeHash = Tree.SerializeToBinary().ComputeSHA256Hash();
 
         public static readonly CommitT Commit = new CommitT
         {
@@ -22,13 +20,8 @@ namespace Talneto.BaselineZ.Data.Repository
             Tree = new ReferenceT { Hash = TreeHash },
         };
 
-        public static readonly HashUnion CommitHash = HashOf(Commit.SerializeToBinary());
+        public static readonly HashUnion CommitHash = Commit.SerializeToBinary().ComputeSHA256Hash();
 
         public static readonly ReferenceT CommitReference = new ReferenceT { Hash = CommitHash };
-
-        private static HashUnion HashOf(byte[] bytes)
-        {
-            return HashUnion.FromSha256Hash(new Sha256HashT { Data = SHA256.HashData(bytes) });
-        }
     }
 }
