@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Threading;
 using System.Threading.Tasks;
+using Talneto.BaselineZ.Data;
 using Talneto.BaselineZ.Data.Repository;
 using static Talneto.BaselineZ.Data.Repository.Helper;
 
@@ -155,7 +155,7 @@ namespace Talneto.BaselineZ.Client.Data.Repository
 
         private void WriteChecked(string basePath, HashUnion hash, byte[] data)
         {
-            if (!Convert.ToHexString(SHA256.HashData(data)).Equals(hash.ToHashString(), StringComparison.OrdinalIgnoreCase))
+            if (!data.ComputeSHA256Hash().ToHashString().Equals(hash.ToHashString(), StringComparison.OrdinalIgnoreCase))
             {
                 throw new InvalidDataException($"The content does not match its hash {hash.ToHashString()}.");
             }
