@@ -105,16 +105,19 @@ namespace Talneto.BaselineZ.Client.Data.Repository.IO
         {
             private readonly ZipFileSource m_source;
             private readonly string m_path;
+            // Read once on first use, as a FileInfo is, so Exists and Length open the archive once.
+            private readonly Lazy<long> m_length;
 
             public ZipFileInfo(ZipFileSource source, string path)
             {
                 m_source = source;
                 m_path = path;
+                m_length = new Lazy<long>(() => source.GetLength(path));
             }
 
-            public bool Exists => m_source.GetLength(m_path) >= 0;
+            public bool Exists => m_length.Value >= 0;
 
-            public long Length => m_source.GetLength(m_path);
+            public long Length => m_length.Value;
 
             public void Delete() => m_source.Delete(m_path);
         }
