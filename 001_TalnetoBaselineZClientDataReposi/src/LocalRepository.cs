@@ -100,7 +100,7 @@ namespace Talneto.BaselineZ.Client.Data.Repository
             // Only the blobs of the new head are fetched; a lazy storage takes them when first read.
             var missing = await Local.ValidateAsync((await Local.ReadCommitAsync(remoteHead.Hash)).Tree.Hash);
             var blobs = new List<(HashUnion, RepositoryContent)>();
-            foreach (var hash in missing.GroupBy(x => x.ToHashString()).Select(x => x.First()))
+            foreach (var hash in missing.DistinctBy(x => x.ToHashString()))
             {
                 token.ThrowIfCancellationRequested();
                 blobs.Add((hash, await Remote.ReadBlobAsync(hash)));
@@ -141,7 +141,7 @@ namespace Talneto.BaselineZ.Client.Data.Repository
                 // The remote lists the blobs of the tree it lacks; they go in batches, typed as
                 // the tree has them.
                 var types = LocalStorage.GetBlobs(tree).GroupBy(x => x.Hash.ToHashString()).ToDictionary(x => x.Key, x => x.First().ContentType);
-                var missing = (await Remote.ValidateAsync(treeHash)).GroupBy(x => x.ToHashString()).Select(x => x.First()).ToList();
+                var missing = (await Remote.ValidateAsync(treeHash)).DistinctBy(x => x.ToHashString()).ToList();
                 foreach (var batch in missing.Chunk(BatchSize))
                 {
                     var blobs = new List<(HashUnion, RepositoryContent)>();
