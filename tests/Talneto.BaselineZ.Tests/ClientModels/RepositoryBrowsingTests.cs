@@ -317,7 +317,7 @@ public class RepositoryBrowsingTests
             registration.AddModule<Talneto.BaselineZ.Client.Infrastructure.Module>();
             registration.AddModule<Talneto.BaselineZ.Client.Application.Module>();
             registration.AddBaselineZSolutionService();
-            CoreParts.Register(registration);
+            registration.AddModule<Talneto.BaselineZ.Client.Core.Module>();
             registration.Register<IActiveProjectWatcher>(_ => Watcher, Lifetime.Singleton);
             registration.Register<IProjects>(_ => Projects, Lifetime.Singleton);
             registration.Register<IBaselineZLogger, Logger>(Lifetime.Singleton);
