@@ -31,11 +31,7 @@ internal static class Repository
             if (tree is null)
                 return Results.NotFound();
 
-            var blobs = new List<string>();
-            if (!TreeCheck.TryListBlobs(tree.Data, blobs))
-                return Results.StatusCode(StatusCodes.Status501NotImplemented);
-
-            return Results.Ok(blobs.Distinct().Where(x => store.GetObject(project, "blob/" + x) is null).ToList());
+            return Results.Ok(TreeCheck.ListBlobs(tree.Data).Distinct().Where(x => store.GetObject(project, "blob/" + x) is null).ToList());
         });
 
         app.MapMethods(Root, Write, WriteBatchAsync);

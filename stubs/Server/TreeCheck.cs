@@ -1,19 +1,35 @@
-// Stand-in for the server's tree check: reading the blob hashes out of a stored tree needs 003's
-// repository types (TreeT, BlobT, HashUnion); TreeCheck.Blobs.cs supplies that once they build.
+// Stand-in for the server's tree check: walks a stored tree the way the client's storages do and
+// lists each blob's hash string.
+using Talneto.BaselineZ.Data;
+using Talneto.BaselineZ.Data.Repository;
+
 namespace Talneto.BaselineZ.ServerStandIn;
 
-internal static partial class TreeCheck
+internal static class TreeCheck
 {
     /// <summary>
-    /// Adds the hash string of every blob under the serialized tree to blobs; false while the tree
-    /// cannot be read here.
+    /// The hash string of every blob under the serialized tree.
     /// </summary>
-    public static bool TryListBlobs(byte[] tree, List<string> blobs)
+    public static List<string> ListBlobs(byte[] tree)
     {
-        var read = false;
-        ListBlobs(tree, blobs, ref read);
-        return read;
+        var blobs = new List<string>();
+        Walk(TreeT.DeserializeFromBinary(tree), blobs);
+        return blobs;
     }
 
-    static partial void ListBlobs(byte[] tree, List<string> blobs, ref bool read);
+    private static void Walk(TreeT tree, List<string> blobs)
+    {
+        foreach (var child in tree.Children)
+        {
+            switch (child.Type)
+            {
+                case BlobOrTree.Tree:
+                    Walk(child.AsTree(), blobs);
+                    break;
+                case BlobOrTree.Blob:
+                    blobs.Add(child.AsBlob().Hash.ToHashString());
+                    break;
+            }
+        }
+    }
 }
