@@ -8,7 +8,6 @@ using Talneto.BaselineZ.Client.Application.Registration;
 using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Core.Handlers.Sync;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
-using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Tests.ClientModels;
 using Talneto.BaselineZ.Tests.Server;
@@ -21,18 +20,10 @@ namespace Talneto.BaselineZ.Tests.Commands;
 [Collection("Repository folder")]
 public sealed class PublishTests(ServerStandInFixture server) : IClassFixture<ServerStandInFixture>
 {
-    private sealed class Root : IModule
-    {
-        public void Configure(IServiceRegistration registration)
-        {
-            registration.AddModule<ClientRoot>();
-        }
-    }
-
     [Fact]
     public async Task Behind_the_gate_the_built_tree_is_committed_pushed_and_pulled_back_equal()
     {
-        using var container = ContainerFactory.CreateContainer<Root>();
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
         await ConnectCommandTests.ConnectAsync(container, server);
         var bus = container.Resolve<ICommandBus>();
         var file = Path.GetTempFileName();
