@@ -10,6 +10,7 @@ using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Contracts.Accounts;
+using Talneto.BaselineZ.Contracts.Projects;
 using Talneto.BaselineZ.Tests.Server;
 using Xunit;
 
@@ -112,6 +113,20 @@ public sealed class ConnectCommandTests(ServerStandInFixture server) : IClassFix
         Assert.Equal(found, connection.ConnectedServer);
         await WaitFor(() => connection.User is not null);
         return connection;
+    }
+
+    /// <summary>
+    /// Imports a project from a temporary file, raises the page's OnProjectsChanged and waits until
+    /// the project list holds it.
+    /// </summary>
+    internal static async Task<ProjectModel> ImportProjectAsync(IServiceContainer container)
+    {
+        var file = Path.GetTempFileName();
+        await File.WriteAllTextAsync(file, "project");
+        var (_, project) = await container.Resolve<ICommandBus>().SendAsync(new ProjectImportCommand(file));
+        container.Resolve<ClientRoot.WebPage>().Raised.OnNext("OnProjectsChanged");
+        await WaitFor(() => container.Resolve<IProjects>().Items.Any(x => x.Id == project.Id));
+        return project;
     }
 
     internal static async Task WaitFor(Func<bool> condition)

@@ -1,6 +1,5 @@
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.InformationPoints;
-using Talneto.BaselineZ.Client.Application.Commands.Projects;
 using Talneto.BaselineZ.Client.Application.Commands.Repository;
 using Talneto.BaselineZ.Client.Application.Commands.Sync;
 using Talneto.BaselineZ.Client.Application.Models;
@@ -26,11 +25,7 @@ public sealed class PublishTests(ServerStandInFixture server) : IClassFixture<Se
         using var container = ContainerFactory.CreateContainer<ClientRoot>();
         await ConnectCommandTests.ConnectAsync(container, server);
         var bus = container.Resolve<ICommandBus>();
-        var file = Path.GetTempFileName();
-        await File.WriteAllTextAsync(file, "project");
-        var (_, project) = await bus.SendAsync(new ProjectImportCommand(file));
-        container.Resolve<ClientRoot.WebPage>().Raised.OnNext("OnProjectsChanged");
-        await ConnectCommandTests.WaitFor(() => container.Resolve<IProjects>().Items.Any(x => x.Id == project.Id));
+        var project = await ConnectCommandTests.ImportProjectAsync(container);
 
         var well = new WellboreModel { Id = "well-1", Name = "Well A" };
         var (_, point) = await bus.SendAsync(new InformationPointAddCommand(well));

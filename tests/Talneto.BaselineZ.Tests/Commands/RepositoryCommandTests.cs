@@ -91,11 +91,7 @@ public sealed class RepositoryCommandTests(ServerStandInFixture server) : IClass
     private async Task<(string Project, IRepositoryCommit Commit)> CommitLocallyAsync(IServiceContainer container)
     {
         await ConnectCommandTests.ConnectAsync(container, server);
-        var file = Path.GetTempFileName();
-        await File.WriteAllTextAsync(file, "project");
-        var (_, project) = await container.Resolve<ICommandBus>().SendAsync(new ProjectImportCommand(file));
-        container.Resolve<ClientRoot.WebPage>().Raised.OnNext("OnProjectsChanged");
-        await ConnectCommandTests.WaitFor(() => container.Resolve<IProjects>().Items.Any(x => x.Id == project.Id));
+        var project = await ConnectCommandTests.ImportProjectAsync(container);
 
         using var repository = await container.Resolve<IRepositoryFactory>().Open(project.Id);
         var tree = new RepositoryTree("", [new MemoryBlob("note", "text/plain", Encoding.UTF8.GetBytes("local"))]);
