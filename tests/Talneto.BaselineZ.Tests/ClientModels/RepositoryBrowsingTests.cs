@@ -363,13 +363,4 @@ public class RepositoryBrowsingTests
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Active)));
         }
     }
-
-    private sealed class Logger : IBaselineZLogger
-    {
-        public void InfoMessage(string message) { }
-        public void WarningMessage(string message) { }
-        public void ErrorMessage(string message) { }
-        public void ShowWarning(string message) { }
-        public void ShowError(string message) { }
-    }
 }

@@ -82,15 +82,4 @@ internal sealed class ClientRoot : IModule
 
         public Task Refresh(bool hardRefresh = false) => Task.CompletedTask;
     }
-
-    private sealed class Logger : IBaselineZLogger
-    {
-        public void InfoMessage(string message) { }
-        public void WarningMessage(string message) { }
-        public void ErrorMessage(string message) { }
-        public void ShowWarning(string message) { }
-        public void ShowError(string message) { }
-    }
-
-    private sealed class AppInfo : BaseAppInfo;
 }

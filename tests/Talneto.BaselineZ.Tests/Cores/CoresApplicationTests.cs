@@ -47,17 +47,6 @@ public sealed class CoresApplicationTests : IDisposable
         }
     }
 
-    private sealed class Logger : IBaselineZLogger
-    {
-        public void InfoMessage(string message) { }
-        public void WarningMessage(string message) { }
-        public void ErrorMessage(string message) { }
-        public void ShowWarning(string message) { }
-        public void ShowError(string message) { }
-    }
-
-    private sealed class AppInfo : BaseAppInfo;
-
     private sealed class NoProjects : IProjects
     {
         public ProjectModel Active => null;

@@ -31,17 +31,6 @@ public sealed class MeshImportTests : IDisposable
         }
     }
 
-    private sealed class Logger : IBaselineZLogger
-    {
-        public void InfoMessage(string message) { }
-        public void WarningMessage(string message) { }
-        public void ErrorMessage(string message) { }
-        public void ShowWarning(string message) { }
-        public void ShowError(string message) { }
-    }
-
-    private sealed class AppInfo : BaseAppInfo;
-
     private readonly IServiceContainer m_container = ContainerFactory.CreateContainer<Root>();
     private readonly string m_folder = Directory.CreateTempSubdirectory("mesh-").FullName;
 

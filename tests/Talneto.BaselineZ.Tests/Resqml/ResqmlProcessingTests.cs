@@ -6,7 +6,6 @@ using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
-using Talneto.BaselineZ.Contracts;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
@@ -111,12 +110,5 @@ public sealed class ResqmlProcessingTests : IDisposable
             // The UI's optimization service (part 010) is the host's; this one keeps every cell.
             registration.Register<IOptimizationService, NoUpscaling>(Lifetime.Singleton);
         }
-    }
-
-    private sealed class NoUpscaling : IOptimizationService
-    {
-        public UpscaleDto CalculateSeismic(int startI, int startJ, int startK, int endI, int endJ, int endK, int bytesPerVoxel) => new(1, 1, 1);
-        public UpscaleDto CalculateGrid3D(int startI, int startJ, int startK, int endI, int endJ, int endK) => new(1, 1, 1);
-        public Upscale2DDto CalculateGrid2D(int startI, int startJ, int endI, int endJ) => new(1, 1);
     }
 }

@@ -286,15 +286,6 @@ public sealed class SegyTests : IDisposable
         }
     }
 
-    private sealed class AppInfo : BaseAppInfo;
-
-    private sealed class NoUpscaling : IOptimizationService
-    {
-        public UpscaleDto CalculateSeismic(int startI, int startJ, int startK, int endI, int endJ, int endK, int bytesPerVoxel) => new(1, 1, 1);
-        public UpscaleDto CalculateGrid3D(int startI, int startJ, int startK, int endI, int endJ, int endK) => new(1, 1, 1);
-        public Upscale2DDto CalculateGrid2D(int startI, int startJ, int endI, int endJ) => new(1, 1);
-    }
-
     public void Dispose()
     {
         foreach (var file in m_files)
