@@ -7,6 +7,7 @@ namespace FellowOakDicom.Imaging;
 public class DicomImage
 {
     private readonly DicomDataset m_dataset;
+    private double[]? m_modalityValues;
 
     public DicomImage(string fileName)
     {
@@ -19,7 +20,7 @@ public class DicomImage
         }
         else if (!IsRgb)
         {
-            var values = GetModalityValues();
+            var values = ModalityValues;
             var min = values.Length == 0 ? 0 : values.Min();
             var max = values.Length == 0 ? 0 : values.Max();
             WindowWidth = Math.Max(max - min, 1);
@@ -36,6 +37,9 @@ public class DicomImage
     private int Height => m_dataset.GetValues<ushort>(DicomTag.Rows)[0];
 
     private bool IsRgb => m_dataset.Contains(DicomTag.PhotometricInterpretation) && m_dataset.GetString(DicomTag.PhotometricInterpretation) == "RGB";
+
+    // Decoded once: the dataset does not change after the file is read.
+    private double[] ModalityValues => m_modalityValues ??= GetModalityValues();
 
     public IImage RenderImage()
     {
@@ -62,7 +66,7 @@ public class DicomImage
             return new RenderedImage(Width, Height, bgra);
         }
 
-        var values = GetModalityValues();
+        var values = ModalityValues;
         var inverted = m_dataset.Contains(DicomTag.PhotometricInterpretation) && m_dataset.GetString(DicomTag.PhotometricInterpretation) == "MONOCHROME1";
         var low = WindowCenter - 0.5 - (WindowWidth - 1) / 2;
         var high = WindowCenter - 0.5 + (WindowWidth - 1) / 2;
