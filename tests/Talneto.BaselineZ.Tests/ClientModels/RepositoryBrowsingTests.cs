@@ -317,7 +317,7 @@ public class RepositoryBrowsingTests
             registration.AddModule<Talneto.BaselineZ.Client.Infrastructure.Module>();
             registration.AddModule<Talneto.BaselineZ.Client.Application.Module>();
             registration.AddBaselineZSolutionService();
-            CoreParts.Register(registration);
+            registration.AddModule<Talneto.BaselineZ.Client.Core.Module>();
             registration.Register<IActiveProjectWatcher>(_ => Watcher, Lifetime.Singleton);
             registration.Register<IProjects>(_ => Projects, Lifetime.Singleton);
             registration.Register<IBaselineZLogger, Logger>(Lifetime.Singleton);
@@ -362,14 +362,5 @@ public class RepositoryBrowsingTests
             Active = project;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Active)));
         }
-    }
-
-    private sealed class Logger : IBaselineZLogger
-    {
-        public void InfoMessage(string message) { }
-        public void WarningMessage(string message) { }
-        public void ErrorMessage(string message) { }
-        public void ShowWarning(string message) { }
-        public void ShowError(string message) { }
     }
 }

@@ -1,6 +1,5 @@
 using Talneto.BaselineZ.Client.Application.Client;
 using Talneto.BaselineZ.Client.Application.Commands.InformationPoints;
-using Talneto.BaselineZ.Client.Application.Commands.Projects;
 using Talneto.BaselineZ.Client.Application.Commands.Repository;
 using Talneto.BaselineZ.Client.Application.Commands.Sync;
 using Talneto.BaselineZ.Client.Application.Models;
@@ -8,7 +7,6 @@ using Talneto.BaselineZ.Client.Application.Registration;
 using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Core.Handlers.Sync;
 using Talneto.BaselineZ.Client.Infrastructure.Commands;
-using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.Registration.LightInject;
 using Talneto.BaselineZ.Tests.ClientModels;
 using Talneto.BaselineZ.Tests.Server;
@@ -21,25 +19,13 @@ namespace Talneto.BaselineZ.Tests.Commands;
 [Collection("Repository folder")]
 public sealed class PublishTests(ServerStandInFixture server) : IClassFixture<ServerStandInFixture>
 {
-    private sealed class Root : IModule
-    {
-        public void Configure(IServiceRegistration registration)
-        {
-            registration.AddModule<ClientRoot>();
-        }
-    }
-
     [Fact]
     public async Task Behind_the_gate_the_built_tree_is_committed_pushed_and_pulled_back_equal()
     {
-        using var container = ContainerFactory.CreateContainer<Root>();
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
         await ConnectCommandTests.ConnectAsync(container, server);
         var bus = container.Resolve<ICommandBus>();
-        var file = Path.GetTempFileName();
-        await File.WriteAllTextAsync(file, "project");
-        var (_, project) = await bus.SendAsync(new ProjectImportCommand(file));
-        container.Resolve<ClientRoot.WebPage>().Raised.OnNext("OnProjectsChanged");
-        await ConnectCommandTests.WaitFor(() => container.Resolve<IProjects>().Items.Any(x => x.Id == project.Id));
+        var project = await ConnectCommandTests.ImportProjectAsync(container);
 
         var well = new WellboreModel { Id = "well-1", Name = "Well A" };
         var (_, point) = await bus.SendAsync(new InformationPointAddCommand(well));
