@@ -29,9 +29,10 @@ public sealed class CoresApplicationTests : IDisposable
 {
     /// <summary>
     /// The container as the Cores program builds it for these jobs: the infrastructure module, the
-    /// model query and processing lines of Client.Core's module (that module waits on parts not yet
-    /// built), what the host gives (a logger, the application's information, a project list with
-    /// no active project), and the Cores application module.
+    /// model query and processing lines of Client.Core's module (the whole module wants the signed-in
+    /// connection of the host, which these jobs do not use), what the host gives (a logger, the
+    /// application's information, a project list with no active project), and the Cores
+    /// application module.
     /// </summary>
     private sealed class CoresRoot : IModule
     {

@@ -263,11 +263,10 @@ public sealed class SegyTests : IDisposable
     }
 
     /// <summary>
-    /// The container as the program builds it for SEG-Y: the infrastructure and application modules,
-    /// the lines of Client.Core's module that the volume processor needs (that module waits on parts
-    /// not yet built), what the host gives (the application's information; an optimization service
-    /// that never upscales in place of 010's), and what 015's SeismicModule adds: 014's Seismic module
-    /// and the reader, as FormatRegistration registers it.
+    /// The container as the program builds it for SEG-Y: the infrastructure, application and
+    /// Client.Core modules, what the host gives (the application's information; an optimization
+    /// service that never upscales in place of 010's), and what 015's SeismicModule adds: 014's
+    /// Seismic module and the reader, as FormatRegistration registers it.
     /// </summary>
     private sealed class SeismicRoot : IModule
     {
@@ -275,11 +274,9 @@ public sealed class SegyTests : IDisposable
         {
             registration.AddModule<global::Talneto.BaselineZ.Client.Infrastructure.Module>();
             registration.AddModule<global::Talneto.BaselineZ.Client.Application.Module>();
+            registration.AddModule<global::Talneto.BaselineZ.Client.Core.Module>();
             registration.Register<IApplicationInformation>(_ => new AppInfo(), Lifetime.Singleton);
             registration.Register<IOptimizationService, NoUpscaling>(Lifetime.Singleton);
-            registration.Register<IProcessingService, ProcessingService>(Lifetime.Shared);
-            registration.Register<ISeismicVolumeSimplifierSettingsStorage, SeismicVolumeSimplifierSettingsStorage>(Lifetime.Shared);
-            registration.Register<ISeismicVolumeSimplifierService, SeismicVolumeSimplifierService>(Lifetime.Singleton);
             registration.AddModule<global::Talneto.BaselineZ.Formats.Application.Seismic.Module>();
             registration.Register<SegyFormatReader>(Lifetime.Singleton);
             registration.Register<IFormatReader>(x => x.Resolve<SegyFormatReader>(), Lifetime.Singleton);
