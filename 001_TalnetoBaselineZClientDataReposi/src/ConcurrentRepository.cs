@@ -128,14 +128,17 @@ namespace Talneto.BaselineZ.Client.Data.Repository
 
             // The cast holds only if every factory stored under one caller name returns the same
             // TResult.
-            return (Task<TResult>)m_tasks.GetOrAdd(caller, x =>
+            var starter = new Task<Task<TResult>>(() => taskFactory(m_repo));
+            var task = starter.Unwrap();
+            var stored = m_tasks.GetOrAdd(caller, task);
+            if (stored == task)
             {
-                var task = taskFactory(m_repo);
                 // Runs whether the task succeeds, faults or is cancelled, so a failed run is not
-                // reused by later callers.
-                task.ContinueWith(t => m_tasks.TryRemove(x, out var _), TaskContinuationOptions.ExecuteSynchronously);
-                return task;
-            });
+                // reused by later callers; only this task's own entry is removed.
+                task.ContinueWith(t => m_tasks.TryRemove(new KeyValuePair<string, Task>(caller, task)), TaskContinuationOptions.ExecuteSynchronously);
+                starter.RunSynchronously();
+            }
+            return (Task<TResult>)stored;
         }
     }
 }
