@@ -63,15 +63,22 @@ namespace Talneto.BaselineZ.Client.Data.Repository
             if (m_downloads.ContainsKey(strHash) || !FileSource.FileExists(blobPath))
             {
                 // GetOrAdd merges concurrent reads of one hash onto a single download.
-                await m_downloads.GetOrAdd(strHash, async x => {
+                var download = m_downloads.GetOrAdd(strHash, async x => {
                 
                     var content = await m_RemoteSource.ReadBlobAsync(hash);
 				    await WriteBlobsAsync(WriteMode.Commit, new [] { (hash, content) });
-
-                    // Removed only on success; a failed download stays in the dictionary and later
-                    // reads of that hash rethrow its fault.
-                    m_downloads.TryRemove(x, out var _);
                 });
+                try
+                {
+                    await download;
+                }
+                finally
+                {
+                    // Removed on success or failure once the download has ended (also when it
+                    // ended before GetOrAdd stored it), so a later read of a failed hash starts a
+                    // new download.
+                    m_downloads.TryRemove(new KeyValuePair<string, Task>(strHash, download));
+                }
             }
 
 			return await base.ReadContentAsync(hash);
