@@ -87,13 +87,17 @@ namespace Talneto.BaselineZ.Client.Data.Repository
         {
             try
             {
-                // Any failure while reading the head, including a missing head or a transport
-                // error, is reported as the empty commit reference instead of an exception, so
-                // callers cannot tell an empty repository from a failed read.
+                // A missing head is reported as the empty commit reference instead of an
+                // exception; any other failure, such as a transport error, is rethrown.
                 return await ReadAsync<ReferenceT>(HeadPath);
             }
             catch
             {
+                if (await ContainsAsync(HeadPath))
+                {
+                    throw;
+                }
+
                 return Empty.CommitReference;
             }
         }
