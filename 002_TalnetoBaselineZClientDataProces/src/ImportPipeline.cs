@@ -64,9 +64,9 @@ namespace Talneto.BaselineZ.Client.Data.Processing
         /// <param name="context">Import context</param>
         public Task<T> Import<T>(IImportContext context)
         {
-            // Single throws when no importer, or more than one, accepts the context, so exactly
-            // one must match.
-            return ImportObject<T>( GetAffinedImporters(typeof (T)).Single(x=>x.CanImport(context)), context);
+            // Uses the highest-affinity importer that accepts the context; First throws when none
+            // accepts it.
+            return ImportObject<T>( GetAffinedImporters(typeof (T)).First(x=>x.CanImport(context)), context);
         }
 
         #endregion

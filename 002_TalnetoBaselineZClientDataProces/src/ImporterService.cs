@@ -86,7 +86,7 @@ namespace Talneto.BaselineZ.Client.Data.Processing
             var pipeline = new ImportPipeline(m_importers);
             var context = new ImportContext(pipeline,  folderObj);
 
-            // Checked first because Import uses Single and would throw when no importer matches.
+            // Checked first because Import uses First and would throw when no importer matches.
             if (!pipeline.CanImport(typeof(T), context))
                 return default(T);
 
