@@ -104,7 +104,7 @@ namespace Talneto.BaselineZ.Data.Geometry
                 // Magnitudes below 2^2, including zero, keep only the sign bit.
                 return (byte)sign;
             }
-            if (exponent > Mf)
+            if (exponent >= Mf)
             {
                 // Nan and Inf Exponent is represented with all bits being one
                 return (byte)(sign | 120);
