@@ -47,7 +47,14 @@ internal sealed partial class Projects : DynamicBase, IProjects
 			.Merge(connection.WhenAnyValue(x => x.User).DistinctUntilChanged(x => x?.Id))
 			.Throttle(TimeSpan.FromMilliseconds(200))
 			.ObserveOn(BzApp.MainThreadScheduler)
-			.Select(Refresh)
+			.Select(x => Observable.FromAsync(() => Refresh(x), BzApp.MainThreadScheduler)
+				.Catch((Exception e) =>
+				{
+					// A failed refresh is traced and the next trigger refreshes again.
+					System.Diagnostics.Trace.TraceError(e.ToString());
+					return Observable.Empty<System.Reactive.Unit>();
+				}))
+			.Concat()
 			.Subscribe()
 			.DisposeWith(m_cleanup);
 	}
