@@ -70,9 +70,9 @@ internal static class AssimpFileValidator
                 // material, not necessarily scene material 2.
                 string name = string.IsNullOrWhiteSpace(x.Name) ? $"Material {index + 1}" : x.Name;
 
-                // This starts as true, so a material with no diffuse texture at all is reported as
-                // having one, with an empty path.
-                bool hasTextureDiffuse = true;
+                // This starts as false, so a material with no diffuse texture at all is reported
+                // without one, with an empty path.
+                bool hasTextureDiffuse = false;
 
                 string texturePath = string.Empty;
 
