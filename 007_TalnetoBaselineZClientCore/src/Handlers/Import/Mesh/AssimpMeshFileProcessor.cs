@@ -118,15 +118,15 @@ internal sealed class AssimpMeshFileProcessor
         // currentIndex counts only materials that have a diffuse texture.
         int currentIndex = 0;
 
-        // The lookup selects the material at materialIndex among textured materials only, and
-        // otherwise keeps scene.Materials[materialIndex].
+        // The lookup selects the textured material at scene index materialIndex, and otherwise
+        // keeps scene.Materials[materialIndex].
         for (int i = 0; i < scene.MaterialCount; i++)
         {
             var mat = scene.Materials[i];
 
             if (mat.HasTextureDiffuse)
             {
-                if (currentIndex == materialIndex)
+                if (i == materialIndex)
                 {
                     material = mat;
                 }
@@ -141,6 +141,7 @@ internal sealed class AssimpMeshFileProcessor
         }
 
         Image? image = null;
+        MemoryStream? ms = null;
 
         try
         {
@@ -153,7 +154,7 @@ internal sealed class AssimpMeshFileProcessor
                 // texel data falls through to the file lookup.
                 if (embedded.CompressedData is not null)
                 {
-                    using MemoryStream ms = new(embedded.CompressedData);
+                    ms = new(embedded.CompressedData);
                     image = Image.FromStream(ms);
                 }
             }
@@ -170,6 +171,7 @@ internal sealed class AssimpMeshFileProcessor
         {
             // The image is disposed only after GetTextureData has re-encoded it.
             image?.Dispose();
+            ms?.Dispose();
         }
     }
 }
