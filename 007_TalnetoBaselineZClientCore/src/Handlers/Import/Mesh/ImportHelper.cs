@@ -118,9 +118,15 @@ internal static class ImportHelper
     /// <returns>true if the texture file exists at the resolved path; otherwise, false.</returns>
     public static bool FindTextureFile(string meshFile, string textureFile, out string path)
     {
-        // Directory parts of the reference are dropped, so only the file name is looked for, first
-        // in the current working directory.
-        path = Path.GetFileName(textureFile.Trim('\\', '\"'));
+        // The reference is tried as given first, absolute or relative to the current working
+        // directory, then by its file name alone.
+        string reference = textureFile.Trim('\\', '\"');
+        path = reference;
+
+        if (!File.Exists(path))
+        {
+            path = Path.GetFileName(reference);
+        }
 
         if (!File.Exists(path))
         {
@@ -128,8 +134,13 @@ internal static class ImportHelper
 
             if (!string.IsNullOrEmpty(dir))
             {
-                // Next the file name is tried beside the mesh file.
-                path = Path.Combine(dir, path);
+                // Next the reference is tried relative to the mesh file, then the file name beside it.
+                path = Path.Combine(dir, reference);
+
+                if (!File.Exists(path))
+                {
+                    path = Path.Combine(dir, Path.GetFileName(reference));
+                }
             }
         }
 
