@@ -115,8 +115,8 @@ internal static class ObjFileValidator
                         if (colorMap.TryGetValue(currentMaterial, out var col) &&
                             float.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, ObjMeshFileProcessor.Inv, out var dVal))
                         {
-                            // The Tr value goes straight into alpha: 0.25 gives 63.
-                            colorMap[currentMaterial] = new ColorModel(col.R, col.G, col.B, (byte)(dVal * 255));
+                            // One minus the Tr value goes into alpha: 0.25 gives 191.
+                            colorMap[currentMaterial] = new ColorModel(col.R, col.G, col.B, (byte)((1 - dVal) * 255));
                         }
 
                         break;
