@@ -113,7 +113,7 @@ internal sealed class ObjMeshFileProcessor
             }
         };
 
-        var dictId = new Dictionary<int, int>(uvs.Count);
+        var dictId = new Dictionary<(int, int), int>(uvs.Count);
         var id = 0;
         foreach (var (Ids, Uvs) in triangles)
         {
@@ -122,17 +122,18 @@ internal sealed class ObjMeshFileProcessor
             {
                 //Scan if vertex already exists
                 var vId = Uvs[i];
-                if (!dictId.TryGetValue(vId, out var newId))
+                var key = (Ids[i], vId);
+                if (!dictId.TryGetValue(key, out var newId))
                 {
                     //Vertex doesn't exist: Add vertex
                     var node = nodes[Ids[i] - 1];
                     mesh.Trimesh.Vertices.Add(node);
 
-                    var uv = uvs[vId - 1];
+                    var uv = vId > 0 ? uvs[vId - 1] : new float2T();
                     mesh.Uvs.Add(uv);
 
                     newId = id++;
-                    dictId[vId] = newId;
+                    dictId[key] = newId;
                 }
 
                 tris[i] = newId;
@@ -203,11 +204,11 @@ internal sealed class ObjMeshFileProcessor
 
         private static (int v, int t) GetTriangleId(string id)
         {
-            var triangleIds = id.Split('/', StringSplitOptions.RemoveEmptyEntries);
+            var triangleIds = id.Split('/');
             if (triangleIds.Length == 0) return (-1, -1);
 
             var vertexIndex = Convert.ToInt32(triangleIds[0]);
-            var textureIndex = Convert.ToInt32(triangleIds[1]);
+            var textureIndex = triangleIds.Length > 1 && triangleIds[1].Length > 0 ? Convert.ToInt32(triangleIds[1]) : 0;
 
             return new ValueTuple<int, int>(vertexIndex, textureIndex);
         }
