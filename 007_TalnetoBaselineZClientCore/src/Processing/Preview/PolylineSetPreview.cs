@@ -4,6 +4,7 @@ using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Client.Infrastructure.Enums;
 using Talneto.BaselineZ.Data.Domain;
 using Talneto.BaselineZ.Data.Geometry.Unity;
+using System.Globalization;
 
 namespace Talneto.BaselineZ.Client.Core.Processing.Preview;
 
@@ -35,13 +36,13 @@ internal class PolylineSetPreview : ModelPreviewBase<PolylineSetT, SurfaceModel>
         // ZMax becomes 0, so with neither present the range is 0 to 0.
         if (entity.TryGetMetadata("TextureId", out var textureId))
         {
-            // double.TryParse without a culture uses the current culture, so the decimal separator
-            // depends on the machine's settings.
-            var xmin = entity.TryGetMetadata("ZMin", out var zminString) && double.TryParse(zminString, out var xminDouble)
+            // double.TryParse uses the invariant culture, so the decimal separator does not
+            // depend on the machine's settings.
+            var xmin = entity.TryGetMetadata("ZMin", out var zminString) && double.TryParse(zminString, NumberStyles.Float, CultureInfo.InvariantCulture, out var xminDouble)
                 ? xminDouble
                 : 0;
             
-            var xmax = entity.TryGetMetadata("ZMax", out var zmaxString) && double.TryParse(zmaxString, out var xmaxDouble)
+            var xmax = entity.TryGetMetadata("ZMax", out var zmaxString) && double.TryParse(zmaxString, NumberStyles.Float, CultureInfo.InvariantCulture, out var xmaxDouble)
                 ? xmaxDouble
                 : 0;
             
