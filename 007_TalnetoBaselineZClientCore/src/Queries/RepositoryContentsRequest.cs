@@ -66,7 +66,7 @@ internal sealed class RepositoryContentsRequest : Talneto.BaselineZ.Client.Infra
 
                 // Re-parents an information point onto its target model, but only when the target
                 // was loaded earlier in order; otherwise the existing grandparent is kept.
-                if (item.Model is InformationPointModel point)
+                if (item.Model is InformationPointModel point && point.Parent != null)
                     point.Parent.Parent = models.Where(x => x.Model.Id == point.TargetId).Select(x => x.Model).DefaultIfEmpty(point.Parent.Parent).FirstOrDefault();
             }
 
