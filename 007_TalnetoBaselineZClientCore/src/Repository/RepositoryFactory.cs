@@ -6,6 +6,7 @@ using Talneto.BaselineZ.Client.Data.Repository.Net.Http;
 using Talneto.BaselineZ.Data.Net;
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -50,10 +51,20 @@ internal sealed class RepositoryFactory : IRepositoryFactory
 
         // The lazy flag only matters on the first open; later callers get the storage kind chosen
         // then.
-        var repo = m_cache.GetOrAdd(project, id => new Lazy<Task<ConcurrentRepository>>(() => GetRepository(m_connection.ConnectedServer, id, lazy), LazyThreadSafetyMode.ExecutionAndPublication)).Value;
-        // Skips the await when the task is already done; a faulted task stays cached and rethrows
-        // on every later open.
-        var target = repo.IsCompleted ? repo.Result : await repo;
+        var entry = m_cache.GetOrAdd(project, id => new Lazy<Task<ConcurrentRepository>>(() => GetRepository(m_connection.ConnectedServer, id, lazy), LazyThreadSafetyMode.ExecutionAndPublication));
+        var repo = entry.Value;
+        // Skips the await when the task is already done; a faulted task is dropped from the cache
+        // so a later open tries again.
+        ConcurrentRepository target;
+        try
+        {
+            target = repo.IsCompleted ? repo.Result : await repo;
+        }
+        catch
+        {
+            m_cache.TryRemove(new KeyValuePair<string, Lazy<Task<ConcurrentRepository>>>(project, entry));
+            throw;
+        }
         target.Open(lazy);
 
         return target;
