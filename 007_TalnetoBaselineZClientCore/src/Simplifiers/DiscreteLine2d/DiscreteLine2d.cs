@@ -24,8 +24,8 @@ public class DiscreteLine2d
     }
 
     /// <summary>
-    /// Keeps the first point of each run of equal Y values. The loop stops one before the end, so
-    /// the final point is never kept and a single-point line comes back empty.
+    /// Keeps the first point of each run of equal Y values. The loop covers every point, so a
+    /// final Y change and a single-point line are kept.
     /// </summary>
     private DiscreteLine2d Simplify(List<DiscretePoint2d> inputPoints)
     {
@@ -35,7 +35,7 @@ public class DiscreteLine2d
         // int.MinValue as a start value forces the first point in, unless its Y is int.MinValue
         // too.
         var last = int.MinValue;
-        for (int i = 0; i < theCount - 1; i++)
+        for (int i = 0; i < theCount; i++)
         {
             var point = inputPoints[i];
             var current = point.Y;
