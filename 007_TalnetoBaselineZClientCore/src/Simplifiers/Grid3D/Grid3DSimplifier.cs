@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Data.Query;
@@ -233,12 +234,12 @@ internal sealed class Grid3DSimplifier : IGrid3DSimplifier
                     {
                         if (tokens.Length >= 6)
                         {
-                            var x1 = Convert.ToDouble(tokens[0]);
-                            var y1 = Convert.ToDouble(tokens[1]);
-                            var z1 = Convert.ToDouble(tokens[2]);
-                            var x2 = Convert.ToDouble(tokens[3]);
-                            var y2 = Convert.ToDouble(tokens[4]);
-                            var z2 = Convert.ToDouble(tokens[5]);
+                            var x1 = Convert.ToDouble(tokens[0], CultureInfo.InvariantCulture);
+                            var y1 = Convert.ToDouble(tokens[1], CultureInfo.InvariantCulture);
+                            var z1 = Convert.ToDouble(tokens[2], CultureInfo.InvariantCulture);
+                            var x2 = Convert.ToDouble(tokens[3], CultureInfo.InvariantCulture);
+                            var y2 = Convert.ToDouble(tokens[4], CultureInfo.InvariantCulture);
+                            var z2 = Convert.ToDouble(tokens[5], CultureInfo.InvariantCulture);
 
                             ret.AddRange([x1, y1, z1, x2, y2, z2]);
                         }
@@ -259,7 +260,7 @@ internal sealed class Grid3DSimplifier : IGrid3DSimplifier
         var seq = 0;
         foreach (var coord in coords)
         {
-            file.Write(coord.X + seperator + coord.Y + seperator + coord.Z + seperator);
+            file.Write(FormattableString.Invariant($"{coord.X}{seperator}{coord.Y}{seperator}{coord.Z}{seperator}"));
             seq++;
             if (seq % 2 == 0)
             {
@@ -281,7 +282,7 @@ internal sealed class Grid3DSimplifier : IGrid3DSimplifier
         var seq = 0;
         foreach (var corn in zcornsCropped)
         {
-            file.Write(corn + seperator);
+            file.Write(FormattableString.Invariant($"{corn}{seperator}"));
             seq++;
             if (seq % 10 == 0)
             {
@@ -323,7 +324,7 @@ internal sealed class Grid3DSimplifier : IGrid3DSimplifier
             var coord1 = coords[i];
             var coord2 = coords[i + 1];
 
-            file.WriteLine($"{coord1.X:0.00} {coord1.Y:0.00} {coord1.Z:0.00} {coord2.X:0.00} {coord2.Y:0.00} {coord2.Z:0.00} ");
+            file.WriteLine(FormattableString.Invariant($"{coord1.X:0.00} {coord1.Y:0.00} {coord1.Z:0.00} {coord2.X:0.00} {coord2.Y:0.00} {coord2.Z:0.00} "));
         }
 
         file.WriteLine("/");
@@ -334,7 +335,7 @@ internal sealed class Grid3DSimplifier : IGrid3DSimplifier
         int seq = 0;
         for (int i = 0; i < zcorns.Count; i++)
         {
-            file.Write($"{zcorns[i]:0.00} ");
+            file.Write(FormattableString.Invariant($"{zcorns[i]:0.00} "));
             seq++;
 
             // Six values per row, and the final "/" closes the keyword even when the last row is
