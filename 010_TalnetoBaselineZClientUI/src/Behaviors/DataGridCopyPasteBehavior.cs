@@ -14,18 +14,28 @@ namespace Talneto.BaselineZ.Client.UI.Behaviors;
 public class DataGridCopyPasteBehavior
     : Behavior<DataGrid>
 {
+    private CommandBinding? m_pasteBinding;
+
     protected override void OnAttached()
     {
         // Copied text carries no header row, so a copied block can be pasted straight back.
         AssociatedObject.ClipboardCopyMode
             = DataGridClipboardCopyMode.ExcludeHeader;
 
-        // The binding is registered for the whole DataGrid class, so it also handles grids without
-        // this behaviour; the source check below tells them apart.
-        CommandManager.RegisterClassCommandBinding(
-            typeof(DataGrid),
-            new CommandBinding(ApplicationCommands.Paste,
-                OnPastingFromClipboard));
+        // The binding is added to this grid only, so grids without this behaviour keep their own
+        // paste.
+        m_pasteBinding
+            = new CommandBinding(ApplicationCommands.Paste,
+                OnPastingFromClipboard);
+
+        AssociatedObject.CommandBindings.Add(
+            m_pasteBinding);
+    }
+
+    protected override void OnDetaching()
+    {
+        AssociatedObject.CommandBindings.Remove(
+            m_pasteBinding);
     }
 
     private void OnPastingFromClipboard(
@@ -43,9 +53,14 @@ public class DataGridCopyPasteBehavior
         var pasteToNewRow
             = false;
 
-        // When there is no current item the index is -1, and the row loop then starts at -1.
+        // When there is no current item the index is -1, and there is no row to paste into.
         var selectedIndex
             = dataGrid.Items.IndexOf(dataGrid.CurrentItem);
+
+        if (selectedIndex < 0)
+        {
+            return;
+        }
 
         var endRow
             = dataGrid.Items.Count - 1;
@@ -54,7 +69,7 @@ public class DataGridCopyPasteBehavior
         // current column's display position.
         var startColumn
             = dataGrid.SelectionUnit is not DataGridSelectionUnit.FullRow
-                ? dataGrid.CurrentColumn.DisplayIndex
+                ? dataGrid.CurrentColumn?.DisplayIndex ?? 0
                 : 0;
 
         // Rows beyond the grid's end are dropped, so three clipboard rows pasted at the last of
