@@ -21,6 +21,7 @@ namespace Talneto.BaselineZ.Client.UI.Controls.Optimization
     {
         private readonly ISeismicVolumeSimplifierSettingsStorage m_seismicVolumeSimplifierSettingsStorage;
         private readonly IOptimizationService m_optimizationService;
+        private bool m_applyingStoredSettings;
 
         private readonly List<string> m_storageTypeOptions = new()
         {
@@ -46,7 +47,10 @@ namespace Talneto.BaselineZ.Client.UI.Controls.Optimization
                 {
                     UpdateNCellsClipped();
                     UpdateNCellsOptimized();
-                    WriteToStorage();
+                    if (!m_applyingStoredSettings)
+                    {
+                        WriteToStorage();
+                    }
                 });
             this.WhenAnyValue(x => x.StartI).Subscribe(_ => { UpdateNCellsClipped(); });
             this.WhenAnyValue(x => x.StartJ).Subscribe(_ => { UpdateNCellsClipped(); });
@@ -70,10 +74,20 @@ namespace Talneto.BaselineZ.Client.UI.Controls.Optimization
             this.WhenAnyValue(x => x.OriginalEndJ).Subscribe(x => { EndJ = x ?? 0; });
             this.WhenAnyValue(x => x.OriginalEndK).Subscribe(x => { EndK = x ?? 0; });
 
-            // Dims and storage update only follow the optimized count, so a change in bounds or
-            // steps that leaves the count equal leaves Dim values and stored settings stale.
-            this.WhenAnyValue(x => x.NCellsOptimized)
-                .Where(_ => SeismicVolumeId != null)
+            // Dims and storage update follow the optimized count and every bound and step, so a
+            // change that leaves the count equal still refreshes Dim values and stored settings.
+            Observable.Merge(
+                    this.WhenAnyValue(x => x.NCellsOptimized).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.StartI).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.StartJ).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.StartK).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.EndI).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.EndJ).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.EndK).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.UpscaleI).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.UpscaleJ).Select(_ => Unit.Default),
+                    this.WhenAnyValue(x => x.UpscaleK).Select(_ => Unit.Default))
+                .Where(_ => SeismicVolumeId != null && !m_applyingStoredSettings)
                 .Subscribe(_ =>
                 {
                     UpdateDims();
@@ -81,22 +95,32 @@ namespace Talneto.BaselineZ.Client.UI.Controls.Optimization
                 });
 
             // Loading stored settings re-sets every bound, and each assignment fires its own
-            // recount; ends are still clamped by the current Original sizes.
+            // recount; ends are still clamped by the current Original sizes. Storage is not
+            // written while stored values are applied, so it keeps them as saved.
             this.WhenAnyValue(x => x.SeismicVolumeId)
                 .Select(x => x == null ? null : seismicVolumeSimplifierSettingsStorage.Get(x))
                 .Where(x => x != null)
                 .Subscribe(x =>
                 {
-                    StartI = x!.StartI;
-                    StartJ = x.StartJ;
-                    StartK = x.StartK;
-                    EndI = x.EndI;
-                    EndJ = x.EndJ;
-                    EndK = x.EndK;
-                    UpscaleI = x.UpscaleI;
-                    UpscaleJ = x.UpscaleJ;
-                    UpscaleK = x.UpscaleK;
-                    StorageTypeConvert = x.StorageTypeConvert;
+                    m_applyingStoredSettings = true;
+                    try
+                    {
+                        StartI = x!.StartI;
+                        StartJ = x.StartJ;
+                        StartK = x.StartK;
+                        EndI = x.EndI;
+                        EndJ = x.EndJ;
+                        EndK = x.EndK;
+                        UpscaleI = x.UpscaleI;
+                        UpscaleJ = x.UpscaleJ;
+                        UpscaleK = x.UpscaleK;
+                        StorageTypeConvert = x.StorageTypeConvert;
+                    }
+                    finally
+                    {
+                        m_applyingStoredSettings = false;
+                    }
+                    UpdateDims();
                 });
 
             Reset = Command.Create(DoReset);
