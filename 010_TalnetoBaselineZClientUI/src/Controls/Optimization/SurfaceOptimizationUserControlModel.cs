@@ -15,6 +15,7 @@ public class SurfaceOptimizationUserControlModel : DynamicBase
 {
     private readonly ISurfaceSimplifierSettingsStorage m_surfaceSimplifierSettingsStorage;
     private readonly IOptimizationService m_optimizationService;
+    private bool m_applyingStoredSettings;
 
     public SurfaceOptimizationUserControlModel(ISurfaceSimplifierSettingsStorage surfaceSimplifierSettingsStorage, IOptimizationService optimizationService)
     {
@@ -26,14 +27,24 @@ public class SurfaceOptimizationUserControlModel : DynamicBase
             .Where(x => x is not null)
             .Subscribe(x =>
             {
-                StartI = x!.StartI;
-                StartJ = x.StartJ;
-                // EndI and EndJ are clamped against the current original extents, so a stored end
-                // beyond them is cut down.
-                EndI = x.EndI;
-                EndJ = x.EndJ;
-                UpscaleI = x.UpscaleI;
-                UpscaleJ = x.UpscaleJ;
+                // Storage is not written while stored values are applied, so it keeps them as saved.
+                m_applyingStoredSettings = true;
+                try
+                {
+                    StartI = x!.StartI;
+                    StartJ = x.StartJ;
+                    // EndI and EndJ are clamped against the current original extents, so a stored end
+                    // beyond them is cut down.
+                    EndI = x.EndI;
+                    EndJ = x.EndJ;
+                    UpscaleI = x.UpscaleI;
+                    UpscaleJ = x.UpscaleJ;
+                }
+                finally
+                {
+                    m_applyingStoredSettings = false;
+                }
+                UpdateDims();
             });
 
         this.WhenAnyValue(x => x.StartI).Subscribe(_ => UpdateNCellsClipped());
@@ -51,10 +62,16 @@ public class SurfaceOptimizationUserControlModel : DynamicBase
         this.WhenAnyValue(x => x.OriginalEndI).Subscribe(x => EndI = x!.GetValueOrDefault());
         this.WhenAnyValue(x => x.OriginalEndJ).Subscribe(x => EndJ = x!.GetValueOrDefault());
 
-        // Dimensions are recomputed and settings saved only when the optimized cell count changes
-        // and a surface is selected; an edit that leaves the count unchanged is not saved.
-        this.WhenAnyValue(x => x.NCellsOptimized)
-            .Where(_ => SurfaceId is not null)
+        // Dimensions are recomputed and settings saved whenever a range or factor changes and a
+        // surface is selected.
+        Observable.Merge(
+                this.WhenAnyValue(x => x.StartI),
+                this.WhenAnyValue(x => x.StartJ),
+                this.WhenAnyValue(x => x.EndI),
+                this.WhenAnyValue(x => x.EndJ),
+                this.WhenAnyValue(x => x.UpscaleI),
+                this.WhenAnyValue(x => x.UpscaleJ))
+            .Where(_ => SurfaceId is not null && !m_applyingStoredSettings)
             .Subscribe(_ =>
             {
                 UpdateDims();
