@@ -28,9 +28,8 @@ internal sealed class PostClipboard : ICreatePost
 		if (Clipboard.ContainsImage())
 		{
 			var image = GetImageStreamFromClipboard();
-			if (image == null)
-				return null;
-			command.Attachments = [new StreamFile($"clipboard {DateTime.Now:yyyyMMdd-HHmmss}.jpg", image)];
+			if (image != null)
+				command.Attachments = [new StreamFile($"clipboard {DateTime.Now:yyyyMMdd-HHmmss}.jpg", image)];
 		}
 
 		// A file drop list replaces any image attachment set above, and paths that no longer exist
@@ -47,7 +46,10 @@ internal sealed class PostClipboard : ICreatePost
 
 	private static Stream? GetImageStreamFromClipboard()
 	{
-		using var bitmap = GetBitmap(Clipboard.GetImage());
+		var source = Clipboard.GetImage();
+		if (source == null)
+			return null;
+		using var bitmap = GetBitmap(source);
 		var stream = new MemoryStream();
 		bitmap.Save(stream, ImageFormat.Jpeg);
 		// Rewinds so readers start at the first JPEG byte, not at the end where Save left the
