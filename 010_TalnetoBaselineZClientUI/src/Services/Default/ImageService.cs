@@ -118,6 +118,7 @@ namespace Talneto.BaselineZ.Client.UI.Services.Default
             var ms = new MemoryStream();
             encoder.Save(ms);
             ms.Flush();
+            ms.Position = 0;
             // Callers get the cached Bitmap instance itself, so disposing or editing it affects
             // every later caller asking for that icon.
             return m_imageCache[icon] = new Bitmap(ms);
