@@ -31,10 +31,11 @@ namespace Talneto.BaselineZ.Client.UI.ViewModels.Details
             IModelResolverService modelResolver)
         {
             // Resolves the domain item each time Model changes; a null Model yields a null Item
-            // and ItemLoaded false. SelectMany does not cancel earlier lookups, so a slow lookup
-            // can finish after a newer one.
+            // and ItemLoaded false. Switch drops the result of an earlier lookup once a newer
+            // Model arrives.
             this.WhenAnyValue(x => x.Model)
-                .SelectMany(async x => x == null ? null : await modelResolver.Get<TItem>(x))
+                .Select(x => Observable.FromAsync(async () => x == null ? null : await modelResolver.Get<TItem>(x)))
+                .Switch()
                 .Subscribe(i =>
                 {
                     Item = i;
