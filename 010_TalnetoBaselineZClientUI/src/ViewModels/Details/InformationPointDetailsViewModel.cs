@@ -81,7 +81,9 @@ namespace Talneto.BaselineZ.Client.UI.ViewModels.Details
             // because it sets bound properties and the file collection.
             this.WhenAnyValue(x => x.Model)
                 .DistinctUntilChanged(x => x?.Id)
-                .SelectMany(async x => x == null ? null : await modelResolver.Get<InformationPoint>(x))
+                .Do(_ => isLoading = true)
+                .Select(x => Observable.FromAsync(async () => x == null ? null : await modelResolver.Get<InformationPoint>(x)))
+                .Switch()
                 .ObserveOn(BzApp.MainThreadScheduler)
                 .Subscribe(x =>
                 {
