@@ -104,7 +104,14 @@ public sealed class PublishViewModel : DynamicBase, IAppPage
                                         StatusMessage = value.Step;
                                     });
             
-            return await commandBus.SendAsync(command);
+            try
+            {
+                return await commandBus.SendAsync(command);
+            }
+            finally
+            {
+                source = null;
+            }
         });
 
         // Either source triggers a recalculation, so the page is disabled while offline or while a
