@@ -69,9 +69,9 @@ public sealed class SyncTreeViewModel : ActivatableViewModel
                 item.SelectAll(x);
             }
         });
-        // Reload passes the current parameters, not a select command, through the non-generic
-        // ICommand interface.
-        Reload = Command.Create(() => ((System.Windows.Input.ICommand)Refresh).Execute(@params));
+        // Reload passes a null select command through the non-generic ICommand interface, so the
+        // current parameters are reused.
+        Reload = Command.Create(() => ((System.Windows.Input.ICommand)Refresh).Execute(null));
     }
 
     public ICommand<ISelectCommand, Unit> Refresh { get; }
