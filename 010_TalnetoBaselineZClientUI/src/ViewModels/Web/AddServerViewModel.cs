@@ -53,7 +53,7 @@ public class AddServerViewModel : WorkflowViewModel
             return result;
         };
 
-        this.WhenAnyValue(x => x.StorageLocation).Subscribe(x => HasCustomFolder = string.IsNullOrWhiteSpace(x));
+        this.WhenAnyValue(x => x.StorageLocation).Subscribe(x => HasCustomFolder = !string.IsNullOrWhiteSpace(x));
 
         ResetStorageFolder = Command.Create<string>(() =>
         {
