@@ -66,7 +66,7 @@ public sealed class WebClientViewModel : WorkflowViewModel, IDisposable, IAppPag
 
         connection.Changed(x => x.ConnectedServer)
             .StartWith(connection.ConnectedServer)
-            .Distinct()
+            .DistinctUntilChanged()
             .ObserveOn(BzApp.MainThreadScheduler)
             .Subscribe(x =>
             {
