@@ -6,6 +6,7 @@ using System.Reactive;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
+using System.Reactive.Threading.Tasks;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -281,7 +282,8 @@ internal sealed partial class WebClient
                     $"WebBridge - {functionName} failed ({callId}): {ex}");
                 return Observable.Return((string?)null);
             })
-            .FirstOrDefaultAsync();
+            .FirstOrDefaultAsync()
+            .ToTask();
 
         var args = GetJsArgs(arguments);
 
