@@ -17,12 +17,13 @@ namespace Talneto.BaselineZ.Contracts.IO
         /// </summary>
         public Stream OpenWrite() => m_stream;
         /// <summary>
-        /// ToArray copies the whole buffer whatever the position. Setting Position throws once the
-        /// writer is disposed.
+        /// ToArray copies the whole buffer whatever the position, also once the stream is disposed;
+        /// Position is reset only while the stream is open.
         /// </summary>
         public byte[] GetBytes()
         {
-            m_stream.Position = 0;
+            if (m_stream.CanSeek)
+                m_stream.Position = 0;
             return m_stream.ToArray();
         }
         private readonly MemoryStream m_stream = new();
