@@ -26,7 +26,9 @@ namespace Talneto.BaselineZ.Contracts
         /// </summary>
         public static implicit operator Result<T>(Result result) => result switch
         {
-            ObjectResult ok => new Result<T>((T)Convert.ChangeType(ok.Value, typeof(T))),
+            ObjectResult ok => ok.Value is T typed
+                ? new Result<T>(typed)
+                : new Result<T>((T)Convert.ChangeType(ok.Value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T))),
             _ => new Result<T>(result)
         };
 
