@@ -196,9 +196,9 @@ internal sealed class WellLogLasParser {
         string restPart = beforeComment.Substring(dotIndex + 1).Trim();
 
         string unit = string.Empty;
-        if (!string.IsNullOrWhiteSpace(restPart)) {
-            // Only the first word after the dot is kept as the unit; for "DEPT.M   0 : Depth" the
-            // unit is "M".
+        if (!string.IsNullOrWhiteSpace(restPart) && !char.IsWhiteSpace(beforeComment[dotIndex + 1])) {
+            // Only a word written directly after the dot is kept as the unit; for "DEPT.M   0 : Depth"
+            // the unit is "M", for "DEPT.   0 : Depth" there is none.
             unit = restPart.Split((char[]?)null, 2, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)[0].Trim();
         }
 
@@ -301,13 +301,13 @@ internal sealed class WellLogLasParser {
             return !string.IsNullOrWhiteSpace(mnemonic);
         }
 
-        // With two words after the dot, the first is treated as the unit and the second as the
-        // value; a single word is taken as the value.
+        // A word written directly after the dot is treated as the unit and the rest as the value;
+        // with whitespace after the dot, or a single word, the whole text is taken as the value.
         var parts = restPart.Split((char[]?)null, 2, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
-        if (parts.Length == 2) {
+        if (parts.Length == 2 && !char.IsWhiteSpace(beforeColon[dotIndex + 1])) {
             value = parts[1].Trim();
         } else {
-            value = parts[0].Trim();
+            value = restPart;
         }
 
         return !string.IsNullOrWhiteSpace(mnemonic);
