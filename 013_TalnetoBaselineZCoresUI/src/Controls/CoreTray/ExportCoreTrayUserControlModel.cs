@@ -39,7 +39,9 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.CoreTray
             var hasOutputFolder = this.WhenAnyValue(x => x.FolderUserControlModel.FolderPath)
                                       .Select(x => !string.IsNullOrEmpty(x));
 
-            this.Export = Command.Create(DoExport, hasOutputFolder);
+            this.Export = Command.CreateAsync(DoExport, hasOutputFolder);
+            // The command awaits the export, so an export error reaches OnError and is shown.
+            this.Export.OnError.Subscribe(e => System.Windows.MessageBox.Show(e.Message, "Export CoreTray"));
             this.GoBack = Command.CreateAsync<IRoutableViewModel>(async () =>
             {
                 return await screen.Router.NavigateBack.Execute();
@@ -90,12 +92,12 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.CoreTray
 
         #region Private Methods
 
-        private void DoExport()
+        private async Task DoExport()
         {
             // Store first so the export sees the folder currently shown, not an older value.
             this.Store();
 
-            this.Workflow.DoExportAsync();
+            await this.Workflow.DoExportAsync();
         }
 
         #endregion
