@@ -50,9 +50,12 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.CoreTray
                               x => x.FolderUserControlModel.IsBatch)
                 .Subscribe(x => this.Validate(x.Item1, x.Item2, x.Item3));
 
-            // A Subject keeps no last value, so GoNext learns validity only from changes made
-            // after the command exists, not from the first result pushed above.
-            var canGoNext = this.m_validateSubject;
+            // A Subject keeps no last value, so GoNext starts from the current validity and then
+            // follows the results pushed above.
+            var canGoNext = this.m_validateSubject.StartWith(
+                FolderUtils.IsValidInputFolder(this.FolderUserControlModel.FolderPath,
+                                               this.FolderUserControlModel.FileExtension,
+                                               this.FolderUserControlModel.IsBatch));
 
             this.GoNext = Command.CreateAsync<IRoutableViewModel>(async () =>
             {
