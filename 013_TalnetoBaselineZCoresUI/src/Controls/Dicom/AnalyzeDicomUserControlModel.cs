@@ -65,9 +65,16 @@ public class AnalyzeDicomUserControlModel : AnalyzeUserControlModelBase,
         // the current values.
         Store();
         // Export runs without being awaited, and navigation returns the export model at once;
-        // Reconcile runs afterwards on the UI context, even if the export task fails.
+        // Reconcile runs afterwards on the UI context; if the export task fails, its error is
+        // passed to the default exception handler instead.
         Workflow.OnExportAsync().ContinueWith(
-            _ => m_exportDicomUserControlModel.Reconcile(),
+            t =>
+            {
+                if (t.IsFaulted)
+                    RxApp.DefaultExceptionHandler.OnNext(t.Exception);
+                else
+                    m_exportDicomUserControlModel.Reconcile();
+            },
             TaskScheduler.FromCurrentSynchronizationContext());
         return m_exportDicomUserControlModel;
     }
