@@ -135,8 +135,14 @@ public class ImportDicomUserControlModel : ReactiveObject, IDicomWorkflowStep, I
         Store();
         
         // Start analysis in background WITHOUT awaiting - allows immediate navigation
-        _ = Workflow.OnAnalyzeAsync().ContinueWith(_ =>
+        _ = Workflow.OnAnalyzeAsync().ContinueWith(t =>
         {
+            if (t.IsFaulted)
+            {
+                System.Windows.MessageBox.Show(t.Exception?.GetBaseException().Message, "Analyze Dicom");
+                return;
+            }
+
             // Reconcile after analysis completes (on the current synchronization context)
             m_analyzeDicomUserControlModel.Reconcile();
         }, TaskScheduler.FromCurrentSynchronizationContext());
