@@ -119,11 +119,11 @@ public partial class BrowseFolderBatchUserControl
     }
     
     /// <summary>
-    /// Always prefixes a dot, so an empty box becomes "." in the view model.
+    /// Prefixes a dot unless one is already there, so an empty box becomes "." in the view model.
     /// </summary>
     private string AddStartingDot(string @extension)
     {
-        return "." + @extension;
+        return @extension?.StartsWith(".") == true ? @extension : "." + @extension;
     }
     
     /// <summary>
