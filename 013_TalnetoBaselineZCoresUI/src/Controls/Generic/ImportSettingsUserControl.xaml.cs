@@ -35,7 +35,7 @@ public partial class ImportSettingsUserControl : ImportSettingsUserControlBase
             this.Bind(ViewModel, viewModel => viewModel.StartMd, view => view.StartMd.Text).DisposeWith(disposableRegistration);
             this.Bind(ViewModel, viewModel => viewModel.Length, view => view.Length.Text).DisposeWith(disposableRegistration);
             this.Bind(ViewModel, viewModel => viewModel.Diameter, view => view.Diameter.Text).DisposeWith(disposableRegistration);
-            this.OneWayBind(ViewModel, viewModel => viewModel.HideTitle, view => view.TitleLabel.Visibility).DisposeWith(disposableRegistration);
+            this.OneWayBind(ViewModel, viewModel => viewModel.HideTitle, view => view.TitleLabel.Visibility, hideTitle => hideTitle ? Visibility.Collapsed : Visibility.Visible).DisposeWith(disposableRegistration);
         });
     }
 }
