@@ -270,7 +270,9 @@ public class AnalyzeImageToolsUserControlModel : ReactiveObject, IImageToolsWork
         Store ();
 
         // Immediately update current
-        m_imageToolsConverterService.ConvertBitmapSource (Workflow.Dto.ImageToolsBitmaps.First (x => x.Index == CurrentIndex),
+        ImageToolsBitmapDto? currentDto = Workflow.Dto.ImageToolsBitmaps.FirstOrDefault (x => x.Index == CurrentIndex);
+        if (currentDto == null) { return; }
+        m_imageToolsConverterService.ConvertBitmapSource (currentDto,
                                                          Workflow.Dto.ImageProcessingOptionsDto);
         // The current image is converted synchronously so the visible result updates at once. The
         // other images follow in the background.
@@ -291,7 +293,8 @@ public class AnalyzeImageToolsUserControlModel : ReactiveObject, IImageToolsWork
         // Any background run still going for older options is cancelled, and the new run gets its
         // own token.
         m_currentCancellationTokenSource?.Cancel ();
-        m_currentCancellationTokenSource = new CancellationTokenSource ();
+        CancellationTokenSource cancellationTokenSource = new CancellationTokenSource ();
+        m_currentCancellationTokenSource = cancellationTokenSource;
 
         // The task queue runs conversions one after another, so a new run never overlaps one still
         // working on the same bitmaps.
@@ -299,12 +302,15 @@ public class AnalyzeImageToolsUserControlModel : ReactiveObject, IImageToolsWork
         {
             return m_imageToolsConverterService.ConvertBitmapsAsync (bitmapDtos,
                                                                      Workflow.Dto.ImageProcessingOptionsDto,
-                                                                     m_currentCancellationTokenSource.Token);
+                                                                     cancellationTokenSource.Token);
         })
         .ContinueWith (x =>
         {
-            m_currentCancellationTokenSource.Dispose ();
-            m_currentCancellationTokenSource = new CancellationTokenSource ();
+            if (ReferenceEquals (m_currentCancellationTokenSource, cancellationTokenSource))
+            {
+                m_currentCancellationTokenSource = null;
+            }
+            cancellationTokenSource.Dispose ();
 
             // A cancelled run has been replaced by a newer one, so it leaves the statistics for
             // that run to set.
