@@ -4,6 +4,7 @@ using Talneto.BaselineZ.Cores.UI.Controls.Generic;
 using Talneto.BaselineZ.Cores.UI.Workflows.ImageTools;
 using System.Reactive.Linq;
 using System.Reactive;
+using System.Threading.Tasks;
 
 namespace Talneto.BaselineZ.Cores.UI.Controls.ImageTools;
 
@@ -39,12 +40,12 @@ public class ExportImageToolsUserControlModel : ReactiveObject, IImageToolsWorkf
         SummaryUserControlModel.Reconcile(Workflow.Dto.SummaryDto);
     }
 
-    private void DoExport()
+    private async Task DoExport()
     {
         // Copies the chosen folder into the dto first, so the export reads the path currently
         // shown.
         Store();
-        Workflow.DoExportAsync();
+        await Workflow.DoExportAsync();
     }
 
     public ExportImageToolsUserControlModel(
@@ -62,7 +63,9 @@ public class ExportImageToolsUserControlModel : ReactiveObject, IImageToolsWorkf
         // spaces still enables it.
         var canExport = this.WhenAnyValue(x => x.FolderUserControlModel.FolderPath)
             .Select(x => !string.IsNullOrEmpty(x));
-        Export = Command.Create(DoExport, canExport);
+        Export = Command.CreateAsync(DoExport, canExport);
+        // The command awaits the export, so an export error reaches OnError and is shown.
+        Export.OnError.Subscribe(e => System.Windows.MessageBox.Show(e.Message, "Export ImageTools"));
         GoBack = Command.CreateAsync(async () => await screen.Router.NavigateBack.Execute());
     }
 }
