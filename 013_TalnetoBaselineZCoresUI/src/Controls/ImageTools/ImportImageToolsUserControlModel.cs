@@ -191,11 +191,15 @@ public class ImportImageToolsUserControlModel : ReactiveObject, IImageToolsWorkf
         var scheduler = TaskScheduler.FromCurrentSynchronizationContext();
         Workflow.OnAnalyzeAsync().ContinueWith((x) =>
         {
-            // A false result sends the user back to this step; x.Result would rethrow if the
-            // analysis task faulted.
-            if (!x.Result)
+            // A false result, a faulted or a cancelled analysis sends the user back to this step;
+            // a fault's error is shown first.
+            if (x.IsFaulted || x.IsCanceled || !x.Result)
             {
-                HostScreen.Router.Navigate.Execute(this);
+                if (x.IsFaulted)
+                {
+                    System.Windows.MessageBox.Show(x.Exception?.GetBaseException().Message, "Analyze ImageTools");
+                }
+                HostScreen.Router.Navigate.Execute(this).Subscribe();
                 return;
             }
             m_analyzeImageToolsUserControlModel.Reconcile();
