@@ -43,9 +43,10 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Pvl
             // Export is enabled only while FolderPath is non-null and non-empty. A path of only
             // whitespace still enables it.
             var canExecute = this.WhenAnyValue(x => x.FolderUserControlModel.FolderPath).Select(x => !string.IsNullOrEmpty(x));
-            // DoExport is synchronous and does not await DoExportAsync, so the command completes
-            // as soon as the export is started.
-            Export = Command.Create(DoExport, canExecute);
+            // The command awaits DoExportAsync, so it completes only when the export has finished.
+            Export = Command.CreateAsync(DoExport, canExecute);
+            // An export error reaches OnError and is shown.
+            Export.OnError.Subscribe(e => System.Windows.MessageBox.Show(e.Message, "Export Pvl"));
             GoBack = Command.CreateAsync(() => DoBackAsync(screen), null);
         }
 
@@ -128,7 +129,7 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Pvl
         /// <summary>
         /// Do Export
         /// </summary>
-        private void DoExport()
+        private async Task DoExport()
         {
             // store
             //
@@ -136,7 +137,7 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Pvl
 
             // export
             //
-            Workflow.DoExportAsync();
+            await Workflow.DoExportAsync();
         }
 
         /// <summary>
