@@ -46,7 +46,7 @@ public class DefaultsDto
     {
         try
         {
-            return Convert.ToDouble(StartMdText);
+            return Convert.ToDouble(StartMdText, CultureInfo.InvariantCulture);
         }
         catch
         {
@@ -58,7 +58,7 @@ public class DefaultsDto
     {
         try
         {
-            return Convert.ToDouble(EndMdText);
+            return Convert.ToDouble(EndMdText, CultureInfo.InvariantCulture);
         }
         catch
         {
@@ -70,7 +70,7 @@ public class DefaultsDto
     {
         try
         {
-            return Convert.ToDouble(LengthText);
+            return Convert.ToDouble(LengthText, CultureInfo.InvariantCulture);
         }
         catch
         {
@@ -82,7 +82,7 @@ public class DefaultsDto
     {
         try
         {
-            return Convert.ToDouble(DiameterText);
+            return Convert.ToDouble(DiameterText, CultureInfo.InvariantCulture);
         }
         catch
         {
