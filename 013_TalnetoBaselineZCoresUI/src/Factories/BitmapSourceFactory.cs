@@ -47,8 +47,8 @@ public class BitmapSourceFactory : IBitmapSourceFactory
                 // The -90 degree offset sets where on the circle column 0 is sampled.
                 var omega = -Math.PI/2 + angle*Math.PI/180.0d;
 
-                var x = jHalf + Math.Sin(omega)*radius;
-                var y = iHalf + Math.Cos(omega)*radius;
+                var x = iHalf + Math.Sin(omega)*radius;
+                var y = jHalf + Math.Cos(omega)*radius;
 
                 // Sample coordinates are truncated toward zero, not rounded. A radius larger than
                 // half of NI or NJ samples outside the grid.
