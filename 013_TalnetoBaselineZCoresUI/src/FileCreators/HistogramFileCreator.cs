@@ -24,6 +24,7 @@ namespace Talneto.BaselineZ.Cores.UI.FileCreators
                 else
                     hist.Bins[value] = 1;
             }
+            SaveData(hist, fileName);
         }
 
         public static void SaveData(Histogram hist, string fileName)
