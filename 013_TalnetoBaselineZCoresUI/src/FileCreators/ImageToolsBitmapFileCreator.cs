@@ -67,7 +67,7 @@ public class ImageToolsBitmapFileCreator : IImageToolsBitmapFileCreator
 
             // The new bitmap keeps the source pixel format, so the saved crop matches the
             // original's colour depth.
-            var bitmap360 = new Bitmap(sourceRectangle.Width, sourceRectangle.Height, bitmap.Bitmap.PixelFormat);
+            using var bitmap360 = new Bitmap(sourceRectangle.Width, sourceRectangle.Height, bitmap.Bitmap.PixelFormat);
             using (var gr = Graphics.FromImage(bitmap360))
             {
                 gr.DrawImage(bitmap.Bitmap, new Rectangle(0, 0, bitmap360.Width, bitmap360.Height), sourceRectangle,
