@@ -50,7 +50,7 @@ namespace Talneto.BaselineZ.Cores.UI.Handlers
             int nk;
             int njorg;
 
-            using (var binaryReader = new BinaryReader(File.Open(coreDataImportDto.InputFile, FileMode.Open)))
+            using (var binaryReader = new BinaryReader(File.Open(coreDataImportDto.InputFile, FileMode.Open, FileAccess.Read, FileShare.Read)))
             {
                 coreDataImportDto.VoxelType = binaryReader.ReadByte();
                 nk = binaryReader.ReadInt32();
@@ -90,6 +90,8 @@ namespace Talneto.BaselineZ.Cores.UI.Handlers
                                 startJIndex = Math.Min(i, startJIndex);
                                 endJIndex = Math.Max(i, endJIndex);
                             }
+                            minVal = Math.Min(intensity, minVal);
+                            maxVal = Math.Max(intensity, maxVal);
                             coreDataImportDto.VoxelData[k][index] = intensity;
                         }
                     }
