@@ -126,9 +126,10 @@ public static class ImageUtils
         using (var ms = new MemoryStream())
         {
             SaveBitmapSourceToJpegAsStream(bitmapSource, ms);
-            // The stream is still positioned at its end after Save, and is disposed when the using
-            // block ends.
-            bs = DecodeJpegFromStream(ms);
+            // The stream is rewound after Save, and the frame is fully decoded before the stream
+            // is disposed when the using block ends.
+            ms.Position = 0;
+            bs = new JpegBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnLoad).Frames[0];
         }
 
         return bs;
