@@ -124,7 +124,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
                     {
                         // Each integer value in the range gets its own class with a random color.
                         var classesT = new PropertyClassesT { Classes = new List<PropertyClassT>() };
-                        for (int i = data.MinInt; i < data.MaxInt; i++)
+                        for (int i = data.MinInt; data.ValidValues > 0 && i <= data.MaxInt; i++)
                         {
                             var colorT = ServiceRoot.Resolve<IColorService>().GetRandomColor();
                             classesT.Classes.Add(new PropertyClassT
@@ -515,6 +515,8 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
 
             int[,] values = _propertyHelper.ReadPropertyValuesInt(property, dimensions);
 
+            var undefValues = _propertyHelper.ReadUndefValuesInt(property);
+
             int startI = grid2dSimplifier.StartI;
             int startJ = grid2dSimplifier.StartJ;
 
@@ -538,7 +540,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
 
                     int value = values[croppedMaxI, croppedMaxJ];
 
-                    if (float.IsNaN(value))
+                    if (value == int.MaxValue || value == int.MinValue || value == undefValues)
                         value = undefValue;
 
                     tvalues.Add(value);
