@@ -43,8 +43,8 @@ public class PropertyUserControlModel : DynamicBase
 
 		PropertyKindUserControlModel.Reconcile(property);
 
-		// Time fields are set only when a time series is referenced, so a property without one
-		// keeps TimeVisible and the time values from any earlier call.
+		// Time fields are set only when a time series is referenced; a property without one
+		// hides the time section.
 		if (property.TimeIndex?.TimeSeries != null)
 		{
 			TimeVisible = true;
@@ -62,6 +62,10 @@ public class PropertyUserControlModel : DynamicBase
 			TimeSeriesUserControlModel = m_timeSeriesUserControlModelFactory();
 
 			TimeSeriesUserControlModel.Reconcile(timeSeries);
+		}
+		else
+		{
+			TimeVisible = false;
 		}
 	}
 
