@@ -97,7 +97,7 @@ internal sealed class GridPropertyProcessor : ProcessorBase<AbstractValuesProper
             case obj_DiscreteProperty:
             case obj_CategoricalProperty:
                 var discreteClasses = new PropertyClassesT { Classes = [] };
-                for (var i = data.MinInt; i < data.MaxInt; ++i)
+                for (var i = data.MinInt; data.ValidValues > 0 && i <= data.MaxInt; ++i)
                 {
                     var color = ServiceRoot.Resolve<IColorService>().GetRandomColor();
                     discreteClasses.Classes.Add(new PropertyClassT { Name = $"Class {i}", Value = i, Color = color, Min = i, Max = i });
@@ -455,6 +455,7 @@ internal sealed class GridPropertyProcessor : ProcessorBase<AbstractValuesProper
         var gridIjk = _abstractObjectHelper.Get<obj_Grid2dRepresentation>(dataObject.UUID);
         var dim = _grid2DHelper!.ReadGridDimensions(gridIjk);
         int[,] values2d = _propertyHelper!.ReadPropertyValuesInt(prop, dim);
+        int undef = _propertyHelper!.ReadUndefValuesInt(prop);
         var list = new List<int>();
 
         var startI = grid2dSimplifier!.StartI;
@@ -475,7 +476,7 @@ internal sealed class GridPropertyProcessor : ProcessorBase<AbstractValuesProper
                 // The 2D array is indexed as [i, j], which is the reverse of the [k, j, i] order
                 // in 3D.
                 var v = values2d[orgIMid, orgJMid];
-                if (float.IsNaN(v))
+                if (v == int.MaxValue || v == int.MinValue || v == undef)
                 {
                     v = undefValue;
                 }
