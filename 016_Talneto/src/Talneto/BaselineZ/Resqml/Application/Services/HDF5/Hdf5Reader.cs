@@ -20,37 +20,43 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5
             // Open the file
             long fileId = H5F.open(fileName, H5F.ACC_RDONLY);
 
-            // Open the dataset
-            long dataSetId = H5D.open(fileId, dataSetPath);
-
-            // This type handle is never closed.
-            var type = H5D.get_type(dataSetId);
-
-            // The array is allocated before reading so the native library can write straight into
-            // it.
-            ResqmlData data = CreateArray(dataSetId);
-
-            // Pinning stops the garbage collector from moving the array while native code writes
-            // into its address.
-            var handle = System.Runtime.InteropServices.GCHandle.Alloc(data.Data, System.Runtime.InteropServices.GCHandleType.Pinned);
+            long dataSetId = -1;
             try
             {
-                // Passing zero for the memory space, file space and transfer list reads the whole
-                // dataset in one go.
-                H5D.read(dataSetId, type, 0, 0, 0, handle.AddrOfPinnedObject());
+                // Open the dataset
+                dataSetId = H5D.open(fileId, dataSetPath);
+
+                // This type handle is never closed.
+                var type = H5D.get_type(dataSetId);
+
+                // The array is allocated before reading so the native library can write straight into
+                // it.
+                ResqmlData data = CreateArray(dataSetId);
+
+                // Pinning stops the garbage collector from moving the array while native code writes
+                // into its address.
+                var handle = System.Runtime.InteropServices.GCHandle.Alloc(data.Data, System.Runtime.InteropServices.GCHandleType.Pinned);
+                try
+                {
+                    // Passing zero for the memory space, file space and transfer list reads the whole
+                    // dataset in one go.
+                    if (H5D.read(dataSetId, type, 0, 0, 0, handle.AddrOfPinnedObject()) < 0)
+                        throw new InvalidOperationException("Could not read dataset " + dataSetPath);
+                }
+                finally
+                {
+                    // Frees the pin even when the read throws.
+                    handle.Free();
+                }
+
+                return data;
             }
             finally
             {
-                // Frees the pin even when the read throws; the dataset and file handles are closed
-                // only on the normal path.
-                handle.Free();
+                // Close and release resources
+                H5D.close(dataSetId);
+                H5F.close(fileId);
             }
-
-            // Close and release resources
-            H5D.close(dataSetId);
-            H5F.close(fileId);
-
-            return data;
         }
 
         /// <summary>
@@ -62,27 +68,34 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5
             // Open the file
             long fileId = H5F.open(fileName, H5F.ACC_RDONLY);
 
-            // Open the dataset
-            long dataSetId = H5D.open(fileId, dataSetPath);
-
-            var type = H5D.get_type(dataSetId);
-            ResqmlData data = CreateArray(dataSetId);
-
-            var handle = System.Runtime.InteropServices.GCHandle.Alloc(data.Data, System.Runtime.InteropServices.GCHandleType.Pinned);
+            long dataSetId = -1;
             try
             {
-                H5D.read(dataSetId, type, 0, 0, 0, handle.AddrOfPinnedObject());
+                // Open the dataset
+                dataSetId = H5D.open(fileId, dataSetPath);
+
+                var type = H5D.get_type(dataSetId);
+                ResqmlData data = CreateArray(dataSetId);
+
+                var handle = System.Runtime.InteropServices.GCHandle.Alloc(data.Data, System.Runtime.InteropServices.GCHandleType.Pinned);
+                try
+                {
+                    if (H5D.read(dataSetId, type, 0, 0, 0, handle.AddrOfPinnedObject()) < 0)
+                        throw new InvalidOperationException("Could not read dataset " + dataSetPath);
+                }
+                finally
+                { 
+                    handle.Free();
+                }
+
+                return (T[,,])data.Data;
             }
             finally
-            { 
-                handle.Free();
+            {
+                // Close and release resources
+                H5D.close(dataSetId);
+                H5F.close(fileId);
             }
-
-            // Close and release resources
-            H5D.close(dataSetId);
-            H5F.close(fileId);
-
-            return (T[,,])data.Data;
         }
 
         /// <summary>
@@ -93,27 +106,34 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5
             // Open the file
             long fileId = H5F.open(fileName, H5F.ACC_RDONLY);
 
-            // Open the dataset
-            long dataSetId = H5D.open(fileId, dataSetPath);
-
-            var type = H5D.get_type(dataSetId);
-            ResqmlData data = CreateArray(dataSetId);
-
-            var handle = System.Runtime.InteropServices.GCHandle.Alloc(data.Data, System.Runtime.InteropServices.GCHandleType.Pinned);
+            long dataSetId = -1;
             try
             {
-                H5D.read(dataSetId, type, 0, 0, 0, handle.AddrOfPinnedObject());
+                // Open the dataset
+                dataSetId = H5D.open(fileId, dataSetPath);
+
+                var type = H5D.get_type(dataSetId);
+                ResqmlData data = CreateArray(dataSetId);
+
+                var handle = System.Runtime.InteropServices.GCHandle.Alloc(data.Data, System.Runtime.InteropServices.GCHandleType.Pinned);
+                try
+                {
+                    if (H5D.read(dataSetId, type, 0, 0, 0, handle.AddrOfPinnedObject()) < 0)
+                        throw new InvalidOperationException("Could not read dataset " + dataSetPath);
+                }
+                finally
+                { 
+                    handle.Free();
+                }
+
+                return (T[,])data.Data;
             }
             finally
-            { 
-                handle.Free();
+            {
+                // Close and release resources
+                H5D.close(dataSetId);
+                H5F.close(fileId);
             }
-
-            // Close and release resources
-            H5D.close(dataSetId);
-            H5F.close(fileId);
-
-            return (T[,])data.Data;
         }
 
         /// <summary>
@@ -124,29 +144,35 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5
             // Open the file
             long fileId = H5F.open(fileName, H5F.ACC_RDONLY);
 
-            // Open the dataset
-            long dataSetId = H5D.open(fileId, dataSetPath);
-
-            var type = H5D.get_type(dataSetId);
-
-            ResqmlData data = CreateArray(dataSetId);
-
-            var handle = System.Runtime.InteropServices.GCHandle.Alloc(data.Data, System.Runtime.InteropServices.GCHandleType.Pinned);
+            long dataSetId = -1;
             try
             {
-                H5D.read(dataSetId, type, 0, 0, 0, handle.AddrOfPinnedObject());
+                // Open the dataset
+                dataSetId = H5D.open(fileId, dataSetPath);
+
+                var type = H5D.get_type(dataSetId);
+
+                ResqmlData data = CreateArray(dataSetId);
+
+                var handle = System.Runtime.InteropServices.GCHandle.Alloc(data.Data, System.Runtime.InteropServices.GCHandleType.Pinned);
+                try
+                {
+                    if (H5D.read(dataSetId, type, 0, 0, 0, handle.AddrOfPinnedObject()) < 0)
+                        throw new InvalidOperationException("Could not read dataset " + dataSetPath);
+                }
+                finally
+                {
+                    handle.Free();
+                }
+
+                return (T[])data.Data;
             }
             finally
             {
-                handle.Free();
+                // Close and release resources
+                H5D.close(dataSetId);
+                H5F.close(fileId);
             }
-
-
-            // Close and release resources
-            H5D.close(dataSetId);
-            H5F.close(fileId);
-
-            return (T[])data.Data;
         }
 
         /// <summary>
