@@ -110,11 +110,13 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
             var dimensions = ReadGridDimensions(grid);
             var pillarIndices = ReadPillarIndices(grid);
             var elements = ReadElements(grid);
+            var cumulativeLength = ReadCumulativeLength(grid);
 
             var faultedPillarIndexDictionary = new Dictionary<int, List<int>>();
             var faultedElements = new Dictionary<int, List<int>>();
             if (pillarIndices != null)
             {
+                var previousLength = 0;
                 for (var iter = 0; iter < pillarIndices.Length; iter++)
                 {
                     var pillarIndex = (int)pillarIndices[iter];
@@ -123,12 +125,18 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
                         faultedPillarIndexDictionary[pillarIndex] = new List<int>();
                         faultedElements[pillarIndex] = new List<int>();
                     }
-                    // Split lines are indexed after all (Ni+1)*(Nj+1) regular pillars in the
-                    // points array.
-                    faultedPillarIndexDictionary[pillarIndex].Add((dimensions.Ni + 1) * (dimensions.Nj + 1) + iter);
-                    // This map holds one element per split line, so its list stays parallel to the
-                    // one above. It differs from the map built in GetFaultedPillarDictionaries.
-                    faultedElements[pillarIndex].Add((int)elements[iter]);
+                    var currentLength = (int)cumulativeLength[iter];
+                    for (var iter2 = previousLength; iter2 < currentLength; iter2++)
+                    {
+                        // Split lines are indexed after all (Ni+1)*(Nj+1) regular pillars in the
+                        // points array.
+                        faultedPillarIndexDictionary[pillarIndex].Add((dimensions.Ni + 1) * (dimensions.Nj + 1) + iter);
+                        // This map holds one element per split line and column, so its list stays
+                        // parallel to the one above. It differs from the map built in GetFaultedPillarDictionaries.
+                        faultedElements[pillarIndex].Add((int)elements[iter2]);
+                    }
+
+                    previousLength = currentLength;
                 }
             }
 
@@ -186,10 +194,10 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
                     var topX = points[0, j, i, 0];
                     var topY = points[0, j, i, 1];
                     var topZ = points[0, j, i, 2] * zFactor;
-                    // The bottom is read from surface Nk-1 of the rank-4 array.
-                    var botX = points[dimensions.Nk - 1, j, i, 0];
-                    var botY = points[dimensions.Nk - 1, j, i, 1];
-                    var botZ = points[dimensions.Nk - 1, j, i, 2] * zFactor;
+                    // The bottom is read from surface Nk of the rank-4 array.
+                    var botX = points[dimensions.Nk, j, i, 0];
+                    var botY = points[dimensions.Nk, j, i, 1];
+                    var botZ = points[dimensions.Nk, j, i, 2] * zFactor;
 
                     if (grid.Geometry.PillarShape == PillarShape.vertical)
                     {
@@ -342,7 +350,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
             foreach (var elementIndex in pillarIndices)
             {
                 // stackIndices is read by position, so it must stay parallel to pillarIndices, one
-                // column per split line.
+                // column per entry.
                 if (stackIndices[iter++] == stackIndex)
                 {
                     var topZ = points[0, elementIndex, 2];
@@ -988,8 +996,8 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         }
 
         /// <summary>
-        /// Rank-4 variant. The triangle indices refer to the compact pillarToIndex numbering, but
-        /// the returned vertices are the full (j,i) grid at layer k, listed j-major.
+        /// Rank-4 variant. The triangle indices refer to grid positions, matching the returned
+        /// vertices, which are the full (j,i) grid at layer k, listed j-major.
         /// </summary>
         private TrimeshT GetTrimeshAtK4(obj_IjkGridRepresentation grid, int k)
         {
@@ -1077,12 +1085,12 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 
                     if (swExists && seExists && nwExists)
                     {
-                        tris.AddRange(new[] { pillarToIndex[sw], pillarToIndex[se], pillarToIndex[nw] });
+                        tris.AddRange(new[] { j * (dimensions.Ni + 1) + i, se, (j + 1) * (dimensions.Ni + 1) + i });
                     }
 
                     if (seExists && neExists && nwExists)
                     {
-                        tris.AddRange(new[] { pillarToIndex[se], pillarToIndex[ne], pillarToIndex[nw] });
+                        tris.AddRange(new[] { se, ne, (j + 1) * (dimensions.Ni + 1) + i });
                     }
                 }
             }
