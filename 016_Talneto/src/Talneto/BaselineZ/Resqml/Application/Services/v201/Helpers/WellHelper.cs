@@ -47,7 +47,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
             double3T[] controlPoints = Point3dConverter.Convert((double[,])m_valuesHelper.ReadPoint3D(
                 parametricLineGeometry.ControlPoints).Data);
 
-            double3T[] tangentVectors = Point3dConverter.Convert((double[,])m_valuesHelper.ReadPoint3D(
+            double3T[] tangentVectors = parametricLineGeometry.TangentVectors == null ? null : Point3dConverter.Convert((double[,])m_valuesHelper.ReadPoint3D(
                 parametricLineGeometry.TangentVectors).Data);
 
             dto.ControlPointParameters = (double[])m_valuesHelper.ReadDataSet(parametricLineGeometry.ControlPointParameters).Data;
