@@ -190,7 +190,7 @@ internal class EclipseWriter : IEclipseWriter
                 double.IsNaN(z2))
                 sw.WriteLine("nan nan nan nan nan nan ");
             else
-                sw.WriteLine($"{x1:0.00} {y1:0.00} {z1:0.00} {x2:0.00} {y2:0.00} {z2:0.00} ");
+                sw.WriteLine(FormattableString.Invariant($"{x1:0.00} {y1:0.00} {z1:0.00} {x2:0.00} {y2:0.00} {z2:0.00} "));
         }
 
         sw.WriteLine("/");
@@ -206,7 +206,7 @@ internal class EclipseWriter : IEclipseWriter
             if (double.IsNaN(v))
                 sw.Write("nan ");
             else
-                sw.Write($"{v:0.00} ");
+                sw.Write(FormattableString.Invariant($"{v:0.00} "));
 
             lineChars++;
             // Six ZCORN values per line, e.g. 14 values give two full lines plus two values on a
@@ -305,16 +305,18 @@ internal class EclipseWriter : IEclipseWriter
         var values = m_propertyHelper.ReadPropertyValuesInt(property, gridDimensions);
 
         var lineChars = 0;
-        // Properties are written at full Ni, Nj, Nk resolution with no coarsening applied.
-        for (var k = 0; k < gridDimensions.Nk; k++)
+        // Properties are sampled at the low corner of each coarse block, as ACTNUM is.
+        for (var k = 0; k < m_grid3DSimplifier!.StepsK; k++)
         {
-            for (var j = 0; j < gridDimensions.Nj; j++)
+            for (var j = 0; j < m_grid3DSimplifier!.StepsJ; j++)
             {
-                for (var i = 0; i < gridDimensions.Ni; i++)
+                for (var i = 0; i < m_grid3DSimplifier!.StepsI; i++)
                 {
                     if (lineChars % 10 == 0) sw.WriteLine();
 
-                    var value = values[k, j, i];
+                    var value = values[m_grid3DSimplifier!.StartK - 1 + k * m_grid3DSimplifier!.UpscaleK,
+                                       m_grid3DSimplifier!.StartJ - 1 + j * m_grid3DSimplifier!.UpscaleJ,
+                                       m_grid3DSimplifier!.StartI - 1 + i * m_grid3DSimplifier!.UpscaleI];
                     sw.Write($"{value} ");
                     lineChars++;
                 }
@@ -327,18 +329,20 @@ internal class EclipseWriter : IEclipseWriter
         var values = m_propertyHelper.ReadPropertyValuesFloat(property, gridDimensions);
 
         var lineChars = 0;
-        for (var k = 0; k < gridDimensions.Nk; k++)
+        for (var k = 0; k < m_grid3DSimplifier!.StepsK; k++)
         {
-            for (var j = 0; j < gridDimensions.Nj; j++)
+            for (var j = 0; j < m_grid3DSimplifier!.StepsJ; j++)
             {
-                for (var i = 0; i < gridDimensions.Ni; i++)
+                for (var i = 0; i < m_grid3DSimplifier!.StepsI; i++)
                 {
                     if (lineChars % 10 == 0) sw.WriteLine();
 
-                    var value = values[k, j, i];
+                    var value = values[m_grid3DSimplifier!.StartK - 1 + k * m_grid3DSimplifier!.UpscaleK,
+                                       m_grid3DSimplifier!.StartJ - 1 + j * m_grid3DSimplifier!.UpscaleJ,
+                                       m_grid3DSimplifier!.StartI - 1 + i * m_grid3DSimplifier!.UpscaleI];
                     // NaN is written as the -999.25 null value.
                     if (float.IsNaN(value)) value = -999.25f;
-                    sw.Write($"{value} ");
+                    sw.Write(FormattableString.Invariant($"{value} "));
                     lineChars++;
                 }
             }
