@@ -40,7 +40,7 @@ namespace Talneto.BaselineZ.Resqml.UI.Controls.Resqml.v201.Details
             PropertyKindUserControlModel.Reconcile(property);
 
             // The time fields are only set when the property has a time index that names a time
-            // series; otherwise they keep whatever they held before.
+            // series; otherwise they are cleared.
             if (property.TimeIndex?.TimeSeries != null)
             {
                 TimeVisible = true;
@@ -54,6 +54,13 @@ namespace Talneto.BaselineZ.Resqml.UI.Controls.Resqml.v201.Details
                 DateTime = timeSeries.Time[TimeIndex].DateTime;
                 TimeSeriesUserControlModel = m_timeSeriesUserControlModelFactory();
                 TimeSeriesUserControlModel.Reconcile(timeSeries);
+            }
+            else
+            {
+                TimeVisible = false;
+                TimeIndex = 0;
+                DateTime = default(DateTime);
+                TimeSeriesUserControlModel = null;
             }
         }
 
