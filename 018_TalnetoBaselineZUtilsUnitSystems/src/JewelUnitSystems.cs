@@ -250,6 +250,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems
             { Quantities.Distance.Info,                         DistanceUnit.Meter },
             { Quantities.DogLegSeverity.Info,                   DogLegSeverityUnit.DegreePerHundredFeet },
             { UnitsNet.PressureChangeRate.Info,                 PressureChangeRateUnit.PoundForcePerSquareInchPerMinute },
+            { Quantities.DimensionlessQuantity.Info,            DimensionlessQuantityUnit.One },
             { Quantities.TemperatureGradient.Info,              TemperatureGradientUnit.DegreeRankinPerFoot },
             { UnitsNet.Energy.Info,                             EnergyUnit.BritishThermalUnit },
             { Quantities.GasExpansionVolumeFactor.Info,         GasExpansionVolumeFactorUnit.StandardCubicFootPerReservoirBarrel },
