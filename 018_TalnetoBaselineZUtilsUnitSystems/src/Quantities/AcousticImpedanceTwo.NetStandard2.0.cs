@@ -565,7 +565,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             // Equality uses double.Equals, so two NaN values would count as equal, although the
             // constructor never stores NaN.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -596,9 +596,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The hash combines the quantity name, the stored value and the unit, so it depends on
-            // which unit the value was built with.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash combines the quantity name and the value in the base unit, so it does not
+            // depend on which unit the value was built with.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
