@@ -641,8 +641,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary> 
         public static bool operator ==(DogLegSeverity left, DogLegSeverity right)
         {
-            // This is exact equality after converting the right operand into the left operand's
-            // unit.
+            // This is exact equality after converting both operands to the base unit.
             return left.Equals(right);
         }
 
@@ -685,10 +684,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(DogLegSeverity other)
         {
-            // The values must match exactly, bit for bit as doubles, after converting other into
-            // this unit. Any rounding in the conversion makes them unequal, so the tolerance
+            // The values must match exactly, bit for bit as doubles, after converting both to the
+            // base unit. Any rounding in the conversion makes them unequal, so the tolerance
             // overload suits values that went through different units.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -730,9 +729,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The name, value and unit are combined through an anonymous type, whose generated
-            // GetHashCode mixes all three fields.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The name and the value in the base unit are combined through an anonymous type, whose
+            // generated GetHashCode mixes both fields.
+            return new { Info.Name, BaseValue = GetValueInBaseUnit() }.GetHashCode();
         }
         #endregion
 
