@@ -571,15 +571,15 @@ new UnitInfo<EffectiveKhUnit>(EffectiveKhUnit.SquareMicrometerMeter, BaseUnits.U
             // This is exact double equality after unit conversion. Two quantities that are equal
             // on paper but stored in different units can differ in the last bits and compare as
             // unequal. Use the tolerance overload for such cases.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The hash is built from the stored value and unit, not from the value converted to
-            // the base unit.
-            return new {Info.Name, this.Value, this.Unit}.GetHashCode();
+            // The hash is built from the value converted to the base unit, so quantities stored in
+            // different units can share a hash.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
