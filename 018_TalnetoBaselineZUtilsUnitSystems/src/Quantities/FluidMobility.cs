@@ -510,10 +510,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// <inheritdoc />
     public bool Equals(FluidMobility other)
     {
-      // This is an exact double comparison after converting other into this unit. 1 D/cP and its
+      // This is an exact double comparison after converting both values to the base unit. 1 D/cP and its
       // m²/(Pa·s) equivalent can compare unequal because of round-off; the tolerance overload
       // below handles that case.
-      return _value.Equals(other.GetValueAs(this.Unit));
+      return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
     }
 
     /// <summary>
@@ -538,9 +538,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </summary>
     /// <returns>A 32-bit signed integer hash code.</returns>
     public override int GetHashCode() {
-      // The hash combines the quantity name, the stored value and the unit exactly as they are
-      // held.
-      return new {Info.Name, Value, Unit}.GetHashCode();
+      // The hash combines the quantity name and the value converted to the base unit, so equal
+      // quantities held in different units hash alike.
+      return new {Info.Name, BaseValue = GetValueInBaseUnit()}.GetHashCode();
     }
 
     #endregion
