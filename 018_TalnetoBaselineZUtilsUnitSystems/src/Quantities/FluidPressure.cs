@@ -609,10 +609,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// <summary>Returns true if exactly equal.</summary>
 		public bool Equals(FluidPressure other)
 		{
-			// Equality is exact on doubles after converting the other value into this instance's
-			// unit, so two quantities that should match may differ by rounding in the conversion;
+			// Equality is exact on doubles after converting both values to the base unit, so two
+			// quantities that should match may differ by rounding in the conversion;
 			// the tolerance overload exists for that case.
-			return _value.Equals(other.GetValueAs(this.Unit));
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		/// <summary>Compare equality to another FluidPressure within the given absolute or relative tolerance.</summary>
@@ -643,9 +643,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// </returns>
 		public override int GetHashCode()
 		{
-			// The hash mixes the quantity name, the stored value and the unit as they stand,
-			// without converting to a shared unit.
-			return new {Info.Name, Value, Unit}.GetHashCode();
+			// The hash mixes the quantity name and the value converted to the base unit, so equal
+			// quantities held in different units hash alike.
+			return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
 		}
 
 		#endregion
