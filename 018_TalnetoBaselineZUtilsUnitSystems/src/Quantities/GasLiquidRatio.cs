@@ -531,9 +531,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(GasLiquidRatio other)
         {
-            // Converts other into this unit and compares bit-exactly. For example, 1 Mscf/stb and
+            // Converts both values to One and compares bit-exactly. For example, 1 Mscf/stb and
             // 1000 scf/stb can differ in the last bits after their separate trips through One.
-            return _value.Equals(other.GetValueAs(Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
     
         /// <summary>
@@ -559,9 +559,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         public override int GetHashCode()
         {
-            // The hash is built from the stored Value and Unit as they are, not from a converted
-            // value.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash is built from the value converted to One, so quantities that compare equal
+            // across units share a hash.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
