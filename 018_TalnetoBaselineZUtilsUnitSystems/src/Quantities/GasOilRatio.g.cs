@@ -511,13 +511,13 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc cref="IEquatable{T}.Equals(T)" />
         public bool Equals(GasOilRatio other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc cref="object.GetHashCode()" />
         public override int GetHashCode()
         {
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            return new {Info.Name, BaseValue = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #region Conversion Methods
