@@ -526,10 +526,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <inheritdoc/>
         public bool Equals(GeometricalDistance other)
         {
-            // Exact double equality after converting the other value into this unit. Conversion
+            // Exact double equality after converting both values to the base unit. Conversion
             // can introduce rounding, so values that are the same length in different units may
             // still compare unequal; use the tolerance overload for such cases.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -561,9 +561,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode()
         {
-            // The hash mixes the quantity name with the stored value and unit as they stand,
-            // without converting to a common unit.
-            return new {Info.Name, this.Value, this.Unit}.GetHashCode();
+            // The hash mixes the quantity name with the value converted to the base unit, so the
+            // same length stored in different units hashes alike.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
