@@ -521,8 +521,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         public bool Equals(Gravity other)
         {
             // Values in different units compare equal once converted, so 1 DApi equals 1 One. Note
-            // that GetHashCode includes the unit, which this comparison ignores.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // that GetHashCode uses the value in the base unit, so it agrees with this comparison.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>Returns true if the current <see cref="Unit"/> value is within the provided absolute or relative tolerance of <paramref name="other"/>.
@@ -552,10 +552,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {          
-            // The hash combines the quantity name, the raw value and the unit through an anonymous
-            // type. Two values that Equals treats as equal but that are stored in different units,
-            // such as 1 DApi and 1 One, can therefore hash differently.
-            return new { Info.Name, Value, Unit }.GetHashCode();            
+            // The hash combines the quantity name and the value in the base unit through an
+            // anonymous type. Two values that Equals treats as equal but that are stored in
+            // different units, such as 1 DApi and 1 One, therefore hash the same.
+            return new { Info.Name, BaseValue = GetValueInBaseUnit() }.GetHashCode();            
         }
 
         #endregion
