@@ -303,7 +303,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         public bool Equals(HoleDensity other)
         {
-            return _value.Equals(other.GetValueAs(Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -323,13 +323,12 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         public override int GetHashCode()
         {
-            // The hash uses the stored value and unit as they are, without converting to a common
-            // unit.
+            // The hash uses the value converted to the base unit, so equal quantities stored in
+            // different units share a hash code.
             return new
             {
                 Info.Name,
-                Value,
-                Unit
+                Value = GetValueInBaseUnit()
             }.GetHashCode();
         }
 
