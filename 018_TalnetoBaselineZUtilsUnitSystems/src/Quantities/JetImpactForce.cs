@@ -492,7 +492,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(JetImpactForce left, JetImpactForce right)
         {
-            // Equality is exact after converting to this instance's unit. Rounding in the psi
+            // Equality is exact after converting both operands to the base unit. Rounding in the psi
             // factor can make values that should be equal compare unequal.
             return left.Equals(right);
         }
@@ -535,9 +535,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(JetImpactForce other)
         {
-            // Equality is exact and asymmetric in unit choice, because the other value is
-            // converted into this instance's unit.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Equality is exact, after converting both values to the base unit, so it does
+            // not depend on which operand comes first.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -571,8 +571,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         ///</returns>
         public override int GetHashCode()
         {
-            // The anonymous type combines the quantity name, the value and the unit into one hash.
-            return new {Info.Name, Value, this.Unit}.GetHashCode();
+            // The anonymous type combines the quantity name and the value in pascals into one hash,
+            // so equal quantities in different units hash alike.
+            return new {Info.Name, BaseValue = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
