@@ -592,7 +592,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         public bool Equals(LateralVelocity other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         public override int GetHashCode()
         {
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            return new {Info.Name, BaseValue = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #region Conversion Methods
