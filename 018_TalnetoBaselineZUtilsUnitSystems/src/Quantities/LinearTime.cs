@@ -516,16 +516,16 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// </summary>
         /// <param name="other">An object to compare with this object.</param>
         public bool Equals(LinearTime other) {
-            // This is an exact double comparison after converting the other value into this unit.
+            // This is an exact double comparison after converting both values to the base unit.
             // Conversion rounding can make two quantities that describe the same span compare
             // unequal; the tolerance overload exists for that case.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         public override int GetHashCode() {
-            // The hash combines the quantity name, the stored value and the unit as they are held.
-            // The stored value is not converted to a common unit first.
-            return new { QuantityType = Info.Name, this.Value, this.Unit }.GetHashCode();
+            // The hash combines the quantity name and the value converted to the base unit, so
+            // equal quantities held in different units hash alike.
+            return new { QuantityType = Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #region Conversion Methods
