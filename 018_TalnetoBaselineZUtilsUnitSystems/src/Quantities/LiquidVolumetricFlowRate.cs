@@ -633,10 +633,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
              /// <param name="other">An object to compare with this object.</param>
              public bool Equals(LiquidVolumetricFlowRate other)
              {
-                  // The other value is converted into this instance's unit and compared exactly.
-                  // Because of one-way rounding, a.Equals(b) and b.Equals(a) can differ when the
-                  // units differ.
-                  return _value.Equals(other.GetValueAs(Unit));
+                  // Both values are converted to the base unit and compared exactly, so
+                  // a.Equals(b) and b.Equals(a) agree even when the units differ.
+                  return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
              }
 
              /// <summary>
@@ -682,9 +681,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
              /// </returns>
              public override int GetHashCode()
              {
-                 // The hash covers the stored value and unit as they are, with no conversion to
-                 // the base unit.
-                 return new { Info.Name, Value, Unit }.GetHashCode();
+                 // The hash covers the value converted to the base unit, so quantities stored in
+                 // different units that compare equal hash alike.
+                 return new { Info.Name, BaseValue = GetValueInBaseUnit() }.GetHashCode();
              }
 
              #region Conversion Methods
