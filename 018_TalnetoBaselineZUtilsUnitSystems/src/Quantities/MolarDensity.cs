@@ -640,11 +640,11 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <param name="other">The <see cref="MolarDensity"/> to compare exact equality with.</param>
         public bool Equals(MolarDensity other)
         {
-           // Equality is exact floating-point equality after converting the other value into this
+           // Equality is exact floating-point equality after converting both values to the base
            // unit. Equal quantities in different units, such as 1 mol/L and 1000 mol/m³, may or
            // may not compare equal depending on rounding. Use the tolerance overload for mixed
            // units.
-           return _value.Equals(other.GetValueAs(this.Unit));
+           return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -673,9 +673,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash mixes the raw Value and Unit, so the same amount stored in two different
-            // units hashes differently.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash uses the value in the base unit, so the same amount stored in two different
+            // units hashes alike, matching Equals.
+            return new { Info.Name, BaseValue = GetValueInBaseUnit() }.GetHashCode();
         }
         #endregion
 
