@@ -505,7 +505,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// <summary>Returns true if exactly equal.</summary>
 		public static bool operator ==(MolarFlowRate left, MolarFlowRate right)
 		{
-			// This is exact equality after converting right into left's unit. Use the tolerance
+			// This is exact equality after converting both operands to the base unit. Use the tolerance
 			// overload of Equals when values come from different units.
 			return left.Equals(right);
 		}
@@ -552,13 +552,13 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             return obj is MolarFlowRate objMolarFlowRate && Equals(objMolarFlowRate);
 		}
 
-        /// <summary>Compare equality to another <see cref="Talneto.BaselineZ.Utils.UnitSystems.Quantities.MolarFlowRate" />, using a value for the same unit type as this unit.</summary>
+        /// <summary>Compare equality to another <see cref="Talneto.BaselineZ.Utils.UnitSystems.Quantities.MolarFlowRate" />, using the values in the base unit.</summary>
 		public bool Equals(MolarFlowRate other)
 		{
 			// Values in different units are equal only if the conversion reproduces exactly the
 			// same double. For example, 1 kmol/day against its mol/s equivalent may differ in the
 			// last bit.
-			return _value.Equals(other.GetValueAs(Unit));
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
         /// <summary>Compare equality to another <see cref="Talneto.BaselineZ.Utils.UnitSystems.Quantities.MolarFlowRate" />, using a value for the same unit type as this unit.</summary>
@@ -576,9 +576,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns the hash code for this instance.</summary>
 		public override int GetHashCode()
 		{
-			// The hash is built from the name, the stored value and the unit as given, not from a
-			// value converted to the base unit.
-			return new { Info.Name, Value, Unit }.GetHashCode();
+			// The hash is built from the name and the value converted to the base unit, so equal
+			// quantities stored in different units hash alike.
+			return new { Info.Name, BaseValue = GetValueInBaseUnit() }.GetHashCode();
 		}
 
         #endregion
