@@ -491,8 +491,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(MolarGasContent left, MolarGasContent right)
         {
-            // This is exact double equality after converting the right side into this instance's
-            // unit. For comparisons with a tolerance, use the Equals overload that takes a
+            // This is exact double equality after converting both sides to the base unit.
+            // For comparisons with a tolerance, use the Equals overload that takes a
             // tolerance.
             return left.Equals(right);
         }
@@ -532,9 +532,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(MolarGasContent other)
         {
-            // The other value is converted into this instance's unit. 1 kmol/kg and 1000 mol/kg
+            // Both values are converted to mol/kg. 1 kmol/kg and 1000 mol/kg
             // are equal here, because the factor of 1000 converts exactly.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc />
@@ -550,9 +550,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The hash is built from the stored Value and Unit, not from a value converted to
-            // mol/kg.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash is built from the value converted to mol/kg, so equal amounts stored in
+            // different units hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
