@@ -528,7 +528,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc cref="IEquatable{MolarVolume}.Equals(MolarVolume)"/>
         public bool Equals(MolarVolume other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         /// <inheritdoc cref="object.GetHashCode()"/>
         public override int GetHashCode() {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
