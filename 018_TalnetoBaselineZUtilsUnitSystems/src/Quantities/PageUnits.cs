@@ -648,7 +648,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(PageUnits left, PageUnits right)
         {
-            // This is exact equality after converting into the left operand's unit, not a
+            // This is exact equality after converting both operands to pixels, not a
             // tolerance check.
             return left.Equals(right);
         }
@@ -712,7 +712,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         public bool Equals(PageUnits other)
         {
             // Note that we only require exact, bit-by-bit floating point representation equality here, but not that they are exactly the same unit.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
        }
 
         /// <summary>
@@ -768,8 +768,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The quantity name, value and unit are combined through an anonymous type's hash.
-            return new {Info.Name, this.Value, this.Unit}.GetHashCode();
+            // The quantity name and the value in pixels are combined through an anonymous type's
+            // hash, so the same length held in different units hashes alike.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #region Conversion Methods
