@@ -517,7 +517,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
           // This is an exact double comparison after conversion, so rounding in the Percent
           // conversion can make values that look equal compare unequal; the tolerance overload
           // handles that.
-          var val = _value.Equals(other.GetValueAs(this.Unit));
+          var val = GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
                     return val;
         }
 
@@ -554,8 +554,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         public override int GetHashCode()
         {
-            // The hash is built from the name, the raw value and the unit.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash is built from the name and the value converted to the base unit.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
