@@ -757,7 +757,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// </para></summary>
 		public static bool operator ==(PressureGradient left, PressureGradient right)
 		{
-			// Exact comparison after conversion into the left unit; values that differ only by
+			// Exact comparison after conversion into Pa/m; values that differ only by
 			// conversion rounding compare unequal.
 			return left.Equals(right);
 		}
@@ -823,11 +823,11 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		}
 
 		/// <summary>
-		/// The other value is converted into this unit and compared exactly.
+		/// Both values are converted into Pa/m and compared exactly.
 		/// </summary>
 		public bool Equals(PressureGradient other)
 		{
-			return _value.Equals(other.GetValueAs(Unit));
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		/// <summary>
@@ -836,9 +836,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
 		public override int GetHashCode()
 		{
-			// The hash combines the quantity name, the stored value and the unit as they stand,
-			// without converting to Pa/m.
-			return new {Info.Name, Value, Unit}.GetHashCode();
+			// The hash combines the quantity name and the value converted to Pa/m, matching Equals.
+			return new {Info.Name, BaseValue = GetValueInBaseUnit()}.GetHashCode();
 		}
 
 		#endregion
