@@ -624,7 +624,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if equal.</returns>
         public bool Equals(StressGradient other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
         
         /// <param name="other">Another value to compare to.</param>
@@ -645,7 +645,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
         #endregion
 
