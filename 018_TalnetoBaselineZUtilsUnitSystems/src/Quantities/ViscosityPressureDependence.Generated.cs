@@ -556,7 +556,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             // Exact equality after conversion. 1 cP/kPa and 1 mPa·s/kPa go through the same
             // factors, but units with non-decimal factors such as psi may miss by one rounding
             // step. The tolerance overload below is meant for that case.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -586,8 +586,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash is built from the type name, the stored value and the stored unit.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash is built from the type name and the value in the base unit, so quantities
+            // stored in different units hash alike.
+            return new { Info.Name, BaseValue = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
