@@ -606,11 +606,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
        /// <inheritdoc />
         public bool Equals(YoungsModulus other)
         {
-            // This equality is unit-aware, since the other value is converted into this unit.
-            // GetHashCode, however, hashes the raw Value and Unit. 1000 Pa and 1 kPa are then
-            // Equals-equal but may hash differently, so they do not behave as one key in hashed
-            // collections.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // This equality is unit-aware, since both values are converted to the base unit.
+            // GetHashCode hashes the value in the base unit, so 1000 Pa and 1 kPa hash alike.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -645,8 +643,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // Value and Unit are hashed as stored, without converting to a common unit.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The value is converted to the base unit so that equal quantities in different units
+            // hash alike.
+            return new {Info.Name, BaseValue = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
