@@ -103,7 +103,7 @@ namespace Talneto.BaselineZ.Utils.PropertyTemplates
 		/// The display unit is degrees per 30 ft of hole, so the displayed number depends on the 30
 		/// ft interval as well as the angle conversion.
 		/// </summary>
-		public static readonly IPropertyTemplate DLS = new JewelPropertyTemplateStatic("DLS", "Dogleg severity", "rad/s", "°/30ft", "°/30ft");
+		public static readonly IPropertyTemplate DLS = new JewelPropertyTemplateStatic("DLS", "Dogleg severity", "rad/m", "°/30ft", "°/30ft");
 		public static readonly IPropertyTemplate DrillingExponent = new JewelPropertyTemplateStatic("DrillingExponent", "Drilling Exponent", "-", "-", "-");
 		public static readonly IPropertyTemplate EffectiveStressRatio = new JewelPropertyTemplateStatic("EffectiveStressRatio", "Effective Stress Ratio", "-", "-", "-");
 		public static readonly IPropertyTemplate ElectricalConductivity = new JewelPropertyTemplateStatic("ElectricalConductivity", "Electrical Conductivity", "S/m", "S/m", "S/m");
