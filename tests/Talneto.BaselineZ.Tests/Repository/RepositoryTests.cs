@@ -3,6 +3,7 @@ using Talneto.BaselineZ.Client.Data.Repository;
 using Talneto.BaselineZ.Client.Data.Repository.IO;
 using Talneto.BaselineZ.Client.Data.Repository.Net;
 using Talneto.BaselineZ.Client.Data.Repository.Net.Http;
+using Talneto.BaselineZ.Data;
 using Talneto.BaselineZ.Data.Net;
 using Talneto.BaselineZ.Data.Repository;
 using Talneto.BaselineZ.Tests.Server;
@@ -107,6 +108,27 @@ public sealed class RepositoryTests : IClassFixture<ServerStandInFixture>, IDisp
         var large = tree.Children.OfType<IRepositoryTree>().Single().Children.OfType<IRepositoryBlob>().Single();
         Assert.Equal(Large, await large.ReadBytesAsync());
         Assert.Single(await onDisk.ValidateAsync(treeHash));
+    }
+
+    [Fact]
+    public async Task A_finished_pull_or_a_failed_blob_download_is_not_reused()
+    {
+        // A pull that found nothing new does not answer the next pull, which finds a pushed commit.
+        var remote = new InMemoryStorage();
+        using var repository = new ConcurrentRepository(new LocalRepository("p", new InMemoryStorage(), remote), () => { });
+        Assert.False(await repository.PullAsync(new Progress<Progress>()));
+        using var first = new LocalRepository("p", new LocalStorage(Disk("first")), remote);
+        await CommitAsync(first, "hello");
+        await first.PushAsync(new Progress<Progress>());
+        Assert.True(await repository.PullAsync(new Progress<Progress>()));
+
+        // A blob the remote lacks at the first read is fetched once the remote has it.
+        var bytes = Encoding.UTF8.GetBytes("later");
+        var hash = bytes.ComputeSHA256Hash();
+        var lazy = new LazyStorage(Disk("lazy"), remote);
+        await Assert.ThrowsAsync<KeyNotFoundException>(() => lazy.ReadBlobAsync(hash));
+        await remote.WriteBlobsAsync(WriteMode.Commit, [(hash, new RepositoryContent("text/plain", bytes))]);
+        Assert.Equal(bytes, (await lazy.ReadBlobAsync(hash)).Data);
     }
 
     [Fact]
