@@ -101,6 +101,28 @@ public sealed class MeshImportTests : IDisposable
     }
 
     [Fact]
+    public async Task An_obj_file_with_faces_without_texture_indices_and_an_opaque_material_is_imported()
+    {
+        Write("plain.mtl", "newmtl rock\nKd 1 0 0\nTr 0\nmap_Kd rock.png\n");
+        var file = Write("plain.obj", "mtllib plain.mtl\nv 0 0 0\nv 10 0 0\nv 10 20 0\nv 0 20 5\nvn 0 0 1\nusemtl rock\nf 1 2 3\nf 1//1 3//1 4//1\n");
+
+        var (_, found) = await Bus.SendAsync(new ValidateMeshFileCommand(file));
+        // Tr 0 is no transparency: the colour stays opaque.
+        Assert.Equal(new ColorModel(255, 0, 0, 255), Assert.Single(found.Materials).Color);
+
+        var result = await Bus.SendAsync(new ImportMeshFileCommand(file)
+        {
+            Name = "Plain",
+            Meshes = [new("rock", null, null)]
+        });
+
+        Assert.False(result.Failed);
+        var mesh = Assert.Single(Assert.Single(m_container.Resolve<CoresRepository>().Outcrops).Data.Trimeshes);
+        Assert.Equal(4, mesh.Trimesh.Vertices.Count);
+        Assert.Equal([0, 1, 2, 0, 2, 3], mesh.Trimesh.Tris);
+    }
+
+    [Fact]
     public async Task A_ply_file_goes_through_assimp_with_its_texture()
     {
         using (var bitmap = new Bitmap(8, 8))
