@@ -78,6 +78,22 @@ public class RepositoryBrowsingTests
     }
 
     [Fact]
+    public async Task AnInformationPointInATopLevelFolder_IsReadWithTheOtherModels()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        var root = new TreeBuilder("");
+        root.Add(Folder("Field", Entity("field", "Field", "petrel solution")));
+        root.Add(Folder("Note", Entity("ip1", "Note", "information point"),
+            Blob(new InformationPointT { Target = "w1", Type = new InformationPointTypeUnion { Type = InformationPointType.WellborePoint, Value = new WellboreInformationPointT { Md = 250 } } })));
+        Watcher.Tree = await root.ToTreeAsync();
+
+        var models = (await container.Resolve<IQuery>().ProcessAsync(new RepositoryContents())).Select(x => x.Model).ToList();
+
+        Assert.Equal(["Field", "Note"], models.Select(x => x.Name).Order());
+        Assert.Null(Assert.IsType<InformationPointModel>(models.Single(x => x.Name == "Note")).Parent);
+    }
+
+    [Fact]
     public async Task LinesPointsTargetsAndDesigns_AreReadAndImported()
     {
         using var container = ContainerFactory.CreateContainer<Root>();
