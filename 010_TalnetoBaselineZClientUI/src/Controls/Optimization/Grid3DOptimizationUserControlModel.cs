@@ -51,9 +51,18 @@ namespace Talneto.BaselineZ.Client.UI.Controls.Optimization
             this.WhenAnyValue(x => x.OriginalEndI).Subscribe(x => EndI = x.GetValueOrDefault());
             this.WhenAnyValue(x => x.OriginalEndJ).Subscribe(x => EndJ = x.GetValueOrDefault());
             this.WhenAnyValue(x => x.OriginalEndK).Subscribe(x => EndK = x.GetValueOrDefault());
-            // Without a grid there is nowhere to save. Dims and storage are refreshed only when
-            // the optimized count changes, not on every field edit.
-            this.WhenAnyValue(x => x.NCellsOptimized).Where(_ => GridId != null).Subscribe(_ =>
+            // Without a grid there is nowhere to save. Dims and storage are refreshed whenever a
+            // range or factor changes, even when the optimized count stays the same.
+            Observable.Merge(
+                this.WhenAnyValue(x => x.StartI),
+                this.WhenAnyValue(x => x.StartJ),
+                this.WhenAnyValue(x => x.StartK),
+                this.WhenAnyValue(x => x.EndI),
+                this.WhenAnyValue(x => x.EndJ),
+                this.WhenAnyValue(x => x.EndK),
+                this.WhenAnyValue(x => x.UpscaleI),
+                this.WhenAnyValue(x => x.UpscaleJ),
+                this.WhenAnyValue(x => x.UpscaleK)).Where(_ => GridId != null).Subscribe(_ =>
             {
                 UpdateDims();
                 WriteToStorage();
