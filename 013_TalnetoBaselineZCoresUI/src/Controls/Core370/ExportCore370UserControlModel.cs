@@ -28,7 +28,9 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Core370
 
 			// Export stays disabled until the output folder path is non-empty.
 			var canExecute = this.WhenAnyValue(x => x.FolderUserControlModel.FolderPath).Select(x => !string.IsNullOrEmpty(x));
-			Export = Command.Create(DoExport, canExecute);
+			Export = Command.CreateAsync(DoExport, canExecute);
+			// The command awaits the export, so an export error reaches OnError and is shown.
+			Export.OnError.Subscribe(e => MessageBox.Show(e.Message, "Export Core370"));
 			GoBack = Command.CreateAsync(async () => await screen.Router.NavigateBack.Execute());
 		}
 
@@ -58,12 +60,12 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Core370
 
 		/// <summary>
 		/// Store must come first so that Dto.OutputPath matches the chosen folder. DoExportAsync is
-		/// not awaited, so the command completes before the export does.
+		/// awaited, so the command completes when the export does.
 		/// </summary>
-		void DoExport()
+		async Task DoExport()
 		{
 			Store();
-			Workflow.DoExportAsync();
+			await Workflow.DoExportAsync();
 		}
 	}
 }
