@@ -37,7 +37,9 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Tiff
             var canExecute = this.WhenAnyValue(x => x.FolderUserControlModel.FolderPath)
                     .Select(x => !string.IsNullOrEmpty(x));
 
-            Export = Command.Create(DoExport, canExecute);
+            Export = Command.CreateAsync(DoExport, canExecute);
+            // The command awaits the export, so an export error reaches OnError and is shown.
+            Export.OnError.Subscribe(e => System.Windows.MessageBox.Show(e.Message, "Export Tiff"));
             GoBack = Command.CreateAsync(DoGoBack);
         }
 
@@ -103,12 +105,11 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Tiff
             OutputAnglesUserControlModel.Reconcile(Workflow.Dto);
         }
 
-        private void DoExport()
+        private async Task DoExport()
         {
             Store();
-            // The returned task is not awaited, so the command completes before the export
-            // finishes.
-            Workflow.DoExportAsync();
+            // The returned task is awaited, so the command completes when the export finishes.
+            await Workflow.DoExportAsync();
         }
 
         private async Task<IRoutableViewModel> DoGoBack()
