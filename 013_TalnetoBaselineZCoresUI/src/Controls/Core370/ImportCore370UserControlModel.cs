@@ -77,15 +77,21 @@ public class ImportCore370UserControlModel : ReactiveObject, ICore370WorkflowSte
 
     /// <summary>
     /// Store runs first so the analysis sees the inputs as they are now. The next step is returned
-    /// before analysis finishes. Its Reconcile runs on the UI context once the task ends, whether
-    /// it succeeded or failed.
+    /// before analysis finishes. Its Reconcile runs on the UI context once the task ends; a failed
+    /// analysis shows its error instead.
     /// </summary>
     private IRoutableViewModel NavigateNext()
     {
         Store();
 
-        Workflow.OnAnalyzeAsync().ContinueWith(_ =>
+        Workflow.OnAnalyzeAsync().ContinueWith(t =>
         {
+            if (t.IsFaulted)
+            {
+                System.Windows.MessageBox.Show(t.Exception?.GetBaseException().Message, "Analyze Core370");
+                return;
+            }
+
             m_analyzeCore370UserControlModel.Reconcile();
         }, TaskScheduler.FromCurrentSynchronizationContext());
 
