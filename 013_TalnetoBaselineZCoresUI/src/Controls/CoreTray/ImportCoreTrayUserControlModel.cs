@@ -143,10 +143,15 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.CoreTray
             this.Store();
 
             // The continuation runs on the synchronization context captured here, so Reconcile
-            // updates bound properties on the UI thread. With default options it runs on any
-            // outcome, including a faulted analysis.
+            // updates bound properties on the UI thread. A faulted analysis shows its error instead.
             this.Workflow.OnAnalyzeAsync().ContinueWith(task => 
             {
+                if (task.IsFaulted)
+                {
+                    System.Windows.MessageBox.Show(task.Exception?.GetBaseException().Message, "Analyze CoreTray");
+                    return;
+                }
+
                 this.m_analyzeCoreTrayUserControlModel.Reconcile();
             }, TaskScheduler.FromCurrentSynchronizationContext());
 
