@@ -107,11 +107,19 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Tiff
             Store();
 
             // The analyze step reconciles only after analysis ends, on the UI context that was
-            // current here, so its bound properties change on the UI thread. It runs even if
-            // analysis faulted.
+            // current here, so its bound properties change on the UI thread. A faulted analysis
+            // shows its error instead.
             Workflow.OnAnalyzeAsync()
-                .ContinueWith(_ => m_analyzeTiffUserControlModel.Reconcile(),
-                            System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
+                .ContinueWith(t =>
+                {
+                    if (t.IsFaulted)
+                    {
+                        System.Windows.MessageBox.Show(t.Exception?.GetBaseException().Message, "Analyze Tiff");
+                        return;
+                    }
+
+                    m_analyzeTiffUserControlModel.Reconcile();
+                }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
             
             return m_analyzeTiffUserControlModel;
         }
