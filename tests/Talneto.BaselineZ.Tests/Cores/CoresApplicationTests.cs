@@ -155,6 +155,21 @@ public sealed class CoresApplicationTests : IDisposable
     }
 
     [Fact]
+    public async Task A_LAS_well_name_of_several_words_is_read_whole_and_its_logs_go_to_that_well()
+    {
+        var well = await GenerateWellAsync("North A-1");
+        var file = WriteFile("n1.las", Las.Replace("WELL. A-1", "WELL. North A-1"));
+
+        var (_, preview) = await Bus.SendAsync(new PreviewLasLogCommand(file));
+        var imported = await Bus.SendAsync(new ImportLasLogCommand(file, null, Unit(WellKnownTemplates.Depth, "m"),
+            [new ImportLasLogCommand.LogMapping("GR", true, null, null)]));
+
+        Assert.Equal("North A-1", preview.WellName);
+        Assert.False(imported.Failed);
+        Assert.Equal(well.Id, Assert.IsType<CoreLog>(Assert.Single(Store.Logs)).Logs.WellId);
+    }
+
+    [Fact]
     public async Task A_CSV_file_is_imported_into_a_fixed_well_with_values_in_SI_and_text_as_classes()
     {
         var well = await GenerateWellAsync("B-2");
