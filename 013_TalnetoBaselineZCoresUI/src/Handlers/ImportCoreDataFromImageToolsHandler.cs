@@ -7,6 +7,7 @@ using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Cores.UI.Utils;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
@@ -192,9 +193,9 @@ namespace Talneto.BaselineZ.Cores.UI.Handlers
                 if (firstTime)
                 {
                     firstTime = false;
-                    defaultStartMd = fromFileNameDto.StartMdIndex >= 0 && fromFileNameDto.StartMdIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.StartMdIndex].Trim()) : defaultStartMd;
-                    defaultEndMd = fromFileNameDto.EndMdIndex >= 0 && fromFileNameDto.EndMdIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.EndMdIndex].Trim()) : defaultEndMd;
-                    defaultLength = fromFileNameDto.LengthIndex >= 0 && fromFileNameDto.LengthIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.LengthIndex].Trim()) : defaultLength;
+                    defaultStartMd = fromFileNameDto.StartMdIndex >= 0 && fromFileNameDto.StartMdIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.StartMdIndex].Trim(), CultureInfo.InvariantCulture) : defaultStartMd;
+                    defaultEndMd = fromFileNameDto.EndMdIndex >= 0 && fromFileNameDto.EndMdIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.EndMdIndex].Trim(), CultureInfo.InvariantCulture) : defaultEndMd;
+                    defaultLength = fromFileNameDto.LengthIndex >= 0 && fromFileNameDto.LengthIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.LengthIndex].Trim(), CultureInfo.InvariantCulture) : defaultLength;
                 }
 
                 var metaData = new ImageMetaData
@@ -203,10 +204,10 @@ namespace Talneto.BaselineZ.Cores.UI.Handlers
                     Filename = fileName,
                     WellboreName = fromFileNameDto.WellboreNameIndex >= 0 && fromFileNameDto.WellboreNameIndex < splitted.Length ? splitted[fromFileNameDto.WellboreNameIndex] : defaultWellBoreName,
                     CoreName = fromFileNameDto.CoreNameIndex >= 0 && fromFileNameDto.CoreNameIndex < splitted.Length ? splitted[fromFileNameDto.CoreNameIndex] : defaultCoreName,
-                    StartMD = fromFileNameDto.StartMdIndex >= 0 && fromFileNameDto.StartMdIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.StartMdIndex].Trim()) : defaultStartMd,
-                    EndMD = fromFileNameDto.EndMdIndex >= 0 && fromFileNameDto.EndMdIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.EndMdIndex].Trim()) : defaultEndMd,
-                    Length = fromFileNameDto.LengthIndex >= 0 && fromFileNameDto.LengthIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.LengthIndex].Trim()) : defaultLength,
-                    Diameter = fromFileNameDto.DiameterIndex >= 0 && fromFileNameDto.DiameterIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.DiameterIndex].Trim()) : defaultDiameter,
+                    StartMD = fromFileNameDto.StartMdIndex >= 0 && fromFileNameDto.StartMdIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.StartMdIndex].Trim(), CultureInfo.InvariantCulture) : defaultStartMd,
+                    EndMD = fromFileNameDto.EndMdIndex >= 0 && fromFileNameDto.EndMdIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.EndMdIndex].Trim(), CultureInfo.InvariantCulture) : defaultEndMd,
+                    Length = fromFileNameDto.LengthIndex >= 0 && fromFileNameDto.LengthIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.LengthIndex].Trim(), CultureInfo.InvariantCulture) : defaultLength,
+                    Diameter = fromFileNameDto.DiameterIndex >= 0 && fromFileNameDto.DiameterIndex < splitted.Length ? Convert.ToDouble(splitted[fromFileNameDto.DiameterIndex].Trim(), CultureInfo.InvariantCulture) : defaultDiameter,
                     CoreType = fromFileNameDto.CoreTypeIndex >= 0 && fromFileNameDto.CoreTypeIndex < splitted.Length ? splitted[fromFileNameDto.CoreTypeIndex] : defaultCoreType
                 };
                 mapping[fileName] = metaData;
