@@ -44,7 +44,7 @@ public class Core370BitmapFileCreator :  ICore370BitmapFileCreator
                     : new Rectangle(new Point((int)((1 - 360d / (float)dataDto.Degrees) * sourceBitmap.Width), 0), new Size((int)(sourceBitmap.Width * 360d / (float)dataDto.Degrees), sourceBitmap.Height));
             }
 
-            var target = new Bitmap(cropRect.Width, cropRect.Height, sourceBitmap.PixelFormat);
+            using var target = new Bitmap(cropRect.Width, cropRect.Height, sourceBitmap.PixelFormat);
             using (var g = Graphics.FromImage(target))
             {
                 g.DrawImage(sourceBitmap, new Rectangle(0, 0, target.Width, target.Height), cropRect, GraphicsUnit.Pixel);
@@ -103,6 +103,7 @@ public class Core370BitmapFileCreator :  ICore370BitmapFileCreator
             target.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
             m_bitmapFileCreator.SaveBitmapToFile(target, dataDto.OutputFile + $"-0.jpg");
+            target.Dispose();
         }
 
         progressMonitorService.End();
