@@ -41,7 +41,7 @@ public class CoreTrayBitmapFileCreator : ICoreTrayBitmapFileCreator
 
                     var cropRect = new Rectangle(new System.Drawing.Point(topLeftX, topLeftY), new Size(bmpWidth, bmpHeight));
 
-                    var target = new Bitmap(cropRect.Width, cropRect.Height, bitmap.PixelFormat);
+                    using var target = new Bitmap(cropRect.Width, cropRect.Height, bitmap.PixelFormat);
                     using (var g = Graphics.FromImage(target))
                     {
                         g.DrawImage(bitmap, new Rectangle(0, 0, target.Width, target.Height), cropRect, GraphicsUnit.Pixel);
@@ -73,7 +73,7 @@ public class CoreTrayBitmapFileCreator : ICoreTrayBitmapFileCreator
 
                     var cropRect = new Rectangle(new System.Drawing.Point(topLeftX, topLeftY), new Size(bmpWidth, bmpHeight));
 
-                    var target = new Bitmap(cropRect.Width, cropRect.Height, bitmap.PixelFormat);
+                    using var target = new Bitmap(cropRect.Width, cropRect.Height, bitmap.PixelFormat);
                     using (var g = Graphics.FromImage(target))
                     {
                         g.DrawImage(bitmap, new Rectangle(0, 0, target.Width, target.Height), cropRect, GraphicsUnit.Pixel);
