@@ -18,8 +18,10 @@ namespace Talneto.BaselineZ.Tests.Resqml;
 
 /// <summary>
 /// The package of <see cref="ResqmlPackageTests"/>, opened and processed through the container as
-/// the program joins the exchange-package module to the client's modules.
+/// the program joins the exchange-package module to the client's modules. The classes reach the
+/// colour service through the one static service root, so these run apart from other tests.
 /// </summary>
+[Collection(nameof(ResqmlProcessingTests))]
 public sealed class ResqmlProcessingTests : IDisposable
 {
     private readonly ResqmlPackageTests m_package = new();
@@ -60,6 +62,24 @@ public sealed class ResqmlProcessingTests : IDisposable
         Assert.Equal(["entity", "int32-array", "statistics", "classes"], properties[1].Select(x => x.Name));
         var propertyEntity = await ((IRepositoryBlobBuilder)properties[0].First()).TryRead<EntityT>();
         Assert.Equal(("property", "Porosity"), (propertyEntity.DomainType, propertyEntity.Name));
+    }
+
+    [Fact]
+    public async Task A_discrete_property_gets_a_class_for_each_value_up_to_its_maximum()
+    {
+        using var container = ContainerFactory.CreateContainer<Root>();
+        var store = Open(container, m_package.WritePackage(withArrays: true));
+        var grid = container.Resolve<IAbstractObjectHelper>().Get<obj_IjkGridRepresentation>("00000000-0000-0000-0000-000000000003");
+        var context = container.Resolve<IProcessingService>().CreateContext(new TreeBuilder("root"));
+        var facies = new PropertyModel { Id = "00000000-0000-0000-0000-000000000005" };
+        context.Global.Add(new ModelTree(new SolutionModel(), children: [new ModelTree(facies) { Selected = true }]));
+        context.Pipeline.Process(store, context).ToList();
+
+        // The facies values are 1 and 2; the blobs are built in their order, values before classes.
+        var blobs = ((IRepositoryTreeBuilder)((IRepositoryTreeBuilder)context.Pipeline.Process(grid, context).Last()).Single()).Cast<IRepositoryBlobBuilder>().ToList();
+        await blobs[1].ToObjectAsync();
+        var classes = await blobs[3].TryRead<PropertyClassesT>();
+        Assert.Equal([1, 2], classes.Classes.Select(x => x.Value));
     }
 
     [Fact]
@@ -112,3 +132,6 @@ public sealed class ResqmlProcessingTests : IDisposable
         }
     }
 }
+
+[CollectionDefinition(nameof(ResqmlProcessingTests), DisableParallelization = true)]
+public sealed class ResqmlProcessingCollection;
