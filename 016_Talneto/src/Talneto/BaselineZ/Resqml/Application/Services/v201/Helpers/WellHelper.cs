@@ -55,9 +55,10 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
             // The knot count and line kind are held as text and parsed here; text that is not a
             // number throws a format error.
             dto.KnotCount = uint.Parse(parametricLineGeometry.KnotCount);
-            // Takes the only local 3D coordinate system in the loaded objects; if there are two or
-            // more this throws, and if there are none it stays null.
-            dto.LocalCrs = m_abstractObjectHelper.AbstractObjects.OfType<AbstractLocal3dCrs>().SingleOrDefault();
+            // Takes the only local 3D coordinate system in the loaded objects; if there are none, or
+            // two or more, it stays null.
+            var localCrs = m_abstractObjectHelper.AbstractObjects.OfType<AbstractLocal3dCrs>().Take(2).ToList();
+            dto.LocalCrs = localCrs.Count == 1 ? localCrs[0] : null;
             dto.LineKindIndex = (LineKindIndex)int.Parse(parametricLineGeometry.LineKindIndex);
             dto.TangentVectors = tangentVectors;
 
