@@ -22,13 +22,13 @@ public class FileUserControlModel : Talneto.BaselineZ.Client.Infrastructure.Dyna
     }
 
     /// <summary>
-    /// Shows the package's local 3D CRS. SingleOrDefault throws when more than one
-    /// AbstractLocal3dCrs is present. When none is present, the earlier CRS view model is left in
-    /// place rather than cleared.
+    /// Shows the package's local 3D CRS when exactly one AbstractLocal3dCrs is present. Otherwise
+    /// none is shown, and the earlier CRS view model is left in place rather than cleared.
     /// </summary>
     public void Reconcile()
     {
-        var local3dCrs = m_abstractObjectHelper.AbstractObjects.OfType<AbstractLocal3dCrs>().SingleOrDefault();
+        var local3dCrsList = m_abstractObjectHelper.AbstractObjects.OfType<AbstractLocal3dCrs>().Take(2).ToList();
+        var local3dCrs = local3dCrsList.Count == 1 ? local3dCrsList[0] : null;
         if (local3dCrs != null)
         {
             Local3dCrsUserControlModel =  m_serviceResolver.Resolve<Local3dCrsUserControlModel>();
