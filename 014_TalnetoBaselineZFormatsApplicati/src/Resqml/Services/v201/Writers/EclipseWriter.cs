@@ -333,21 +333,23 @@ internal class EclipseWriter : IEclipseWriter
 
     private void WriteIntProperty(StreamWriter sw, v201_1.AbstractValuesProperty property, GridDimensions gridDimensions)
     {
-        // Written at full source resolution, in the same k, j, i order as the cells.
+        // Sampled at the first source cell of each coarse block, as ACTNUM is, in k, j, i order.
         var intValues = m_propertyHelper.ReadPropertyValuesInt(property, gridDimensions);
         var inValuesCount = 0;
-        for (int k = 0; k < gridDimensions.Nk; k++)
+        for (int k = 0; k < m_grid3DSimplifier.StepsK; k++)
         {
-            for (int j = 0; j < gridDimensions.Nj; j++)
+            for (int j = 0; j < m_grid3DSimplifier.StepsJ; j++)
             {
-                for (int i = 0; i < gridDimensions.Ni; i++)
+                for (int i = 0; i < m_grid3DSimplifier.StepsI; i++)
                 {
                     if (inValuesCount % 10 == 0)
                     {
                         sw.WriteLine();
                     }
 
-                    var val = intValues[k, j, i];
+                    var val = intValues[m_grid3DSimplifier.StartK - 1 + k * m_grid3DSimplifier.UpscaleK,
+                        m_grid3DSimplifier.StartJ - 1 + j * m_grid3DSimplifier.UpscaleJ,
+                        m_grid3DSimplifier.StartI - 1 + i * m_grid3DSimplifier.UpscaleI];
                     sw.Write(FormattableString.Invariant($"{val} "));
                     inValuesCount++;
                 }
@@ -359,18 +361,20 @@ internal class EclipseWriter : IEclipseWriter
     {
         var floatValues = m_propertyHelper.ReadPropertyValuesFloat(property, gridDimensions);
         var floatValuesCount = 0;
-        for (int k = 0; k < gridDimensions.Nk; k++)
+        for (int k = 0; k < m_grid3DSimplifier.StepsK; k++)
         {
-            for (int j = 0; j < gridDimensions.Nj; j++)
+            for (int j = 0; j < m_grid3DSimplifier.StepsJ; j++)
             {
-                for (int i = 0; i < gridDimensions.Ni; i++)
+                for (int i = 0; i < m_grid3DSimplifier.StepsI; i++)
                 {
                     if (floatValuesCount % 10 == 0)
                     {
                         sw.WriteLine();
                     }
 
-                    var val = floatValues[k, j, i];
+                    var val = floatValues[m_grid3DSimplifier.StartK - 1 + k * m_grid3DSimplifier.UpscaleK,
+                        m_grid3DSimplifier.StartJ - 1 + j * m_grid3DSimplifier.UpscaleJ,
+                        m_grid3DSimplifier.StartI - 1 + i * m_grid3DSimplifier.UpscaleI];
                     if (float.IsNaN(val))
                     {
                         // NaN is replaced by the conventional -999.25 null value.
