@@ -1,5 +1,7 @@
+using PureHDF;
 using reqsml.v201;
 using reqsml.v201.contenttypes;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 using Xunit;
 
@@ -95,4 +97,24 @@ public class ResqmlPartsTests
 
     private static TypesOverride Override(string part, string type) =>
         new() { PartName = part, ContentType = "application/x-resqml+xml;version=2.0;type=" + type };
+
+    [Fact]
+    public void A_dataset_that_cannot_be_read_leaves_its_file_closed()
+    {
+        var h5 = Path.GetTempFileName();
+        try
+        {
+            new H5File { ["names"] = new[] { "a", "b" }, ["z"] = new double[] { 1, 2 } }.Write(h5);
+
+            // A missing path and a string dataset both fail after the file is open.
+            Assert.ThrowsAny<Exception>(() => Hdf5Reader.ReadDataSet(h5, "/missing"));
+            Assert.ThrowsAny<Exception>(() => Hdf5Reader.ReadDataSet(h5, "/names"));
+
+            File.Open(h5, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+        }
+        finally
+        {
+            File.Delete(h5);
+        }
+    }
 }
