@@ -1,7 +1,10 @@
 using PureHDF;
 using reqsml.v201;
 using reqsml.v201.contenttypes;
+using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
+using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 using Xunit;
 
@@ -116,5 +119,85 @@ public class ResqmlPartsTests
         {
             File.Delete(h5);
         }
+    }
+
+    [Fact]
+    public void Grid_pillars_run_to_surface_nk_on_the_split_line_of_their_column()
+    {
+        var h5 = Path.GetTempFileName();
+        try
+        {
+            // A 2x2x1 grid whose pillars 1, 4 and 7 are split for the west columns 0 and 2, the
+            // split lines 5 m east of their pillars; then the unsplit grid as a rank-4 array.
+            var points3 = new double[2, 12, 3];
+            var points4 = new double[2, 3, 3, 3];
+            for (int k = 0; k < 2; k++)
+            for (int p = 0; p < 12; p++)
+            {
+                var pillar = p < 9 ? p : 3 * (p - 9) + 1;
+                double[] xyz = [pillar % 3 * 100 + (p < 9 ? 0 : 5), pillar / 3 * 100, 1000 + k * 10];
+                for (int c = 0; c < 3; c++)
+                {
+                    points3[k, p, c] = xyz[c];
+                    if (p < 9) points4[k, p / 3, p % 3, c] = xyz[c];
+                }
+            }
+
+            new H5File
+            {
+                ["points3"] = points3, ["points4"] = points4,
+                ["pillars"] = new long[] { 1, 4, 7 }, ["columns"] = new long[] { 0, 0, 2, 2 }, ["lengths"] = new long[] { 1, 3, 4 },
+            }.Write(h5);
+            var arrays = new Arrays(h5);
+            var grids = new GridHelper(arrays, null!, new ValuesHelper(arrays));
+
+            var faulted = Grid("/points3");
+            faulted.Geometry.SplitCoordinateLines = new ColumnLayerSplitCoordinateLines
+            {
+                Count = "3",
+                PillarIndices = Integers("/pillars"),
+                ColumnsPerSplitCoordinateLine = new ResqmlJaggedArray { Elements = Integers("/columns"), CumulativeLength = Integers("/lengths") },
+            };
+            // Pillar 4, the fifth of nine, lies on its split line, which column 2 uses.
+            Assert.Equal(new[] { 105d, 100, 1000, 105, 100, 1010 }, grids.GetCoords(faulted, new Whole()).Skip(4 * 6).Take(6));
+            Assert.Equal(new[] { 0d, 0, 1000, 0, 0, 1010 }, grids.GetCoords(Grid("/points4"), new Whole()).Take(6));
+        }
+        finally
+        {
+            File.Delete(h5);
+        }
+    }
+
+    private static obj_IjkGridRepresentation Grid(string points) => new()
+    {
+        Ni = "2", Nj = "2", Nk = "1",
+        Geometry = new IjkGridGeometry
+        {
+            Points = new Point3dHdf5Array { Coordinates = new Hdf5Dataset { PathInHdfFile = points } },
+            PillarShape = PillarShape.straight,
+            KDirection = KDirection.down,
+        },
+    };
+
+    private static IntegerHdf5Array Integers(string path) => new() { NullValue = -1, Values = new Hdf5Dataset { PathInHdfFile = path } };
+
+    private sealed class Arrays(string h5) : IRaftRepository
+    {
+        public IObservable<IResqmlStoreV201?> ResqmlStoreChanged => null!;
+        public IResqmlStoreV201? Resqml { get; set; }
+        public string Hd5FilePath => h5;
+        public string TempFilePath => "";
+        public string EpcFilePath => "";
+    }
+
+    // The whole 2x2x1 grid, not upscaled.
+    private sealed class Whole : IGrid3DSimplifier
+    {
+        public int StartI => 1; public int StartJ => 1; public int StartK => 1;
+        public int EndI => 2; public int EndJ => 2; public int EndK => 1;
+        public int UpscaleI => 1; public int UpscaleJ => 1; public int UpscaleK => 1;
+        public int StepsI => 2; public int StepsJ => 2; public int StepsK => 1;
+        public bool IsFaultedExportAllowed() => true;
+        public Grid3DSimplifierSettings Settings => null!;
     }
 }
