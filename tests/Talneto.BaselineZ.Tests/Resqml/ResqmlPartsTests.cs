@@ -168,6 +168,41 @@ public class ResqmlPartsTests
         }
     }
 
+    [Fact]
+    public void A_trajectory_without_tangent_vectors_is_read_beside_a_depth_and_a_time_crs()
+    {
+        var h5 = Path.GetTempFileName();
+        try
+        {
+            new H5File { ["points"] = new double[,] { { 0, 0, 0 }, { 0, 0, 100 } }, ["md"] = new double[] { 0, 100 } }.Write(h5);
+            var trajectory = new obj_WellboreTrajectoryRepresentation
+            {
+                Geometry = new ParametricLineGeometry
+                {
+                    ControlPoints = new Point3dHdf5Array { Coordinates = new Hdf5Dataset { PathInHdfFile = "/points" } },
+                    ControlPointParameters = new DoubleHdf5Array { Values = new Hdf5Dataset { PathInHdfFile = "/md" } },
+                    KnotCount = "2",
+                    LineKindIndex = "1",
+                },
+            };
+
+            var objects = new Arrays(h5)
+            {
+                Resqml = new ResqmlStoreV201("w.epc", [new("depth.xml", new obj_LocalDepth3dCrs()), new("time.xml", new obj_LocalTime3dCrs())], [], ""),
+            };
+
+            var dto = new WellHelper(new ValuesHelper(new Arrays(h5)), new AbstractObjectHelper(objects)).ReadParametricLineGeometry(trajectory);
+
+            Assert.Equal(new[] { 0d, 100 }, dto.ControlPoints.Select(x => x.Z));
+            Assert.Null(dto.TangentVectors);
+            Assert.Null(dto.LocalCrs);
+        }
+        finally
+        {
+            File.Delete(h5);
+        }
+    }
+
     private static obj_IjkGridRepresentation Grid(string points) => new()
     {
         Ni = "2", Nj = "2", Nk = "1",
