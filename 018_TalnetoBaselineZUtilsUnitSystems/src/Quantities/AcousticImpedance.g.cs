@@ -540,7 +540,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         /// <remarks>
         /// Note that this not robust in a mathematical sense, since it works off the basis of exact equivalence in
-        /// <see cref="Value"/> after conversion to this unit.
+        /// <see cref="Value"/> after conversion to the base unit.
         /// <br/>
         /// A more numerically robust approach would be to check if they are
         /// "close" to each other use <see cref="Equals(AcousticImpedance, double, ComparisonType)"/>.
@@ -586,7 +586,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if the objects are the same, false otherwise.</returns>
         public bool Equals(AcousticImpedance other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #region Conversion Methods
