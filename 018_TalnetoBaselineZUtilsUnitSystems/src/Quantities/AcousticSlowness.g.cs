@@ -824,7 +824,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </remarks>
         public bool Equals(AcousticSlowness other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>Compare equality to AcousticSlowness using relative tolerance in percents, defines if the value is within a certain range around another value.</summary>
@@ -845,7 +845,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, this.Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
