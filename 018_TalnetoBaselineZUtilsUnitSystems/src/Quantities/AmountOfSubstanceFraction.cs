@@ -496,12 +496,12 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(AmountOfSubstanceFraction other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc />
         public override int GetHashCode() {
-            return new { Info.Name, Value, Unit }.GetHashCode(); 
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode(); 
         }
 
         #endregion
