@@ -576,12 +576,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         public bool Equals(AxialVelocity other)
         {
-            // Equality converts other into this instance's unit and compares the doubles exactly,
-            // so 1 m/s and 3600 m/h are equal only if the round trip through the base unit lands
-            // on exactly the same double. Because the conversion is one-sided, a.Equals(b) and
-            // b.Equals(a) can differ after rounding. For values that went through conversion, use
-            // the overload that takes a tolerance.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Equality converts both values to the base unit and compares the doubles exactly,
+            // so 1 m/s and 3600 m/h are equal only if both land on exactly the same double there.
+            // For values that went through conversion, use the overload that takes a tolerance.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
         
         /// <summary>
@@ -622,10 +620,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash uses the raw Value and Unit. Two quantities that Equals calls equal but
-            // that are stored in different units (1 m/s and 3600 m/h) will usually hash
-            // differently. Keep this in mind before using mixed-unit values as dictionary keys.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash uses the value in the base unit, so two quantities that Equals calls equal
+            // (1 m/s and 3600 m/h) hash alike even when stored in different units.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
