@@ -483,9 +483,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(Azimuth other)
         {
-            // Exact comparison after converting other into this unit. Use the tolerance overload
+            // Exact comparison after converting both values to the base unit. Use the tolerance overload
             // when the operands come from different units.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -523,9 +523,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash combines the name, the stored value and the unit as they stand, without
-            // converting to radians first.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash combines the name and the value converted to the base unit, so equal angles
+            // stored in different units hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion Equality / IEquatable<Azimuth>
