@@ -454,15 +454,15 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		}
 
 		/// <summary>
-		///     Compare exact equality to another BarrelOfOilEquivalent by value in the unit of this quantity.
+		///     Compare exact equality to another BarrelOfOilEquivalent by value in the base unit.
 		/// </summary>
 		/// <param name="other">Other value to compare to.</param>
 		public bool Equals(BarrelOfOilEquivalent other)
 		{
-			// This is exact double equality after converting the other value into this unit.
+			// This is exact double equality after converting both values to the base unit.
 			// Values that are equal on paper but stored in different units may differ in the last
 			// bits, so use the tolerance overload for those.
-			return _value.Equals(other.GetValueAs(Unit));
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		/// <summary>
@@ -492,12 +492,12 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// </returns>
 		public override int GetHashCode()
 		{
-			// The hash is built from the stored value and unit as they are, not from a value
-			// converted to one common unit.
+			// The hash is built from the value converted to the base unit, so equal quantities
+			// stored in different units hash alike.
 			return new
 			{
 				Info.Name,
-				Value, Unit
+				Value = GetValueInBaseUnit()
 			}.GetHashCode();
 		}
 
