@@ -507,10 +507,10 @@ new UnitInfo<BitNozzleDiameterUnit>(BitNozzleDiameterUnit.Millimeter, BaseUnits.
         [SuppressMessage("ReSharper", "CompareOfFloatsByEqualityOperator", Justification = "There is no right choice")]
         public bool Equals(BitNozzleDiameter other)
         {
-			// Equality is exact double equality after converting other into this unit. As a
+			// Equality is exact double equality after converting both values to the base unit. As a
 			// result, 1 in and 32 of the 1/32-inch unit may still compare unequal due to rounding.
 			// Use the tolerance overload when crossing units.
-			return _value.Equals(other.GetValueAs(this.Unit));
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -540,10 +540,9 @@ new UnitInfo<BitNozzleDiameterUnit>(BitNozzleDiameterUnit.Millimeter, BaseUnits.
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash uses the raw Value and Unit, not the base-unit value. So 1 in and 0.0254 m
-            // hash differently even when Equals returns true for them. Such values are not
-            // reliable as keys in the same dictionary or set.
-            return new { UnitType = Info.Name, Value, Unit }.GetHashCode();
+            // The hash uses the base-unit value, so 1 in and 0.0254 m hash alike whenever Equals
+            // returns true for them.
+            return new { UnitType = Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
