@@ -441,7 +441,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if this ChronoStratigraphy object instance is equal to <paramref name="other"/> object; otherwise, false.</returns>
         public bool Equals(ChronoStratigraphy other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 #endregion
 
