@@ -574,9 +574,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(Compressibility other)
         {
-            // The other value is converted into this instance's unit. Swapping the operands can
-            // therefore convert in the other direction.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Both values are converted to the base unit, so swapping the operands gives the same
+            // result.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
         
         /// <summary>
@@ -608,8 +608,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode()
         {
-            // The hash mixes the quantity name, the raw value and the unit.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash mixes the quantity name and the value in the base unit.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
