@@ -468,11 +468,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(Cputime other)
         {
-            // Converts the other value into this instance's unit and compares the doubles exactly.
-            // Two values can be equal one way and not the other after rounding; for example, 1 min
-            // versus 60000 ms goes through 60 s and 1e-3 factors. Use the tolerance overload for
-            // computed values.
-            return  _value.Equals(other.GetValueAs(this.Unit));
+            // Converts both values to the base unit and compares the doubles exactly. After rounding,
+            // 1 min and 60000 ms can still differ there, since they go through 60 s and 1e-3 factors.
+            // Use the tolerance overload for computed values.
+            return  GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -507,10 +506,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </returns>
         public override int GetHashCode()
         {
-            // The hash mixes the raw Value and Unit. So 1 min and 60 s compare equal through
-            // Equals but almost surely hash differently. Dictionary or set keys should be brought
-            // to one unit, for example with ToBaseUnit, before use.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash mixes the name and the value in the base unit, so 1 min and 60 s, which
+            // compare equal through Equals, hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
         #endregion
 
