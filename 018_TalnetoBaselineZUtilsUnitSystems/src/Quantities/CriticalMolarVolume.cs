@@ -576,7 +576,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(CriticalMolarVolume left, CriticalMolarVolume right)
         {
-            // Equality is exact after conversion into the left operand's unit. A value such as 0.1
+            // Equality is exact after converting both operands to the base unit. A value such as 0.1
             // L/mol against 1e-4 m³/mol can differ in the last bit, so use the tolerance overload
             // for such cases.
             return left.Equals(right);
@@ -614,9 +614,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode()
         {
-            // The hash is built from the name, the raw value and the unit as stored, without
-            // converting to the base unit.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash is built from the name and the value converted to the base unit.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         /// <inheritdoc cref="IQuantity.Equals(object)" />
@@ -633,9 +632,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(CriticalMolarVolume other)
         {
-            // Conversion is one-directional: other is expressed in this unit. So a.Equals(b) and
-            // b.Equals(a) can round differently.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Both values are converted to the base unit, so a.Equals(b) and b.Equals(a) agree.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
