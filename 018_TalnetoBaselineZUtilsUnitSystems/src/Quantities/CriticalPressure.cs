@@ -646,8 +646,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal to the right.</summary>
         public static bool operator ==(CriticalPressure left, CriticalPressure right)
         {
-            // This is exact equality after converting the right operand into the left operand's
-            // unit. Two quantities written in different units can compare unequal because of
+            // This is exact equality after converting both operands to the base unit. Two
+            // quantities written in different units can compare unequal because of
             // floating-point rounding. Use the tolerance overload of Equals when such rounding
             // matters.
             return left.Equals(right);
@@ -714,9 +714,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if the current quantity is equal to the <paramref name="other" /> quantity; otherwise, false.</returns>
         public bool Equals(CriticalPressure other)
         {
-            // This compares after converting other into this instance's unit, so 1 bar equals
+            // This compares after converting both values to the base unit, so 1 bar equals
             // 100000 Pa only when the conversion is exact in double arithmetic.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -746,8 +746,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash is built from the name, the stored value and the unit together.
-            return new {Info.Name, this.Value, this.Unit}.GetHashCode();
+            // The hash is built from the name and the value in the base unit.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
