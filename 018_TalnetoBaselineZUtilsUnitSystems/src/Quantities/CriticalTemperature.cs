@@ -577,10 +577,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(CriticalTemperature other)
         {
-            // Equality is exact after converting other into this unit, so a value that went
-            // through an offset conversion may not equal its source, and a.Equals(b) may differ
-            // from b.Equals(a).
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Equality is exact after converting both values to the base unit, so a value that went
+            // through an offset conversion may not equal its source.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>Returns true if their values are equal or if difference is within tolerance.</summary>
@@ -610,10 +609,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode()
         {
-            // The hash takes the raw value and unit, while Equals converts units first. So 0 °C
-            // and 273.15 K can compare equal yet hash differently, which matters when these values
-            // are used as dictionary or set keys.
-            return new { Info.Name, this.Value, this.Unit }.GetHashCode();
+            // The hash takes the value in the base unit, as Equals does. So 0 °C and 273.15 K,
+            // when they compare equal, also hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         /// <inheritdoc cref="IQuantity.As(Enum)"/>
