@@ -589,7 +589,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </remarks>
         public bool Equals(Curvature other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -635,7 +635,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         public override int GetHashCode()
         {
-            return new { QuantityType = Info.Name, Value, Unit }.GetHashCode();
+            return new { QuantityType = Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
