@@ -468,8 +468,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(DepthAndElevation left, DepthAndElevation right)
         {
-            // This is exact floating-point equality after conversion. Values in different units,
-            // such as 1 Foot and 0.3048 m, may not compare equal. Use the tolerance overload for
+            // This is exact floating-point equality after conversion. Values in different units
+            // may not compare equal because of rounding. Use the tolerance overload for
             // those cases.
             return left.Equals(right);
         }
@@ -516,13 +516,13 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        ///     Returns true if <paramref name="other"/> has exactly the same value in this unit.
+        ///     Returns true if <paramref name="other"/> has exactly the same value in the base unit.
         /// </summary>
         public bool Equals(DepthAndElevation other)
         {
-            // Converts the other value into this unit, so the comparison is not symmetric across
-            // units. a.Equals(b) and b.Equals(a) can differ once conversion rounding is involved.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Converts both values to the base unit, so the comparison is symmetric across
+            // units.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -557,11 +557,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         ///     Returns the hash code for this instance.
         /// </summary>
         public override int GetHashCode() {
-            // The hash combines the raw Value and Unit. Values that Equals reports as equal but
-            // that are stored in different units, such as 100 cm and 1 m, get different hashes.
-            // Mixing units in hash-based collections can therefore treat equal values as separate
-            // keys.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash combines the name and the value in the base unit, so values that Equals
+            // reports as equal, such as 100 cm and 1 m, get the same hash even in different units.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
