@@ -206,7 +206,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// Exact double equality after conversion, so 1 m²/s and 10000 cm²/s may not be equal after
         /// rounding. Use the tolerance overload for values in mixed units.
         /// </summary>
-        public bool Equals(Diffusion other) => this._value.Equals(other.GetValueAs(this.Unit));
+        public bool Equals(Diffusion other) => GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 
         /// <summary>
         /// The other value is converted to this unit before comparing. A negative tolerance is
@@ -222,15 +222,13 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        /// The hash includes the unit, while Equals converts between units. Two values that Equals
-        /// reports as equal but that are held in different units can therefore hash differently.
-        /// Normalise with ToBaseUnit before using them as dictionary keys.
+        /// The hash uses the value in the base unit, as Equals does, so two values that Equals
+        /// reports as equal hash alike even when held in different units.
         /// </summary>
         public override int GetHashCode() => new
         {
             Diffusion.Info.Name,
-            this.Value,
-            this.Unit
+            Value = GetValueInBaseUnit()
         }.GetHashCode();
 
         /// <summary>
