@@ -976,8 +976,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(DimensionlessQuantity left, DimensionlessQuantity right)
         {
-            // Equality is exact after converting right into left's unit, with the same asymmetry
-            // as Equals.
+            // Equality is exact after converting both operands to One, as in Equals.
             return left.Equals(right);
         }
 
@@ -1039,11 +1038,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         public bool Equals(DimensionlessQuantity other)
         {
 
-            // The other quantity is converted into this quantity's unit and then compared for
-            // exact double equality. a.Equals(b) and b.Equals(a) convert in opposite directions,
-            // so rounding in a factor can make them disagree. For values reached by conversion,
-            // use the tolerance overload.
-            return this._value.Equals(other.GetValueAs(this.Unit));
+            // Both quantities are converted to One and then compared for exact double equality,
+            // so a.Equals(b) and b.Equals(a) agree. For values reached by conversion, use the
+            // tolerance overload.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -1072,9 +1070,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns the hash code for the current object.</summary>
         public override int GetHashCode()
         {
-            // The hash is built from the stored Value and Unit without converting to One. Only
-            // quantities with the same value in the same unit are sure to hash alike.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash is built from the value converted to One, so quantities that Equals
+            // reports as equal hash alike.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
         #region Conversion Methods
 
