@@ -444,9 +444,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if <see cref="Dip"/> are exactly equal to each other, regardless of the unit it was constructed with.</summary>
         public bool Equals(Dip other)
         {
-            // The other value is converted into this instance's unit, so the units may differ. The
-            // match must still be exact after conversion.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Both values are converted to the base unit, so the units may differ. The match must
+            // still be exact after conversion.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>Returns true if <see cref="Dip"/> are equal to each other within the specified absolute or relative tolerance.</summary>
@@ -469,9 +469,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns the hash code for this instance.</summary>
 		public override int GetHashCode()
         {
-            // The hash includes the unit as well as the raw value. For example, 90° and 1.5707963
-            // rad can hash differently.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash uses the value in the base unit, so 90° and its radian equivalent hash
+            // alike whenever Equals reports them equal.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
