@@ -463,7 +463,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc cref="object.GetHashCode()" />
         public override int GetHashCode()
         {
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
         #endregion
 
@@ -488,7 +488,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc cref="IEquatable{T}.Equals(T)" />
         public bool Equals(Displacement other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
