@@ -738,7 +738,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        ///     Compare equality to another Distance by their value in <see cref="Unit" />.
+        ///     Compare equality to another Distance by their value in the base unit.
         /// </summary>
         /// <remarks>
         ///     It seems natural that a Length of equal value, but different unit would return true when compared using
@@ -761,7 +761,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if equal, otherwise false.</returns>
         public bool Equals(Distance other)
         {
-            return _value.Equals(other.GetValueAs(Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -788,7 +788,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
