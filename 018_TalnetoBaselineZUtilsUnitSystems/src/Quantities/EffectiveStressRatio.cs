@@ -548,10 +548,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// </summary>
         /// <param name="other">Another object of the same type to check for.</param>
         public bool Equals(EffectiveStressRatio other) {
-            // Exact double equality after converting the other value into this instance's unit.
+            // Exact double equality after converting both values to the base unit.
             // Values given in different units pass through the 0.01 factor and can differ in the
             // last bits, so the tolerance overload suits cross-unit checks.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -586,8 +586,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// </summary>
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode() {
-            // Combines quantity name, value and unit through an anonymous type's generated hash.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // Combines quantity name and the value in the base unit through an anonymous type's generated hash.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
