@@ -511,7 +511,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         {
             // Compares amounts, not units, so the same energy held in two different units can be
             // equal.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -537,9 +537,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </returns>
         public override int GetHashCode()
         {
-            // The hash includes the unit and raw value, so two instances that are equal across
-            // units, such as 1 BTU and its joule equivalent, can hash differently.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash uses the value in the base unit, so two instances that are equal across
+            // units, such as 1 BTU and its joule equivalent, hash alike.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
