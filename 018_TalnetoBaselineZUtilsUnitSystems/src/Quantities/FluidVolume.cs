@@ -687,9 +687,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// <remarks>Consider using <see cref="Equals(FluidVolume, double, ComparisonType)"/> for safely comparing floating point values.</remarks>
     public bool Equals(FluidVolume other)
     {
-      // The other value is converted into this unit and then compared exactly. Because of that
-      // conversion, a.Equals(b) and b.Equals(a) can differ after round-off.
-      return _value.Equals(other.GetValueAs(this.Unit));
+      // Both values are converted to the base unit and then compared exactly, so
+      // a.Equals(b) and b.Equals(a) agree.
+      return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
     }
 
     /// <summary>
@@ -718,8 +718,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// </returns>
     public override int GetHashCode()
     {
-      // The hash combines the quantity name, the raw number and the unit, with no conversion.
-      return new { Info.Name, Value, Unit }.GetHashCode();
+      // The hash combines the quantity name and the value converted to the base unit.
+      return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
     }
 
     #endregion
