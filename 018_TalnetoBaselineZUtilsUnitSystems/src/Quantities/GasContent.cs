@@ -566,10 +566,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
 
         /// <inheritdoc />
         public bool Equals(GasContent other) {
-            // This is an exact comparison after converting into this unit. Values that are equal
+            // This is an exact comparison after converting both values to the base unit. Values that are equal
             // physically but stored in different units may differ in the last bits. Use the
             // tolerance overload for those.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -597,8 +597,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         ///     A 32-bit signed integer that is the hash code for this instance.
         /// </returns>
         public override int GetHashCode() {
-            // The hash includes the quantity name, the stored value and the unit as stored.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash includes the quantity name and the value in the base unit.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
