@@ -383,10 +383,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         public bool Equals(GasDensity other)
         {
-            // Equality converts the other value into this unit and then compares the doubles
+            // Equality converts both values to the base unit and then compares the doubles
             // exactly. Values that went through a conversion can differ in the last bits and
             // compare unequal. Use the tolerance overload for those cases.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         public bool Equals(GasDensity other, double tolerance, ComparisonType comparisonType)
@@ -405,9 +405,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         public override int GetHashCode()
         {
-            // The hash combines the quantity name, the value and the unit. Equal physical amounts
-            // stored in different units therefore hash differently.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash combines the quantity name and the value in the base unit. Equal physical
+            // amounts stored in different units therefore hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         public double As(Talneto.BaselineZ.Utils.UnitSystems.Units.GasDensityUnit unit)
