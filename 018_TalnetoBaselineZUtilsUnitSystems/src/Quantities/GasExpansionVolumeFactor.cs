@@ -530,7 +530,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if exactly equal, otherwise false.</returns>
         public bool Equals(GasExpansionVolumeFactor other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -557,7 +557,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #region Conversion Methods
