@@ -495,9 +495,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <inheritdoc />
         public bool Equals(GasFormationVolumeFactor other)
         {
-            // Equality converts the other value into this unit, but GetHashCode uses the raw Value
-            // and Unit. So two equal quantities in different units can hash differently.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Equality and GetHashCode both use the value in the base unit, so two equal
+            // quantities in different units hash alike.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc />
@@ -518,9 +518,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The hash covers the stored unit as well as the value. 1 One and 1
-            // CubicMeterPerCubicMeter therefore hash differently even though they compare equal.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash covers the value in the base unit only. 1 One and 1
+            // CubicMeterPerCubicMeter therefore hash alike, as they compare equal.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
