@@ -568,11 +568,11 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
          /// <inheritdoc />
         public bool Equals(GasVolume other)
         {
-            // Equality is exact on doubles after the other quantity is converted into this unit.
+            // Equality is exact on doubles after both quantities are converted to the base unit.
             // Quantities that describe the same volume in different units can differ in their last
             // bits after conversion and then compare unequal. The tolerance overload below allows
             // for that.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc />
@@ -620,9 +620,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash is built from the quantity name, the stored value and the unit as stored.
-            // It is not built from the value in the base unit.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash is built from the quantity name and the value in the base unit.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
