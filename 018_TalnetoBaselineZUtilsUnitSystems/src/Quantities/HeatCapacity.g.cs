@@ -476,7 +476,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if the magnitudes are exactly equal; otherwise false.</returns>
         public bool Equals(HeatCapacity other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -505,7 +505,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         public override int GetHashCode()
         {
             // Let equal quantities of different types have different hash codes by combining type and Value
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
