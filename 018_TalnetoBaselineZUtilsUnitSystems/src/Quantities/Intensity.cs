@@ -501,13 +501,13 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             return this.Equals(objIntensity);
         }
 
-        /// <summary>Returns true if <paramref name="other"/> has the same value after conversion to this unit.</summary>
+        /// <summary>Returns true if <paramref name="other"/> has the same value after conversion to the base unit.</summary>
         public bool Equals(Intensity other)
         {
             // Equality is exact after conversion, so 1 kW/m² and 1000 W/m² are equal only when the
             // converted double matches bit for bit. Use the overload that takes a tolerance for
             // computed values.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>Returns true if <paramref name="other"/> is equal within the given tolerance.</summary>
@@ -526,7 +526,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         /// <inheritdoc/>
         // ReSharper disable once NonReadonlyMemberInGetHashCode
-        public override int GetHashCode() => new { Info.Name, Value, this.Unit }.GetHashCode();
+        public override int GetHashCode() => new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
 
         #endregion
 
