@@ -746,10 +746,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(InversePressure other)
         {
-            // This is an exact double comparison in this instance's unit. A value that does not
+            // This is an exact double comparison in the base unit. A value that does not
             // survive conversion bit for bit compares as unequal; use the tolerance overload for
             // those cases.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -780,7 +780,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc cref="object.GetHashCode()"/>
         public override int GetHashCode()
         {
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
