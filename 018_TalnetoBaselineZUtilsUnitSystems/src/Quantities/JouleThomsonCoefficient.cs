@@ -548,7 +548,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <remarks>Caution is advised when using this relational operator.</remarks>
         public static bool operator ==(JouleThomsonCoefficient left, JouleThomsonCoefficient right)
         {
-            // Equality converts the other operand and then compares exact doubles, so conversion
+            // Equality converts both operands to the base unit and then compares exact doubles, so conversion
             // rounding can make physically equal values in different units unequal.
             return left.Equals(right);
         }
@@ -612,8 +612,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </returns>
         public override int GetHashCode()
         {
-            // The hash combines the quantity name, the raw value and the unit.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash combines the quantity name and the value in the base unit.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
@@ -636,9 +636,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <param name="other">A quantity to compare with this quantity.</param>
         public bool Equals(JouleThomsonCoefficient other)
         {
-            // The comparison is exact, after converting the other value into this unit. Use the
+            // The comparison is exact, after converting both values to the base unit. Use the
             // tolerance overload when values come from conversions.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         #endregion
