@@ -506,7 +506,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(KFactor left, KFactor right)
         {
-            // Equality means an exact double match after conversion into the left operand's unit.
+            // Equality means an exact double match after conversion into the base unit.
             // For a tolerance-based match, use the three-argument Equals overload.
             return left.Equals(right);
         }
@@ -551,7 +551,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        ///     Compare equality to another KFactor by their values in <see cref="KFactor.Unit"/> and check equality
+        ///     Compare equality to another KFactor by their values in the base unit and check equality
         ///     using <see cref="Double.Equals(Double)"/>.
         /// </summary>
         /// <remarks>
@@ -566,7 +566,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        ///     Compare equality to another KFactor by their values in <see cref="KFactor.Unit"/> and check equality
+        ///     Compare equality to another KFactor by their values in the base unit and check equality
         ///     using <see cref="Double.Equals(Double)"/>.
         /// </summary>
         /// <remarks>
@@ -574,10 +574,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </remarks>
         public bool Equals(KFactor other)
         {
-            // The other value is converted into this instance's unit, and then the two doubles are
+            // Both values are converted to the base unit, and then the two doubles are
             // compared exactly. Small conversion error can make quantities that are equal in value
             // compare as unequal.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -609,9 +609,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </returns>
         public override int GetHashCode()
         {
-            // The hash combines the quantity name, the stored value and the stored unit through an
+            // The hash combines the quantity name and the value in the base unit through an
             // anonymous type's generated GetHashCode.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
