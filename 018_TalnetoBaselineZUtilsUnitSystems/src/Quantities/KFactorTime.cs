@@ -757,9 +757,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         public bool Equals(KFactorTime other)
         {
-            // This is not symmetric when units differ: a.Equals(b) converts b into a's unit, while
-            // b.Equals(a) converts the other way, and rounding can make the two disagree.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Both values are converted to the base unit, so a.Equals(b) and b.Equals(a)
+            // agree even when the units differ.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -798,10 +798,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </returns>
         public override int GetHashCode()
         {
-            // The hash includes the unit and the raw value. So two values that Equals reports as
+            // The hash uses the value in the base unit. So two values that Equals reports as
             // equal but that are stored in different units, such as 1 m/s/ms and 1000 m/s/s,
-            // usually hash differently. Do not mix units in hashed collections.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
