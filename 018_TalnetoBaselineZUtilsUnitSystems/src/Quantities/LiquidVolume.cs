@@ -478,7 +478,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         public static bool operator ==(LiquidVolume left, LiquidVolume right)
         {
-            // Equality is exact after converting into this instance's unit. 1 ThousandBarrels and
+            // Equality is exact after converting both values to the base unit. 1 ThousandBarrels and
             // 1000 Barrel can differ in the last bit, so use the tolerance overload when the units
             // differ.
             return left.Equals(right);
@@ -535,18 +535,17 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </remarks>
         public bool Equals(LiquidVolume other)
         {
-            // The other value is converted into this instance's unit, so 1 ThousandBarrels equals
-            // 1000 Barrel only when the conversion through cubic metres comes out exact.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Both values are converted to the base unit, so 1 ThousandBarrels equals
+            // 1000 Barrel only when both conversions through cubic metres come out alike.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc/>
         public override int GetHashCode()
         {
-            // The hash includes the unit. Two quantities that Equals reports as equal but that are
-            // stored in different units can still hash differently, so take care when using mixed
-            // units as dictionary keys.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash uses the value in the base unit, so two quantities that Equals reports as
+            // equal hash alike even when stored in different units.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         /// <inheritdoc/>
