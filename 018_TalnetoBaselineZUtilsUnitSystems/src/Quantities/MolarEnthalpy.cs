@@ -491,9 +491,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
 		public bool Equals(MolarEnthalpy other)
 		{
-			// Not symmetric in general: each side converts the other into its own unit before the
-			// exact comparison.
-			return _value.Equals(other.GetValueAs(this.Unit));
+			// Symmetric: both sides are converted to the base unit before the exact
+			// comparison.
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		/// <summary>
@@ -524,10 +524,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
 		public override int GetHashCode()
 		{
-			// The hash includes the stored unit, so 0 J/mol and 0 BTU/lb-mol hash differently even
-			// though Equals treats them as equal; such values should not be mixed as dictionary
-			// keys.
-			return new {Info.Name, Value, Unit}.GetHashCode();
+			// The hash uses the value in the base unit, so 0 J/mol and 0 BTU/lb-mol hash alike,
+			// as Equals treats them as equal.
+			return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
 		}
 
 		#endregion
