@@ -449,7 +449,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if both instances are numerically equal.</returns>
         public bool Equals(MolarInternalEnergy other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>Returns true if this instance and other are numerically equal with one another, using given tolerance for floating-point error.</summary>
@@ -472,7 +472,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A hash code for the current <see cref="MolarInternalEnergy" />.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
     #endregion
