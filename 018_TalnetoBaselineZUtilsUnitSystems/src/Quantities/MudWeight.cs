@@ -815,7 +815,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		{
 			// Exact double equality after conversion. Equal quantities in different units can fail
 			// it because of rounding; use the tolerance overload for those.
-			return _value.Equals(other.GetValueAs(this.Unit));
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		/// <inheritdoc />
@@ -841,9 +841,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// <inheritdoc />
 		public override int GetHashCode()
 		{
-			// The anonymous type combines name, value and unit into one hash. The same value
-			// stored in two different units hashes differently.
-			return new { Info.Name, this.Value, this.Unit }.GetHashCode();
+			// The anonymous type combines name and the value in the base unit into one hash. The
+			// same value stored in two different units hashes alike.
+			return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
 		}
 
 		#endregion
