@@ -508,11 +508,11 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        ///     Returns true if equal to the other value converted to this unit. <param name="other">The other value to compare to.</param>
+        ///     Returns true if equal to the other value, both converted to the base unit. <param name="other">The other value to compare to.</param>
         /// </summary>
         public bool Equals(OilDensity other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc cref="M:System.IEquatable{OilDensity}.Equals" />
@@ -543,7 +543,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc cref="M:System.IEquatable{OilDensity}.GetHashCode" />
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
         #endregion
 
