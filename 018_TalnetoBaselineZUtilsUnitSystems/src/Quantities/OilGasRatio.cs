@@ -551,7 +551,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <summary>Returns true if equal to another value.</summary>
         /// <param name="other">The object to compare with this instance.</param>
         public bool Equals(OilGasRatio other) {
-            return _value.Equals(other.GetValueAs(Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>Compare equality to another value of the same type with a given relative tolerance.</summary>
@@ -573,7 +573,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <summary>Returns the hash code for this instance.</summary>
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode() {
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
