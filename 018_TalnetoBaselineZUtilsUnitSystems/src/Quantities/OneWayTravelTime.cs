@@ -483,12 +483,12 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        ///     Returns true if <see cref="Value"/> is exactly equal to the value of <paramref name="other"/> converted to this unit.
+        ///     Returns true if the value in the base unit is exactly equal to that of <paramref name="other"/>.
         /// </summary>
         /// <param name="other">The other value.</param>
         public bool Equals(OneWayTravelTime other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A hash code for the current <see cref="T:System.Object" />.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
 #endregion
