@@ -494,7 +494,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <param name="other">An object to compare with this object.</param>
         public bool Equals(ProductivityIndex other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
     
         /// <summary>
@@ -513,7 +513,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
