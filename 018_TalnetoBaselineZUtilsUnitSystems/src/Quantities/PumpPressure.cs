@@ -557,11 +557,11 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         /// <param name="other">A <see cref="PumpPressure" /> object to compare to this instance.</param>
         /// <returns>
-        ///     true if <paramref name="other" /> has the same value as this instance when expressed in this instance's unit; otherwise, false.
+        ///     true if <paramref name="other" /> has the same value as this instance when both are expressed in the base unit; otherwise, false.
         /// </returns>
         public bool Equals(PumpPressure other)
         {
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -588,7 +588,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #region Conversion Methods
