@@ -404,14 +404,14 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
       // This is an exact double comparison after conversion. Rounding in a conversion factor can
       // make quantities that are equal in theory compare unequal. Use the tolerance overload for
       // measured data.
-      return _value.Equals(other.GetValueAs(Unit));
+      return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
     }
 
     /// <inheritdoc />
     public override int GetHashCode(){
-      // The hash includes the unit, so the same concentration in two different units can give two
-      // different hash codes.
-      return new { Info.Name, Value, Unit }.GetHashCode();
+      // The hash uses the value in the base unit, so the same concentration in two different
+      // units gives one hash code.
+      return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
     }
   }
 
