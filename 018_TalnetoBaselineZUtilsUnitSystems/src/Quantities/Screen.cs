@@ -568,21 +568,21 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        ///     Returns true if the other quantity has exactly the same value when expressed in this quantity's unit.
+        ///     Returns true if the other quantity has exactly the same value when both are expressed in the base unit.
         ///     For comparisons that allow a tolerance, use <see cref="Equals(Screen, double, ComparisonType)"/>.
         /// </summary>
         /// <param name="other">Other quantity to compare to.</param>
         /// <returns>True if both objects have same value.</returns>
         public bool Equals(Screen other)
         {
-            return this._value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc/>
         [SuppressMessage("ReSharper", "NonReadonlyMemberInGetHashCode")]
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
