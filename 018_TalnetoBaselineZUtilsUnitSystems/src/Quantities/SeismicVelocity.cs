@@ -523,18 +523,17 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(SeismicVelocity other)
         {
-            // Not symmetric under rounding: a.Equals(b) converts b into a's unit and b.Equals(a)
-            // converts a into b's unit, so the two can disagree.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Symmetric: a.Equals(b) and b.Equals(a) both convert to the base unit, so the two
+            // agree.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The hash uses the raw value and unit, so 1 m/ms and 1000 m/s can be equal under
-            // Equals yet hash differently; mixed-unit keys in hash sets or dictionaries may not
-            // match.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash uses the value in the base unit, so 1 m/ms and 1000 m/s, when equal under
+            // Equals, also hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
