@@ -547,7 +547,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// </summary>
 		public bool Equals(SimulationTime other)
 		{
-			return _value.Equals(other.GetValueAs(this.Unit));
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		/// <summary>
@@ -575,7 +575,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return new { QuantityType = Info.Name, Value, Unit }.GetHashCode();
+			return new { QuantityType = Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
 		}
 
 		#endregion
