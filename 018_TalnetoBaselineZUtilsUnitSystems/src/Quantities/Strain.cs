@@ -613,9 +613,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// <inheritdoc cref="IEquatable{T}.Equals(T)"/>
     public bool Equals(Strain other)
     {
-      // The other value is converted into this unit, so the comparison works across different
+      // Both values are converted to the base unit, so the comparison works across different
       // units.
-      return _value.Equals(other.GetValueAs(this.Unit));
+      return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
     }
 
     /// <summary>
@@ -648,9 +648,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     /// <returns>A 32-bit signed integer hash code.</returns>
     public override int GetHashCode()
     {
-      // The hash combines the quantity name, the stored value and the unit as given, without
-      // converting to a common unit.
-      return new { Info.Name, Value, Unit }.GetHashCode();
+      // The hash combines the quantity name and the value converted to the base unit.
+      return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
     }
 
     #endregion
