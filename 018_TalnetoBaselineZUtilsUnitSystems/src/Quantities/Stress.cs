@@ -708,9 +708,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <filterpriority>2</filterpriority>
         public bool Equals(Stress other)
         {
-            // The other value is converted into this instance's unit before the exact comparison.
-            // For example, 1 bar compared with 100 kPa converts 1e5 Pa into 100 kPa.
-            return _value.Equals(other.GetValueAs(Unit));
+            // Both values are converted to the base unit before the exact comparison.
+            // For example, 1 bar compared with 100 kPa compares 1e5 Pa with 1e5 Pa.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -746,8 +746,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         public override int GetHashCode()
         {
-            // The hash combines the quantity name, the stored value and the unit.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash combines the quantity name and the value in the base unit.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
         #endregion
 
