@@ -566,9 +566,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc cref="IEquatable{T}.Equals(T)"/>
         public Boolean Equals(StressRatio other)
         {
-            // Converts other into this unit, then compares exactly. For example, 0.5 One equals 50
-            // % only if 0.5 / 1e-2 yields exactly 50.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Converts both values to the base unit, then compares exactly. For example, 0.5 One
+            // equals 50 % only if 50 * 1e-2 yields exactly 0.5.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -600,9 +600,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </returns>
         public override int GetHashCode()
         {
-            // The hash is built from the stored value and unit as they stand, without converting
-            // to the base unit.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash is built from the value converted to the base unit.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
