@@ -424,7 +424,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        /// Compare equality to another Strike by their value (using their <see cref="Unit"/>)
+        /// Compare equality to another Strike by their value in the base unit
         /// </summary>
         /// <param name="obj">The other Strike to compare to.</param>
         /// <returns>True if current Strike value is the same as the other Strike value. Otherwise false.</returns>
@@ -438,16 +438,16 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        /// Compare equality to another Strike by their value (using their <see cref="Unit"/>)
+        /// Compare equality to another Strike by their value in the base unit
         /// </summary>
         /// <param name="other">The other Strike to compare to.</param>
         /// <returns>True if current Strike value is the same as the other Strike value. Otherwise false.</returns>
         public bool Equals(Strike other)
         {
-            // The other value is first converted into this instance's unit, then the doubles must
+            // Both values are first converted to the base unit, then the doubles must
             // match exactly. Because of the rounding above, 180 degrees and the radian value of pi
             // may not compare equal; the tolerance overload exists for that.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -488,7 +488,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
