@@ -526,10 +526,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Compares equality of two measurement quantities of the same type.</summary>
         public bool Equals(SurfaceTension other)
         {
-            // Exact double equality after converting the other value into this unit. Two values
+            // Exact double equality after converting both values to the base unit. Two values
             // that are equal in physical terms but stored in different units can differ by
             // rounding and compare unequal, so use the tolerance overload for such cases.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -552,10 +552,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns the hash code for this instance.</summary>
         public override int GetHashCode()
         {
-            // The hash mixes the raw value with the unit, so 1 N/m and the same tension held in
-            // kgf/m hash differently even when Equals may treat them as equal. Such values should
-            // not be relied on as dictionary keys across units.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash uses the value in the base unit, so 1 N/m and the same tension held in
+            // kgf/m hash alike whenever Equals treats them as equal.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
