@@ -549,8 +549,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(TectonicStrain left, TectonicStrain right)
         {
-            // Equality is exact after converting to the left unit, so 1 Percent == 0.01 One
-            // depends on floating-point division coming out exact.
+            // Equality is exact after converting both operands to the base unit, so
+            // 1 Percent == 0.01 One depends on floating-point arithmetic coming out exact.
             return left.Equals(right);
         }
 
@@ -595,7 +595,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
             // units can still compare unequal because of conversion rounding. It also uses
             // double.Equals, under which NaN would equal NaN, although the constructor never
             // stores NaN.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -636,10 +636,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <inheritdoc/>
         public override int GetHashCode()
         {
-            // The hash includes Unit, so 1 Percent and 0.01 One hash differently even when Equals
-            // treats them as equal. Equal values in different units should not be relied on as
-            // matching dictionary or set keys.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash uses the value in the base unit, so 1 Percent and 0.01 One hash alike
+            // whenever Equals treats them as equal.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         /// <summary>
