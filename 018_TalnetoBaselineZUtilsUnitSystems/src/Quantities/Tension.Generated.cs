@@ -500,7 +500,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
     /// <summary>Returns true if exactly equal.</summary>
     public static bool operator ==(Tension left, Tension right)
     {
-      // This is exact equality after conversion into the left unit. For example, 1 PascalPerFoot
+      // This is exact equality after conversion into the base unit. For example, 1 PascalPerFoot
       // compared with 3.2808... PascalPerMeter may be unequal by rounding, so use the tolerance
       // overload for values that came from conversions.
       return left.Equals(right);
@@ -550,9 +550,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
     /// <inheritdoc cref="Equals(object)"/>
     public bool Equals(Tension other)
     {
-      // This is exact double equality with no tolerance. Because the other value is converted into
-      // this unit, a.Equals(b) and b.Equals(a) may disagree when the units differ.
-      return _value.Equals(other.GetValueAs(this.Unit));
+      // This is exact double equality with no tolerance. Both values are converted to the
+      // base unit, so a.Equals(b) and b.Equals(a) agree.
+      return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
     }
 
     /// <summary>
@@ -585,10 +585,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
     /// </summary>
     public override int GetHashCode()
     {
-      // The hash includes the unit. Two values that are equal in different units, such as 1 kPa/cm
-      // and 100000 Pa/m, can therefore hash differently. Only same-unit values are consistent with
-      // Equals for use in hashed collections.
-      return new { Info.Name, this.Value, this.Unit }.GetHashCode();
+      // The hash uses the value in the base unit. Two values that are equal in different
+      // units, such as 1 kPa/cm and 100000 Pa/m, therefore hash alike, as Equals requires.
+      return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
     }
 
     #endregion
