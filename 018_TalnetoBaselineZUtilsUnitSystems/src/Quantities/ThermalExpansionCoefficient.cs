@@ -520,7 +520,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        /// Equality is exact after conversion to this value's unit. 1 /°F and 1.8 /K can differ in
+        /// Equality is exact after conversion to the base unit. 1 /°F and 1.8 /K can differ in
         /// the last bit and compare unequal. Use the tolerance overload of Equals for such cases.
         /// </summary>
         public static bool operator ==(ThermalExpansionCoefficient left, ThermalExpansionCoefficient right)
@@ -561,9 +561,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(ThermalExpansionCoefficient other)
         {
-            // Exact double equality after conversion. Because of that, a == b and b == a can
-            // disagree when rounding differs by direction.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Exact double equality after converting both values to the base unit, so a == b
+            // and b == a agree.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <inheritdoc />
@@ -587,10 +587,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </returns>
         public override int GetHashCode()
         {
-            // The hash uses the raw value and unit. Two quantities can be equal across units yet
-            // hash differently, for example 1 /°C and 1 /K. So keep keys in one unit when they go
-            // into a hash set or dictionary.
-            return new { Info.Name, this.Value, this.Unit }.GetHashCode();
+            // The hash uses the value in the base unit, so two quantities that are equal across
+            // units, for example 1 /°C and 1 /K, hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
