@@ -586,7 +586,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(TimeFraction left, TimeFraction right)
         {
-            // Exact floating-point equality after converting to the left unit; a Percent/One round
+            // Exact floating-point equality after converting to the base unit; a Percent/One round
             // trip that differs in the last bit compares unequal, so use the tolerance overload
             // for computed values.
             return left.Equals(right);
@@ -631,9 +631,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public bool Equals(TimeFraction other)
         {
-            // Because of the conversion, 50 Percent equals 0.5 One. Equality uses this instance's
-            // unit, so a == b and b == a can differ when rounding in the conversion differs.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Because of the conversion, 50 Percent equals 0.5 One. Equality uses the base
+            // unit, so a == b and b == a agree.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -678,9 +678,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The hash includes the unit, so 50 Percent and 0.5 One are Equal yet usually hash
-            // differently; dictionary or set keys mixing units may not find each other.
-            return new {Info.Name, Value, Unit}.GetHashCode();
+            // The hash uses the value in the base unit, so 50 Percent and 0.5 One, being Equal,
+            // hash alike.
+            return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
         }
 
         #endregion
