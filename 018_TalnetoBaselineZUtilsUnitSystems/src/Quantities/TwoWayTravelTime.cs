@@ -545,8 +545,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// </summary>
 		public static bool operator ==(TwoWayTravelTime left, TwoWayTravelTime right)
 		{
-			// == delegates to Equals(TwoWayTravelTime), so it carries the same exact-double and
-			// operand-order rules.
+			// == delegates to Equals(TwoWayTravelTime), so it carries the same exact-double
+			// rule.
 			return left.Equals(right);
 		}
 
@@ -619,7 +619,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		public override int GetHashCode()
 		{
 			// ReSharper disable once BaseObjectGetHashCodeCallInGetHashCode
-			return new { Info.Name, Value, Unit }.GetHashCode();
+			return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
 		}
 
 		/// <summary>
@@ -627,15 +627,14 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// </summary>
 		/// <param name="other">Another object to compare to.</param>
 		/// <returns>
-		///     True if <paramref name="other" /> has the same value and unit as this instance; otherwise, false.
+		///     True if <paramref name="other" /> has the same value in the base unit as this instance; otherwise, false.
 		/// </returns>
 		public bool Equals(TwoWayTravelTime other)
 		{
-			// Equality converts the other value into this instance's unit and then compares
-			// doubles exactly. Two equal times in different units can therefore compare unequal
-			// after rounding, and a.Equals(b) need not match b.Equals(a), because each side
-			// converts into its own unit.
-			return _value.Equals(other.GetValueAs(this.Unit));
+			// Equality converts both values to the base unit and then compares doubles
+			// exactly. Two equal times in different units can therefore compare unequal
+			// after rounding.
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		#endregion
