@@ -624,9 +624,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <param name="other">An object to compare with this object.</param>
         public bool Equals(VolumeExpansionFactor other)
         {
-            // Exact comparison after converting into this unit. Two quantities in different units
+            // Exact comparison after converting both values to the base unit. Two quantities in different units
             // that convert with rounding error can compare unequal.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -658,9 +658,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A hash code for the current <see cref="T:VolumeExpansionFactor" />.</returns>
         public override int GetHashCode()
         {
-            // The hash includes the unit, while Equals converts between units. Equal values in
-            // different units can therefore hash differently.
-            return new { Info.Name, this.Value, this.Unit }.GetHashCode();
+            // The hash uses the value in the base unit, as Equals does. Equal values in
+            // different units therefore hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
