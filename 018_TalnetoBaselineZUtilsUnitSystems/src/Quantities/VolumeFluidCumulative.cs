@@ -702,9 +702,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// <inheritdoc />
 		public bool Equals(VolumeFluidCumulative other)
 		{
-			// The exact comparison is done in this instance's unit. A.Equals(B) converts B, while
-			// B.Equals(A) converts A. Rounding can make the two directions disagree.
-			return _value.Equals(other.GetValueAs(this.Unit));
+			// The exact comparison is done in the base unit, so A.Equals(B) and B.Equals(A)
+			// agree.
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		/// <summary>
@@ -715,8 +715,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// </returns>
 		public override int GetHashCode()
 		{
-			// The hash combines the quantity name, the stored value and the stored unit.
-			return new {Info.Name, Value, Unit}.GetHashCode();
+			// The hash combines the quantity name and the value in the base unit.
+			return new {Info.Name, Value = GetValueInBaseUnit()}.GetHashCode();
 		}
 
 		#endregion
