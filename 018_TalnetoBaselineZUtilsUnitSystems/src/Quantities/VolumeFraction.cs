@@ -528,10 +528,10 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// <inheritdoc />
 		public bool Equals(VolumeFraction other)
 		{
-			// Equality is exact double equality after converting other into this unit. Because of
+			// Equality is exact double equality after converting both values to the base unit. Because of
 			// that, 25 Percent and 0.25 One compare equal only if the conversion produces exactly
 			// the same double.
-			return _value.Equals(other.GetValueAs(this.Unit));
+			return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
 		}
 
 		/// <summary>Compare equality to another VolumeFraction within the given absolute or relative tolerance.</summary>
@@ -553,9 +553,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 		/// <inheritdoc />
 		public override int GetHashCode()
 		{
-			// The hash uses the stored Value and Unit, not a normalized value. So 25 Percent and
-			// 0.25 One can have different hash codes even when Equals returns true for them.
-			return new { Info.Name, Value, Unit }.GetHashCode();
+			// The hash uses the value in the base unit. So 25 Percent and 0.25 One have the
+			// same hash code whenever Equals returns true for them.
+			return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
 		}
 
 		#endregion
