@@ -559,9 +559,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>True if the value of both quantities is equal.</returns>
         public bool Equals(VolumeGasCumulative other)
         {
-            // The other quantity is converted into this unit, so a.Equals(b) and b.Equals(a) can
-            // round differently when the units differ.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Both quantities are converted to the base unit, so a.Equals(b) and b.Equals(a)
+            // agree when the units differ.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -599,9 +599,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
         public override int GetHashCode()
         {
-            // The hash is built from the raw value and the unit. Equal quantities in different
-            // units, such as 1 MMm³ and 1000000 m³, compare equal but can hash differently.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash is built from the value in the base unit. Equal quantities in different
+            // units, such as 1 MMm³ and 1000000 m³, hash alike.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
