@@ -662,7 +662,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <param name="right">The right value to compare.</param>
         public static bool operator ==(VolumeLiquidCumulative left, VolumeLiquidCumulative right)
         {
-            // This is exact floating-point equality after conversion into the left unit, not a
+            // This is exact floating-point equality after conversion into the base unit, not a
             // tolerance check. For approximate matching, use the Equals overload that takes a
             // tolerance.
             return left.Equals(right);
@@ -713,9 +713,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <param name="other">The object to compare with.</param>
         public bool Equals(VolumeLiquidCumulative other)
         {
-            // Equality is checked in this instance's unit. Because of that, a.Equals(b) and
-            // b.Equals(a) convert in opposite directions and can differ through rounding.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Equality is checked in the base unit. Because of that, a.Equals(b) and
+            // b.Equals(a) agree.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>Compare equality to another VolumeLiquidCumulative within the given absolute or relative tolerance.</summary>
@@ -741,9 +741,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities {
         /// <returns>A hash code for the current <see cref="T:System.Object" />.</returns>
         public override int GetHashCode()
         {
-            // The hash uses the quantity name, the raw value and the unit, so two values in
-            // different units produce different hashes.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash uses the quantity name and the value in the base unit, so two values
+            // that Equals reports as equal hash alike across units.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
