@@ -669,7 +669,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <summary>Returns true if exactly equal.</summary>
         public static bool operator ==(VolumePerArea left, VolumePerArea right)
         {
-            // Equality is exact comparison of doubles after conversion into the left unit, so
+            // Equality is exact comparison of doubles after conversion into the base unit, so
             // quantities that are equal in theory but were given in different units can compare
             // unequal. Use the tolerance overload for those.
             return left.Equals(right);
@@ -707,7 +707,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// </summary>
         /// <param name="other">The other instance to compare to.</param>
         /// <returns>True if equal, otherwise false.</returns>
-        public bool Equals(VolumePerArea other) => _value.Equals(other.GetValueAs(Unit));
+        public bool Equals(VolumePerArea other) => GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         /// <summary>
         /// Compare equality to another VolumePerArea within the given absolute or relative tolerance.
         /// </summary>
@@ -733,9 +733,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <returns>A hash code for the current VolumePerArea.</returns>
         public override int GetHashCode()
         {
-            // The hash combines the name, the stored value and the unit as stored, not the value
-            // converted to the base unit.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash combines the name and the value converted to the base unit.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
