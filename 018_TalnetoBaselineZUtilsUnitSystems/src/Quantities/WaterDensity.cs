@@ -399,7 +399,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
             // The comparison is exact after conversion, so two quantities that differ only by
             // conversion rounding compare unequal. The tolerance overload below absorbs that
             // difference.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         public bool Equals(WaterDensity other, double tolerance, ComparisonType comparisonType)
@@ -416,7 +416,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         public override int GetHashCode()
         {
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
