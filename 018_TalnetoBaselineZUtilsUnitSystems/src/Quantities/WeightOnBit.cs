@@ -467,7 +467,7 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         public static bool operator ==(WeightOnBit left, WeightOnBit right)
         {
-            // Equality is exact on doubles after converting the other value into this unit. Values
+            // Equality is exact on doubles after converting both values to the base unit. Values
             // that are equal physically but were stored in different units may compare unequal
             // after rounding; use the tolerance overload for that.
             return left.Equals(right);
@@ -505,9 +505,9 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
 
         public bool Equals(WeightOnBit other)
         {
-            // The other value is converted into this instance's unit, so a.Equals(b) and
-            // b.Equals(a) each round in a different unit.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            // Both values are converted to the base unit, so a.Equals(b) and
+            // b.Equals(a) agree.
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
     
         /// <summary>
@@ -533,8 +533,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
     
         public override int GetHashCode()
         {
-            // The hash is built from the stored value and unit as given, not from a newton value.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash is built from the value in newtons, the base unit.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #endregion
