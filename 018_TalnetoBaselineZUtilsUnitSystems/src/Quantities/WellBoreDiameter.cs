@@ -632,15 +632,15 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         }
 
         /// <summary>
-        ///     Returns true if <paramref name="other" /> has exactly the same value as this instance, compared in this instance's unit; otherwise, false.
+        ///     Returns true if <paramref name="other" /> has exactly the same value as this instance, compared in the base unit; otherwise, false.
         /// </summary>
         /// <param name="other">The other quantity to compare to.</param>
         public bool Equals(WellBoreDiameter other)
         {
-            // Compares exactly after converting the other value into this instance's unit, so a
+            // Compares exactly after converting both values to the base unit, so a
             // conversion round-off can make two equal lengths compare unequal. Use the tolerance
             // overload when the units differ.
-            return _value.Equals(other.GetValueAs(this.Unit));
+            return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
         }
 
         /// <summary>
@@ -665,9 +665,8 @@ namespace Talneto.BaselineZ.Utils.UnitSystems.Quantities
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The hash is built from the name, the stored value and the unit as stored, not from a
-            // value converted to metres.
-            return new { Info.Name, Value, Unit }.GetHashCode();
+            // The hash is built from the name and the value converted to metres.
+            return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
         }
 
         #region Conversion Methods
