@@ -591,7 +591,7 @@ namespace Talneto.BaselineZ.Utils
             /// <inheritdoc />
             public bool Equals(TemperatureGradient other) 
             {
-                return _value.Equals(other.GetValueAs(this.Unit));
+                return GetValueInBaseUnit().Equals(other.GetValueInBaseUnit());
             }
 
 
@@ -610,7 +610,7 @@ namespace Talneto.BaselineZ.Utils
             /// <inheritdoc />
             public override int GetHashCode()
             {
-                return new { Info.Name, Value, Unit }.GetHashCode();
+                return new { Info.Name, Value = GetValueInBaseUnit() }.GetHashCode();
             }
 
             #endregion
