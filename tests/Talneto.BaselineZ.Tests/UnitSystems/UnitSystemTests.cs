@@ -29,6 +29,27 @@ public class UnitSystemTests : IDisposable
     }
 
     [Fact]
+    public void Petroleum_quantities_that_Equals_calls_equal_have_the_same_hash_code()
+    {
+        var hashedApart = new List<string>();
+        foreach (var info in PetroleumEngineeringQuantities.ByName.Values)
+        {
+            Assert.True(PetroleumEngineeringQuantities.TryFrom(1, info.BaseUnitInfo.Value, out var one));
+            foreach (var unit in info.UnitInfos)
+            {
+                UnitsNet.IQuantity converted;
+                try { converted = one.ToUnit(unit.Value); }
+                catch (NotSupportedException) { continue; } // a unit with no fixed relation, such as Euc
+
+                if ((one.Equals(converted) || converted.Equals(one)) && one.GetHashCode() != converted.GetHashCode())
+                    hashedApart.Add($"{info.Name}: 1 {one.Unit} and {converted.Value} {unit.Name}");
+            }
+        }
+
+        Assert.True(hashedApart.Count == 0, string.Join(Environment.NewLine, hashedApart));
+    }
+
+    [Fact]
     public void Jewel_unit_system_gives_the_unit_of_a_quantity()
     {
         Assert.Equal(DepthAndElevationUnit.Foot, JewelUnitSystems.FindJewelUnitSystem("field").GetUnit(DepthAndElevation.Info));
