@@ -110,8 +110,17 @@ namespace Talneto.BaselineZ.Cores.UI.Controls.Pvl
       Store();
 
       // Analysis is not awaited: navigation proceeds at once, and the analyze step reconciles on
-      // the UI thread once the task ends, even if it faulted.
-      Workflow.OnAnalyzeAsync().ContinueWith(_ => { m_analyzePvlUserControlModel.Reconcile(); }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
+      // the UI thread once the task ends; a faulted analysis shows its error instead.
+      Workflow.OnAnalyzeAsync().ContinueWith(t =>
+      {
+        if (t.IsFaulted)
+        {
+          System.Windows.MessageBox.Show(t.Exception?.GetBaseException().Message, "Analyze Pvl");
+          return;
+        }
+
+        m_analyzePvlUserControlModel.Reconcile();
+      }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
 
       return m_analyzePvlUserControlModel;
     }
