@@ -5,7 +5,7 @@ using Talneto.BaselineZ.Client.UI.Services;
 using Talneto.BaselineZ.Client.UI.Services.Default;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
 using Talneto.BaselineZ.Resqml.UI.Controls.Resqml.v201.Details;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.UI.Services
 {

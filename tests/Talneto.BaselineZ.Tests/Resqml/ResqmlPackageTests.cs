@@ -1,6 +1,6 @@
 using System.IO.Compression;
 using PureHDF;
-using reqsml.v201;
+using resqml.v201;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;

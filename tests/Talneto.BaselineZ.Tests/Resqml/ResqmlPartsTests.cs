@@ -1,6 +1,6 @@
 using PureHDF;
-using reqsml.v201;
-using reqsml.v201.contenttypes;
+using resqml.v201;
+using resqml.v201.contenttypes;
 using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;

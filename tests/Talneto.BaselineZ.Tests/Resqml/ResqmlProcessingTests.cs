@@ -1,5 +1,5 @@
 using System.Globalization;
-using reqsml.v201;
+using resqml.v201;
 using Talneto.BaselineZ.Client.Application.Models;
 using Talneto.BaselineZ.Client.Application.Services;
 using Talneto.BaselineZ.Client.Application.Tree;

@@ -1,5 +1,5 @@
 using Talneto.BaselineZ.Client.Data.Query;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Models;
 

@@ -9,7 +9,7 @@ using Talneto.BaselineZ.Formats.Application.Resqml.Helpers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 using Talneto.BaselineZ.Formats.Application.Resqml.Processing.Transformations;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing;
 

@@ -15,7 +15,7 @@ using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using Talneto.BaselineZ.Data.Net;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing
 {

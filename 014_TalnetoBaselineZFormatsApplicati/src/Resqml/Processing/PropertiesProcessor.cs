@@ -1,4 +1,4 @@
-using reqsml.v201;
+using resqml.v201;
 using System.Collections.Generic;
 using System.Linq;
 using Talneto.BaselineZ.Client.Application.Tree;

@@ -4,7 +4,7 @@ using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Formats.Application.Resqml.Processing.Transformations;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing;
 

@@ -6,7 +6,7 @@ using Talneto.BaselineZ.Client.UI.Services;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details;
 
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.UI.Resqml.Services;
 

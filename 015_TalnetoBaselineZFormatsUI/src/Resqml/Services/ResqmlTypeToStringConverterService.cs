@@ -1,4 +1,4 @@
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.UI.Resqml.Services;
 

@@ -2,7 +2,7 @@ using System;
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Data;
 using Talneto.BaselineZ.Data.Domain;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Processing.Transformations;
 

@@ -7,7 +7,7 @@ using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 using Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details;
 using Talneto.BaselineZ.Formats.UI.Resqml.Services;
-using reqsml.v201;
+using resqml.v201;
 using System;
 using System.Collections.Generic;
 using System.Linq;

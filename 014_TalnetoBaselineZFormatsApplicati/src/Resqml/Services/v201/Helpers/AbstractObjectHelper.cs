@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Data.Geometry;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {

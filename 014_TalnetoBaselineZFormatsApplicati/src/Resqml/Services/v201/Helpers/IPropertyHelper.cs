@@ -9,18 +9,18 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
     /// </summary>
     public interface IPropertyHelper
     {
-        float[,,] ReadPropertyValuesFloat(reqsml.v201.AbstractValuesProperty property, GridDimensions dimensions);
-        float[,] ReadPropertyValuesFloat(reqsml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions);
-        List<float[]> ReadPropertyValuesFloat(reqsml.v201.AbstractValuesProperty property);
-        int[,,] ReadPropertyValuesInt(reqsml.v201.AbstractValuesProperty property, GridDimensions dimensions);
-        int[,] ReadPropertyValuesInt(reqsml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions);
-        List<int[]> ReadPropertyValuesInt(reqsml.v201.AbstractValuesProperty property);
-        int ReadUndefValuesInt(reqsml.v201.AbstractValuesProperty property);
-        PropertyStats GetStats(reqsml.v201.AbstractValuesProperty property);
-        bool IsTimeProperty(reqsml.v201.AbstractProperty property);
-        DateTime GetDateTime(reqsml.v201.AbstractProperty property);
-        reqsml.v201.AbstractRepresentation GetSupportingRepresentation(reqsml.v201.AbstractProperty property);
-        IEnumerable<reqsml.v201.AbstractValuesProperty> GetProperties(string parentGuid);
-        reqsml.v201.AbstractRepresentation GetParentFromProperty(string propertyGuid);
+        float[,,] ReadPropertyValuesFloat(resqml.v201.AbstractValuesProperty property, GridDimensions dimensions);
+        float[,] ReadPropertyValuesFloat(resqml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions);
+        List<float[]> ReadPropertyValuesFloat(resqml.v201.AbstractValuesProperty property);
+        int[,,] ReadPropertyValuesInt(resqml.v201.AbstractValuesProperty property, GridDimensions dimensions);
+        int[,] ReadPropertyValuesInt(resqml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions);
+        List<int[]> ReadPropertyValuesInt(resqml.v201.AbstractValuesProperty property);
+        int ReadUndefValuesInt(resqml.v201.AbstractValuesProperty property);
+        PropertyStats GetStats(resqml.v201.AbstractValuesProperty property);
+        bool IsTimeProperty(resqml.v201.AbstractProperty property);
+        DateTime GetDateTime(resqml.v201.AbstractProperty property);
+        resqml.v201.AbstractRepresentation GetSupportingRepresentation(resqml.v201.AbstractProperty property);
+        IEnumerable<resqml.v201.AbstractValuesProperty> GetProperties(string parentGuid);
+        resqml.v201.AbstractRepresentation GetParentFromProperty(string propertyGuid);
     }
 }

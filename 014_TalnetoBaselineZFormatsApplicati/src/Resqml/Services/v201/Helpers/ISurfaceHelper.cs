@@ -5,7 +5,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {
     public interface ISurfaceHelper
     {
-        Dictionary<uint, Array> GetIndices(reqsml.v201.obj_SubRepresentation subRepresentation);
-        IEnumerable<reqsml.v201.AbstractValuesProperty> GetProperties(reqsml.v201.obj_SubRepresentation subRepresentation);
+        Dictionary<uint, Array> GetIndices(resqml.v201.obj_SubRepresentation subRepresentation);
+        IEnumerable<resqml.v201.AbstractValuesProperty> GetProperties(resqml.v201.obj_SubRepresentation subRepresentation);
     }
 }

@@ -18,9 +18,9 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
             m_raftRepository = raftRepository;
         }
 
-        public double[,] GetNodes(reqsml.v201.obj_PolylineSetRepresentation representation)
+        public double[,] GetNodes(resqml.v201.obj_PolylineSetRepresentation representation)
         {
-            reqsml.v201.PolylineSetPatch[] linePatches = representation.LinePatch;
+            resqml.v201.PolylineSetPatch[] linePatches = representation.LinePatch;
             if (linePatches.Length == 0)
             {
                 throw new NotSupportedException();
@@ -33,12 +33,12 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 
             // The cast throws InvalidCastException if the patch geometry points are not stored as
             // an HDF5 point array.
-            return ReadNodes((reqsml.v201.Point3dHdf5Array)linePatches[0].Geometry.Points);
+            return ReadNodes((resqml.v201.Point3dHdf5Array)linePatches[0].Geometry.Points);
         }
 
-        public uint[] GetNodeCounts(reqsml.v201.obj_PolylineSetRepresentation representation)
+        public uint[] GetNodeCounts(resqml.v201.obj_PolylineSetRepresentation representation)
         {
-            reqsml.v201.PolylineSetPatch[] linePatches = representation.LinePatch;
+            resqml.v201.PolylineSetPatch[] linePatches = representation.LinePatch;
             if (linePatches.Length == 0)
             {
                 throw new NotSupportedException();
@@ -49,13 +49,13 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
                 throw new NotImplementedException();
             }
 
-            return ReadNodeCounts((reqsml.v201.IntegerHdf5Array)linePatches[0].NodeCountPerPolyline);
+            return ReadNodeCounts((resqml.v201.IntegerHdf5Array)linePatches[0].NodeCountPerPolyline);
         }
 
         /// <summary>
         /// The dataset must be one-dimensional; any other rank throws.
         /// </summary>
-        private uint[] ReadNodeCounts(reqsml.v201.IntegerHdf5Array nodeCounts)
+        private uint[] ReadNodeCounts(resqml.v201.IntegerHdf5Array nodeCounts)
         {
             string path = nodeCounts.Values.PathInHdfFile;
 
@@ -75,7 +75,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// <summary>
         /// Coordinates must come back as a two-dimensional double dataset; other ranks throw.
         /// </summary>
-        private double[,] ReadNodes(reqsml.v201.Point3dHdf5Array nodes)
+        private double[,] ReadNodes(resqml.v201.Point3dHdf5Array nodes)
         {
             string path = nodes.Coordinates.PathInHdfFile;
 

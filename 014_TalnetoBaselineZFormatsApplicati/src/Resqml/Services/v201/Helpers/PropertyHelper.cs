@@ -29,10 +29,10 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// Returns values indexed [k, j, i]; only 1D or 3D datasets of double or float are
         /// accepted.
         /// </summary>
-        public float[,,] ReadPropertyValuesFloat(reqsml.v201.AbstractValuesProperty property, GridDimensions dimensions)
+        public float[,,] ReadPropertyValuesFloat(resqml.v201.AbstractValuesProperty property, GridDimensions dimensions)
         {
             string propertyName = property.Citation.Description;
-            reqsml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
+            resqml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
 
             ResqmlData resqmlData = m_valuesHelper.ReadDataSet(values);
 
@@ -148,10 +148,10 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// Returns values indexed [i, j], i.e. transposed relative to the [k, j, i] layout of the
         /// 3D overload.
         /// </summary>
-        public float[,] ReadPropertyValuesFloat(reqsml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions)
+        public float[,] ReadPropertyValuesFloat(resqml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions)
         {
             string propertyName = property.Citation.Description;
-            reqsml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
+            resqml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
 
             ResqmlData resqmlData = m_valuesHelper.ReadDataSet(values);
 
@@ -236,11 +236,11 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// Tri-mesh values: a 1D dataset yields one array; a 2D dataset of shape [d0, d1] yields d1
         /// arrays of length d0, one per column.
         /// </summary>
-        public List<float[]> ReadPropertyValuesFloat(reqsml.v201.AbstractValuesProperty property)
+        public List<float[]> ReadPropertyValuesFloat(resqml.v201.AbstractValuesProperty property)
         {
             string propertyName = property.Citation.Description;
             List<float[]> result = new List<float[]>();
-            reqsml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
+            resqml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
 
             ResqmlData resqmlData = m_valuesHelper.ReadDataSet(values);
 
@@ -320,9 +320,9 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// follows the dataset. Any type other than int or short is cast as long and throws if it
         /// is not.
         /// </summary>
-        public int[,,] ReadPropertyValuesInt(reqsml.v201.AbstractValuesProperty property, GridDimensions dimensions)
+        public int[,,] ReadPropertyValuesInt(resqml.v201.AbstractValuesProperty property, GridDimensions dimensions)
         {
-            reqsml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
+            resqml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
             ResqmlData resqmlData = m_valuesHelper.ReadDataSet(values);
 
             if (resqmlData.MetaData.DataType == typeof(int))
@@ -382,10 +382,10 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// <summary>
         /// Integer counterpart of the 2D float reader; returns values indexed [i, j].
         /// </summary>
-        public int[,] ReadPropertyValuesInt(reqsml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions)
+        public int[,] ReadPropertyValuesInt(resqml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions)
         {
             string propertyName = property.Citation.Description;
-            reqsml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
+            resqml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
 
             ResqmlData resqmlData = m_valuesHelper.ReadDataSet(values);
 
@@ -449,11 +449,11 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// <summary>
         /// Integer tri-mesh values, split into one array per column like the float overload.
         /// </summary>
-        public List<int[]> ReadPropertyValuesInt(reqsml.v201.AbstractValuesProperty property)
+        public List<int[]> ReadPropertyValuesInt(resqml.v201.AbstractValuesProperty property)
         {
             string propertyName = property.Citation.Description;
             List<int[]> result = new List<int[]>();
-            reqsml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
+            resqml.v201.AbstractValueArray values = property.PatchOfValues[0].Values;
 
             ResqmlData resqmlData = m_valuesHelper.ReadDataSet(values);
 
@@ -509,9 +509,9 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// Reads the null marker of an integer HDF5 value array; the cast throws for other value
         /// array kinds.
         /// </summary>
-        public int ReadUndefValuesInt(reqsml.v201.AbstractValuesProperty property)
+        public int ReadUndefValuesInt(resqml.v201.AbstractValuesProperty property)
         {
-            reqsml.v201.IntegerHdf5Array values = (reqsml.v201.IntegerHdf5Array)property.PatchOfValues[0].Values;
+            resqml.v201.IntegerHdf5Array values = (resqml.v201.IntegerHdf5Array)property.PatchOfValues[0].Values;
             return Convert.ToInt32(values.NullValue);
         }
 
@@ -519,27 +519,27 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// Continuous properties report their stored first min and max and the unit; discrete and
         /// categorical ones report the range 1 to Count. Other property types throw.
         /// </summary>
-        public PropertyStats GetStats(reqsml.v201.AbstractValuesProperty property)
+        public PropertyStats GetStats(resqml.v201.AbstractValuesProperty property)
         {
-            if (property is reqsml.v201.obj_ContinuousProperty continous)
+            if (property is resqml.v201.obj_ContinuousProperty continous)
             {
                 PropertyStats result = new PropertyStats();
                 result.Min = continous.MinimumValue[0];
                 result.Max = continous.MaximumValue[0];
                 result.Uom = continous.UOM.ToString();
                 // Property type stays null when the kind is neither local nor standard.
-                if (continous.PropertyKind is reqsml.v201.LocalPropertyKind localPropertyKind)
+                if (continous.PropertyKind is resqml.v201.LocalPropertyKind localPropertyKind)
                 {
                     result.PropertyType = localPropertyKind.LocalPropertyKind1.Title;
                 }
-                else if (continous.PropertyKind is reqsml.v201.StandardPropertyKind standardPropertyKind)
+                else if (continous.PropertyKind is resqml.v201.StandardPropertyKind standardPropertyKind)
                 {
                     result.PropertyType = standardPropertyKind.Kind.ToString();
                 }
 
                 return result;
             }
-            else if (property is reqsml.v201.obj_DiscreteProperty discrete)
+            else if (property is resqml.v201.obj_DiscreteProperty discrete)
             {
                 PropertyStats result = new PropertyStats();
                 // Convert.ToInt32 throws OverflowException if Count exceeds the int range.
@@ -547,29 +547,29 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
                 result.Min = 1d;
                 result.Max = count;
 
-                if (discrete.PropertyKind is reqsml.v201.LocalPropertyKind localPropertyKind)
+                if (discrete.PropertyKind is resqml.v201.LocalPropertyKind localPropertyKind)
                 {
                     result.PropertyType = localPropertyKind.LocalPropertyKind1.Title;
                 }
-                else if (discrete.PropertyKind is reqsml.v201.StandardPropertyKind standardPropertyKind)
+                else if (discrete.PropertyKind is resqml.v201.StandardPropertyKind standardPropertyKind)
                 {
                     result.PropertyType = standardPropertyKind.Kind.ToString();
                 }
 
                 return result;
             }
-            else if (property is reqsml.v201.obj_CategoricalProperty categorical)
+            else if (property is resqml.v201.obj_CategoricalProperty categorical)
             {
                 PropertyStats result = new PropertyStats();
                 int count = Convert.ToInt32(categorical.Count);
                 result.Min = 1d;
                 result.Max = count;
 
-                if (categorical.PropertyKind is reqsml.v201.LocalPropertyKind localPropertyKind)
+                if (categorical.PropertyKind is resqml.v201.LocalPropertyKind localPropertyKind)
                 {
                     result.PropertyType = localPropertyKind.LocalPropertyKind1.Title;
                 }
-                else if (categorical.PropertyKind is reqsml.v201.StandardPropertyKind standardPropertyKind)
+                else if (categorical.PropertyKind is resqml.v201.StandardPropertyKind standardPropertyKind)
                 {
                     result.PropertyType = standardPropertyKind.Kind.ToString();
                 }
@@ -584,7 +584,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// A property counts as time dependent only if it has a time index that names a time
         /// series.
         /// </summary>
-        public bool IsTimeProperty(reqsml.v201.AbstractProperty property)
+        public bool IsTimeProperty(resqml.v201.AbstractProperty property)
         {
             return property.TimeIndex?.TimeSeries != null;
         }
@@ -593,32 +593,32 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// Returns DateTime.MinValue for properties without a time index; Index is parsed as an
         /// integer and used to pick the series entry.
         /// </summary>
-        public DateTime GetDateTime(reqsml.v201.AbstractProperty property)
+        public DateTime GetDateTime(resqml.v201.AbstractProperty property)
         {
             if (IsTimeProperty(property))
             {
                 int index = int.Parse(property.TimeIndex.Index);
-                reqsml.v201.obj_TimeSeries timeSeries = m_abstractObjectHelper.Get<reqsml.v201.obj_TimeSeries>(property.TimeIndex.TimeSeries.UUID);
+                resqml.v201.obj_TimeSeries timeSeries = m_abstractObjectHelper.Get<resqml.v201.obj_TimeSeries>(property.TimeIndex.TimeSeries.UUID);
                 return timeSeries.Time[index].DateTime;
             }
 
             return DateTime.MinValue;
         }
 
-        public reqsml.v201.AbstractRepresentation GetSupportingRepresentation(reqsml.v201.AbstractProperty property)
+        public resqml.v201.AbstractRepresentation GetSupportingRepresentation(resqml.v201.AbstractProperty property)
         {
-            return m_abstractObjectHelper.Get<reqsml.v201.AbstractRepresentation>(property.SupportingRepresentation.UUID);
+            return m_abstractObjectHelper.Get<resqml.v201.AbstractRepresentation>(property.SupportingRepresentation.UUID);
         }
 
-        public IEnumerable<reqsml.v201.AbstractValuesProperty> GetProperties(string parentGuid)
+        public IEnumerable<resqml.v201.AbstractValuesProperty> GetProperties(string parentGuid)
         {
-            return m_relationsHelper.GetRelatedFromSelf<reqsml.v201.AbstractValuesProperty>(parentGuid);
+            return m_relationsHelper.GetRelatedFromSelf<resqml.v201.AbstractValuesProperty>(parentGuid);
         }
 
-        public reqsml.v201.AbstractRepresentation GetParentFromProperty(string propertyGuid)
+        public resqml.v201.AbstractRepresentation GetParentFromProperty(string propertyGuid)
         {
             // Single throws unless exactly one representation is linked.
-            return m_relationsHelper.GetRelatedFromSelf<reqsml.v201.AbstractRepresentation>(propertyGuid).Single();
+            return m_relationsHelper.GetRelatedFromSelf<resqml.v201.AbstractRepresentation>(propertyGuid).Single();
         }
     }
 }

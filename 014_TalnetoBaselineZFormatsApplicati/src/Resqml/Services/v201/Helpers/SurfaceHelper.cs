@@ -23,17 +23,17 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
         /// Maps each patch index to its first element-index array; patches without indices are
         /// skipped and a repeated patch index overwrites the earlier entry.
         /// </summary>
-        public Dictionary<uint, Array> GetIndices(reqsml.v201.obj_SubRepresentation subRepresentation)
+        public Dictionary<uint, Array> GetIndices(resqml.v201.obj_SubRepresentation subRepresentation)
         {
             Dictionary<uint, Array> result = new Dictionary<uint, Array>();
-            foreach (reqsml.v201.SubRepresentationPatch patch in subRepresentation.SubRepresentationPatch)
+            foreach (resqml.v201.SubRepresentationPatch patch in subRepresentation.SubRepresentationPatch)
             {
                 if(patch.ElementIndices.Length == 0)
                 {
                     continue;
                 }
 
-                reqsml.v201.ElementIndices elementIndices = patch.ElementIndices[0];
+                resqml.v201.ElementIndices elementIndices = patch.ElementIndices[0];
                 Array arr = m_valuesHelper.ReadDataSet(elementIndices.Indices).Data;
                 // uint.Parse throws on a negative or non-numeric patch index.
                 result[uint.Parse(patch.PatchIndex)] = arr;
@@ -42,7 +42,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
             return result;
         }
 
-        public IEnumerable<reqsml.v201.AbstractValuesProperty> GetProperties(reqsml.v201.obj_SubRepresentation subRepresentation)
+        public IEnumerable<resqml.v201.AbstractValuesProperty> GetProperties(resqml.v201.obj_SubRepresentation subRepresentation)
         {
             return m_firpHelper.GetProperties(subRepresentation);
         }

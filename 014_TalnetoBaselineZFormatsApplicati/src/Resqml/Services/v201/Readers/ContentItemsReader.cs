@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using reqsml.v201.contenttypes;
+using resqml.v201.contenttypes;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers
 {
@@ -74,7 +74,7 @@ namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers
             // Only RESQML types are resolved; WITSML and EML parts yield null and are skipped.
             if (contentTypeString.Contains("application/x-resqml+xml"))
             {
-                isType = Type.GetType("reqsml.v201." + type);
+                isType = Type.GetType("resqml.v201." + type);
             }
             else if (contentTypeString.Contains("application/x-witsml+xml"))
             {

@@ -1,6 +1,6 @@
 using System.IO;
 using System.Xml.Serialization;
-using reqsml.v201.contenttypes;
+using resqml.v201.contenttypes;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 

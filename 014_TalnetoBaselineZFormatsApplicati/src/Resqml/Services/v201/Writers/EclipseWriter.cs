@@ -6,7 +6,7 @@ using Talneto.BaselineZ.Formats.Application.Resqml.Helpers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
-using v201_1 = reqsml.v201;
+using v201_1 = resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Writers;
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using v201_1 = reqsml.v201;
+using v201_1 = resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Writers;
 

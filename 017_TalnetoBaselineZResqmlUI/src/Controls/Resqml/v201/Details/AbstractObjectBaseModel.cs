@@ -1,5 +1,5 @@
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.UI.Controls.Resqml.v201.Details
 {

@@ -1,6 +1,6 @@
 using System.Reactive.Linq;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.UI.Controls.Resqml.v201.Details
 {

@@ -28,7 +28,7 @@ namespace Talneto.BaselineZ.Resqml.UI.Controls.Resqml.v201.Details
         public void Reconcile()
         {
             // When more than one local CRS is loaded, none is shown.
-            var local3dCrsList = m_abstractObjectHelper.AbstractObjects.OfType<reqsml.v201.AbstractLocal3dCrs>().Take(2).ToList();
+            var local3dCrsList = m_abstractObjectHelper.AbstractObjects.OfType<resqml.v201.AbstractLocal3dCrs>().Take(2).ToList();
             var local3dCrs = local3dCrsList.Count == 1 ? local3dCrsList[0] : null;
             // When no CRS is found, the previous Local3dCrsUserControlModel is kept rather than
             // cleared.

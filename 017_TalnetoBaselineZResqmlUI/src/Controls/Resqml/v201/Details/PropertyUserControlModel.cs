@@ -1,4 +1,4 @@
-using reqsml.v201;
+using resqml.v201;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using System;
 using Talneto.BaselineZ.Client.Infrastructure.UI;

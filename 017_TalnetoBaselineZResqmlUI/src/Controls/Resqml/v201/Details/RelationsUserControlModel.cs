@@ -1,6 +1,6 @@
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using DynamicData;
-using reqsml.v201;
+using resqml.v201;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.UI.Controls.Resqml.v201.Details
 {

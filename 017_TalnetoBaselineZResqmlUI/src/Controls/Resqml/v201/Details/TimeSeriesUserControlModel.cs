@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using reqsml.v201;
+using resqml.v201;
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 
 namespace Talneto.BaselineZ.Resqml.UI.Controls.Resqml.v201.Details

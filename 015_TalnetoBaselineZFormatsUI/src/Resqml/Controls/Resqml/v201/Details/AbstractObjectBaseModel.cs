@@ -1,7 +1,7 @@
 using Talneto.BaselineZ.Client.Infrastructure.Registration;
 using Talneto.BaselineZ.Client.UI.Services;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
-using reqsml.v201;
+using resqml.v201;
 using System.Runtime.CompilerServices;
 
 namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details;

@@ -1,5 +1,5 @@
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
-using reqsml.v201;
+using resqml.v201;
 using System;
 using System.Reactive.Linq;
 using System.Runtime.CompilerServices;

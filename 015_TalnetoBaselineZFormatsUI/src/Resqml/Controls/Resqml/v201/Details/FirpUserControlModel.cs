@@ -1,6 +1,6 @@
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
-using reqsml.v201;
+using resqml.v201;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using Talneto.BaselineZ.Client.Infrastructure.Dynamic;
 using Talneto.BaselineZ.Client.UI.Controls.Optimization;
 using Talneto.BaselineZ.Formats.Application.Resqml.Models;
-using reqsml.v201;
+using resqml.v201;
 using System;
 
 namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details;

@@ -38,7 +38,7 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
         private readonly Func<Grid3DOptimizationUserControlModel> m_optimizationUserControlModelFactory;
         private readonly IEclipseWriter m_eclipseWriter;
 
-        private reqsml.v201.obj_IjkGridRepresentation? m_ijkGridRepresentation;
+        private resqml.v201.obj_IjkGridRepresentation? m_ijkGridRepresentation;
 
         public IjkGridUserControlModel(
             Func<FirpUserControlModel> firpUserControlModelFactory, 
@@ -56,7 +56,7 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
         /// Must be called before ExportToEcl runs, because the export reads the stored grid. A null
         /// grid throws before any state changes.
         /// </summary>
-        public void Reconcile(reqsml.v201.obj_IjkGridRepresentation ijkGridRepresentation)
+        public void Reconcile(resqml.v201.obj_IjkGridRepresentation ijkGridRepresentation)
         {
             if (ijkGridRepresentation == null)
             {
@@ -128,11 +128,11 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
             set => RaiseAndSetIfChanged(ref m_grid3DOptimizationUserControlModel, value);
         } private Grid3DOptimizationUserControlModel m_grid3DOptimizationUserControlModel;
 
-        public reqsml.v201.KDirection KDirection
+        public resqml.v201.KDirection KDirection
         {
             get => m_kDirection;
             set => RaiseAndSetIfChanged(ref m_kDirection, value);
-        } private reqsml.v201.KDirection m_kDirection;
+        } private resqml.v201.KDirection m_kDirection;
 
         public bool GridIsRightHanded
         {
@@ -140,11 +140,11 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
             set => RaiseAndSetIfChanged(ref m_gridIsRightHanded, value);
         } private bool m_gridIsRightHanded;
 
-        public reqsml.v201.PillarShape PillarShape
+        public resqml.v201.PillarShape PillarShape
         {
             get => m_pillarShape;
             set => RaiseAndSetIfChanged(ref m_pillarShape, value);
-        } private reqsml.v201.PillarShape m_pillarShape;
+        } private resqml.v201.PillarShape m_pillarShape;
 
         public ICommand ExportToEcl { get; set; }
 

@@ -21,12 +21,12 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
     /// Mirrors the local CRS fields for display. Offsets are shown as stored, in the CRS's
     /// projected and vertical units, with no unit conversion.
     /// </summary>
-    public class Local3dCrsUserControlModel : AbstractObjectBaseModel<reqsml.v201.AbstractLocal3dCrs>
+    public class Local3dCrsUserControlModel : AbstractObjectBaseModel<resqml.v201.AbstractLocal3dCrs>
     {
         /// <summary>
         /// Reads every field from the argument, so a null CRS throws a NullReferenceException.
         /// </summary>
-        public override void Reconcile(reqsml.v201.AbstractLocal3dCrs abstractObject)
+        public override void Reconcile(resqml.v201.AbstractLocal3dCrs abstractObject)
         {
             ArealRotation = abstractObject.ArealRotation;
             ProjectedAxisOrder = abstractObject.ProjectedAxisOrder;
@@ -41,29 +41,29 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
             ZOffSet = abstractObject.ZOffset;
         }
 
-        public reqsml.v201.PlaneAngleMeasure ArealRotation
+        public resqml.v201.PlaneAngleMeasure ArealRotation
         {
             get => m_arealRotation;
             set => RaiseAndSetIfChanged(ref m_arealRotation, value);
-        } private reqsml.v201.PlaneAngleMeasure m_arealRotation;
+        } private resqml.v201.PlaneAngleMeasure m_arealRotation;
 
-        public reqsml.v201.AxisOrder2d ProjectedAxisOrder
+        public resqml.v201.AxisOrder2d ProjectedAxisOrder
         {
             get => m_projectedAxisOrder;
             set => RaiseAndSetIfChanged(ref m_projectedAxisOrder, value);
-        } private reqsml.v201.AxisOrder2d m_projectedAxisOrder;
+        } private resqml.v201.AxisOrder2d m_projectedAxisOrder;
 
-        public reqsml.v201.LengthUom ProjectedUom
+        public resqml.v201.LengthUom ProjectedUom
         {
             get => m_projectedUom;
             set => RaiseAndSetIfChanged(ref m_projectedUom, value);
-        } private reqsml.v201.LengthUom m_projectedUom;
+        } private resqml.v201.LengthUom m_projectedUom;
 
-        public reqsml.v201.LengthUom VerticalUom
+        public resqml.v201.LengthUom VerticalUom
         {
             get => m_verticalUom;
             set => RaiseAndSetIfChanged(ref m_verticalUom, value);
-        } private reqsml.v201.LengthUom m_verticalUom;
+        } private resqml.v201.LengthUom m_verticalUom;
 
         public bool ZIncreasingDownward
         {

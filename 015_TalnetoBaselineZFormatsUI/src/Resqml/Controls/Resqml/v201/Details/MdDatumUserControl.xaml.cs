@@ -22,9 +22,9 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
     /// Shows where a measured-depth datum sits: its location point, what it is measured from, and
     /// the CRS that location is expressed in.
     /// </summary>
-    public class MdDatumUserControlModel : AbstractObjectBaseModel<reqsml.v201.obj_MdDatum>
+    public class MdDatumUserControlModel : AbstractObjectBaseModel<resqml.v201.obj_MdDatum>
     {
-        public override void Reconcile(reqsml.v201.obj_MdDatum abstractObject)
+        public override void Reconcile(resqml.v201.obj_MdDatum abstractObject)
         {
             // The references are assigned as they are, so the properties share objects with the
             // source datum.
@@ -34,22 +34,22 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
             LocalCrs = abstractObject.LocalCrs;
         }
         
-        public reqsml.v201.DataObjectReference LocalCrs
+        public resqml.v201.DataObjectReference LocalCrs
         {
             get => m_localCrs;
             set => RaiseAndSetIfChanged(ref m_localCrs, value);
-        } private reqsml.v201.DataObjectReference m_localCrs;
+        } private resqml.v201.DataObjectReference m_localCrs;
 
-        public reqsml.v201.Point3d Location
+        public resqml.v201.Point3d Location
         {
             get => m_location;
             set => RaiseAndSetIfChanged(ref m_location, value);
-        } private reqsml.v201.Point3d m_location;
+        } private resqml.v201.Point3d m_location;
 
-        public reqsml.v201.MdReference MdReference
+        public resqml.v201.MdReference MdReference
         {
             get => m_mdReference;
             set => RaiseAndSetIfChanged(ref m_mdReference, value);
-        } private reqsml.v201.MdReference m_mdReference;
+        } private resqml.v201.MdReference m_mdReference;
     }
 }

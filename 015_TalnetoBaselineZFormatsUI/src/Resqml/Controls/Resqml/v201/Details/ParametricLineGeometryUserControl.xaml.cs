@@ -68,11 +68,11 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
             set => RaiseAndSetIfChanged(ref m_lineKindIndex, value);
         } private LineKindIndex m_lineKindIndex;
 
-        public reqsml.v201.AbstractLocal3dCrs Local3dCrs
+        public resqml.v201.AbstractLocal3dCrs Local3dCrs
         {
             get => m_local3dCrs;
             set => RaiseAndSetIfChanged(ref m_local3dCrs, value);
-        } private reqsml.v201.AbstractLocal3dCrs m_local3dCrs;
+        } private resqml.v201.AbstractLocal3dCrs m_local3dCrs;
 
         public IEnumerable<double3T> TangentVectors
         {

@@ -38,7 +38,7 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
         /// A null set throws before the previous child model is replaced, so the old display stays
         /// in place.
         /// </summary>
-        public void Reconcile(reqsml.v201.obj_PolylineSetRepresentation polylineSetRepresentation)
+        public void Reconcile(resqml.v201.obj_PolylineSetRepresentation polylineSetRepresentation)
         {
             if (polylineSetRepresentation == null)
             {

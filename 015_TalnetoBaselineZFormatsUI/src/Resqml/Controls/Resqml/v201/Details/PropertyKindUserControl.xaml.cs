@@ -34,12 +34,12 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
         /// A property kind is either local, which is looked up as a separate object by UUID, or
         /// standard, which is an enumeration value. Any other subtype throws.
         /// </summary>
-        public void Reconcile(reqsml.v201.AbstractProperty property)
+        public void Reconcile(resqml.v201.AbstractProperty property)
         {
             switch (property.PropertyKind)
             {
-                case reqsml.v201.LocalPropertyKind localPropertyKind:
-                    var propertyKind = m_abstractObjectHelper.Get<reqsml.v201.obj_PropertyKind>(localPropertyKind.LocalPropertyKind1.UUID);
+                case resqml.v201.LocalPropertyKind localPropertyKind:
+                    var propertyKind = m_abstractObjectHelper.Get<resqml.v201.obj_PropertyKind>(localPropertyKind.LocalPropertyKind1.UUID);
 
                     // When the lookup finds nothing, LocalPropertyKind and Uom keep their values
                     // from any earlier call, so a previous property's kind can still be shown.
@@ -58,7 +58,7 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
                     ResqmlPropertyKindVisible = false;
                     break;
 
-                case reqsml.v201.StandardPropertyKind standardPropertyKind:
+                case resqml.v201.StandardPropertyKind standardPropertyKind:
                     ResqmlPropertyKind = standardPropertyKind.Kind;
                     ResqmlPropertyKindVisible = true;
                     break;
@@ -74,17 +74,17 @@ namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details
             set => RaiseAndSetIfChanged(ref m_localPropertyKind, value);
         } private AbstractObjectUserControlModel m_localPropertyKind;
 
-        public reqsml.v201.ResqmlUom Uom
+        public resqml.v201.ResqmlUom Uom
         {
             get => m_uom;
             set => RaiseAndSetIfChanged(ref m_uom, value);
-        } private reqsml.v201.ResqmlUom m_uom;
+        } private resqml.v201.ResqmlUom m_uom;
 
-        public reqsml.v201.ResqmlPropertyKind ResqmlPropertyKind
+        public resqml.v201.ResqmlPropertyKind ResqmlPropertyKind
         {
             get => m_resqmlPropertyKind;
             set => RaiseAndSetIfChanged(ref m_resqmlPropertyKind, value);
-        } private reqsml.v201.ResqmlPropertyKind m_resqmlPropertyKind;
+        } private resqml.v201.ResqmlPropertyKind m_resqmlPropertyKind;
 
         public bool ResqmlPropertyKindVisible
         {

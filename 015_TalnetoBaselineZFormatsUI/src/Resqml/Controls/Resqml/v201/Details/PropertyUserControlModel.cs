@@ -25,7 +25,7 @@ public class PropertyUserControlModel : DynamicBase
 	/// Rebuilds every panel section from the given property; each call replaces the child models
 	/// rather than updating them.
 	/// </summary>
-	public void Reconcile(reqsml.v201.AbstractProperty property)
+	public void Reconcile(resqml.v201.AbstractProperty property)
 	{
 		Property = new AbstractObjectUserControlModel
 		{
@@ -53,7 +53,7 @@ public class PropertyUserControlModel : DynamicBase
 			// value.
 			TimeIndex = int.Parse(property.TimeIndex.Index);
 
-			var timeSeries = m_abstractObjectHelper.Get<reqsml.v201.obj_TimeSeries>(property.TimeIndex.TimeSeries.UUID);
+			var timeSeries = m_abstractObjectHelper.Get<resqml.v201.obj_TimeSeries>(property.TimeIndex.TimeSeries.UUID);
 
 			// The parsed index selects the entry in the series, so an index of 3 reads the fourth
 			// timestamp; an index past the end throws.
@@ -71,7 +71,7 @@ public class PropertyUserControlModel : DynamicBase
 
 	public AbstractObjectUserControlModel Property { get => field; set => RaiseAndSetIfChanged(ref field, value); }
 
-	public reqsml.v201.AbstractPropertyKind PropertyKind { get => field; set => RaiseAndSetIfChanged(ref field, value); }
+	public resqml.v201.AbstractPropertyKind PropertyKind { get => field; set => RaiseAndSetIfChanged(ref field, value); }
 
 	public AbstractObjectUserControlModel SupportingRepresentation { get => field; set => RaiseAndSetIfChanged(ref field, value); }
 

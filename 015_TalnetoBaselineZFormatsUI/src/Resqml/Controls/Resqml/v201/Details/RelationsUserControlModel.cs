@@ -11,7 +11,7 @@ public class RelationsUserControlModel : DynamicBase
 	/// Both lists are cleared and refilled in title order on every call, so bound views see a reset
 	/// followed by one add per item.
 	/// </summary>
-	public void Reconcile(IEnumerable<reqsml.v201.AbstractObject> relatedFromSelf, IEnumerable<reqsml.v201.AbstractObject> relatedFromOther)
+	public void Reconcile(IEnumerable<resqml.v201.AbstractObject> relatedFromSelf, IEnumerable<resqml.v201.AbstractObject> relatedFromOther)
 	{
 		RelationsFromSelf.Clear();
 
@@ -34,7 +34,7 @@ public class RelationsUserControlModel : DynamicBase
 		var relatedTo = RelationsFromSelf.Except(RelationsFromOther).ToList();
 	}
 
-	public ObservableCollection<reqsml.v201.AbstractObject> RelationsFromSelf { get; } = [];
+	public ObservableCollection<resqml.v201.AbstractObject> RelationsFromSelf { get; } = [];
 
-	public ObservableCollection<reqsml.v201.AbstractObject> RelationsFromOther { get; } = [];
+	public ObservableCollection<resqml.v201.AbstractObject> RelationsFromOther { get; } = [];
 }

@@ -8,7 +8,7 @@ public class SubRepresentationUserControlModel : DynamicBase
 	private readonly IFirpHelper m_firpHelper;
 	private readonly ISurfaceHelper m_surfaceHelper;
 	private readonly Func<FirpUserControlModel> m_firpUserControlModelFactory;
-	private reqsml.v201.obj_SubRepresentation m_subRepresentation;
+	private resqml.v201.obj_SubRepresentation m_subRepresentation;
 
 	public SubRepresentationUserControlModel(IFirpHelper firpHelper, ISurfaceHelper surfaceHelper,
 		Func<FirpUserControlModel> firpUserControlModelFactory)
@@ -21,7 +21,7 @@ public class SubRepresentationUserControlModel : DynamicBase
 	/// <summary>
 	/// Throws on null; the feature type decides the label shown for the indices.
 	/// </summary>
-	public void Reconcile(reqsml.v201.obj_SubRepresentation subRepresentation)
+	public void Reconcile(resqml.v201.obj_SubRepresentation subRepresentation)
 	{
 		m_subRepresentation = subRepresentation ?? throw new ArgumentNullException(nameof(subRepresentation));
 
@@ -30,10 +30,10 @@ public class SubRepresentationUserControlModel : DynamicBase
 		var feature = m_firpHelper.GetFeature(interpretation);
 
 		// A feature of neither type leaves IndicesType as it was, possibly from an earlier object.
-		if (feature is reqsml.v201.obj_TectonicBoundaryFeature)
+		if (feature is resqml.v201.obj_TectonicBoundaryFeature)
 			IndicesType = "Pillars";
 
-		if (feature is reqsml.v201.obj_GeneticBoundaryFeature)
+		if (feature is resqml.v201.obj_GeneticBoundaryFeature)
 			IndicesType = "K-Layers";
 
 		Indices = m_surfaceHelper.GetIndices(m_subRepresentation);

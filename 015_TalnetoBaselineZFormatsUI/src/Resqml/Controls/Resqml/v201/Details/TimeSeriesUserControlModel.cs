@@ -3,9 +3,9 @@ using System.Linq;
 
 namespace Talneto.BaselineZ.Formats.UI.Resqml.Controls.Resqml.v201.Details;
 
-public class TimeSeriesUserControlModel : AbstractObjectBaseModel<reqsml.v201.obj_TimeSeries>
+public class TimeSeriesUserControlModel : AbstractObjectBaseModel<resqml.v201.obj_TimeSeries>
 {
-	public override void Reconcile(reqsml.v201.obj_TimeSeries abstractObject)
+	public override void Reconcile(resqml.v201.obj_TimeSeries abstractObject)
 	{
 		Name = abstractObject.Citation.Title;
 
@@ -21,11 +21,11 @@ public class TimeSeriesUserControlModel : AbstractObjectBaseModel<reqsml.v201.ob
 
 	public class TimestampWithIndex
 	{
-		public reqsml.v201.Timestamp Timestamp { get; }
+		public resqml.v201.Timestamp Timestamp { get; }
 
 		public int Index { get; }
 
-		public TimestampWithIndex(reqsml.v201.Timestamp timestamp, int index)
+		public TimestampWithIndex(resqml.v201.Timestamp timestamp, int index)
 		{
 			Timestamp = timestamp;
 			Index = index;

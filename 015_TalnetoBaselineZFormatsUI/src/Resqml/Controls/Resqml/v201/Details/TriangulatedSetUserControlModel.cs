@@ -11,7 +11,7 @@ public class TriangulatedSetUserControlModel : DynamicBase
 		m_firpUserControlModelFactory = firpUserControlModelFactory;
 	}
 
-	public void Reconcile(reqsml.v201.obj_TriangulatedSetRepresentation triangulatedSetRepresentation)
+	public void Reconcile(resqml.v201.obj_TriangulatedSetRepresentation triangulatedSetRepresentation)
 	{
 		// The parameter name is passed a full message, so the exception's ParamName holds that
 		// text.

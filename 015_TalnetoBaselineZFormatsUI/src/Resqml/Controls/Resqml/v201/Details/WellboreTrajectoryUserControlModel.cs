@@ -28,7 +28,7 @@ public class WellboreTrajectoryUserControlModel : DynamicBase
 	/// Throws on null; otherwise fills the shared details, the measured-depth range and unit, the
 	/// line geometry and the datum.
 	/// </summary>
-	public void Reconcile(reqsml.v201.obj_WellboreTrajectoryRepresentation representation)
+	public void Reconcile(resqml.v201.obj_WellboreTrajectoryRepresentation representation)
 	{
 		if (representation == null)
 			throw new ArgumentNullException(nameof(representation));
@@ -51,7 +51,7 @@ public class WellboreTrajectoryUserControlModel : DynamicBase
 
 		// The datum is looked up by the UUID of its reference, so a trajectory without an MdDatum
 		// reference throws here after the earlier sections are already set.
-		var mdDatum = m_abstractObjectHelper.Get<reqsml.v201.obj_MdDatum>(representation.MdDatum.UUID);
+		var mdDatum = m_abstractObjectHelper.Get<resqml.v201.obj_MdDatum>(representation.MdDatum.UUID);
 
 		MdDatumUserControlModel = m_mdDatumUserControlModelFactory();
 
@@ -66,7 +66,7 @@ public class WellboreTrajectoryUserControlModel : DynamicBase
 
 	public double FinishMd { get => field; set => RaiseAndSetIfChanged(ref field, value); }
 
-	public reqsml.v201.LengthUom Uom { get => field; set => RaiseAndSetIfChanged(ref field, value); }
+	public resqml.v201.LengthUom Uom { get => field; set => RaiseAndSetIfChanged(ref field, value); }
 
 	public MdDatumUserControlModel MdDatumUserControlModel { get => field; set => RaiseAndSetIfChanged(ref field, value); }
 }

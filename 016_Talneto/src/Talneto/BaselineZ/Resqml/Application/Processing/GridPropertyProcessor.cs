@@ -12,7 +12,7 @@ using Talneto.BaselineZ.Resqml.Application.Processing.Transformations;
 using Talneto.BaselineZ.Resqml.Application.Services;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.Application.Processing;
 

@@ -3,7 +3,7 @@ using Talneto.BaselineZ.Client.Application.Tree;
 using Talneto.BaselineZ.Client.Data.Processing;
 using Talneto.BaselineZ.Resqml.Application.Models;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
-using reqsml.v201;
+using resqml.v201;
 using IProcessingContext = Talneto.BaselineZ.Client.Data.Processing.IProcessingContext;
 
 namespace Talneto.BaselineZ.Resqml.Application.Processing;

@@ -6,7 +6,7 @@ using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Query
 {

@@ -3,7 +3,7 @@ using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Formats.Application.Resqml.Models;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers;
 
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Query
 {

@@ -8,7 +8,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services
         /// <summary>
         /// Any type deriving from this base, including subclasses, is claimed by this resolver.
         /// </summary>
-        private static readonly Type ResqmlObject = typeof(reqsml.v201.AbstractResqmlDataObject);
+        private static readonly Type ResqmlObject = typeof(resqml.v201.AbstractResqmlDataObject);
 
         private IAbstractObjectHelper m_abstractObjectHelper;
 

@@ -4,7 +4,7 @@ using Talneto.BaselineZ.Client.Data.Query;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
 
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.Application.Services;
 

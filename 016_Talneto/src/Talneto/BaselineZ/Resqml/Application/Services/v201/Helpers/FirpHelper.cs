@@ -18,7 +18,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         }
         public IRaftRepository Repository { get; }
 
-        public reqsml.v201.AbstractFeatureInterpretation? GetInterpretation(reqsml.v201.AbstractRepresentation representation)
+        public resqml.v201.AbstractFeatureInterpretation? GetInterpretation(resqml.v201.AbstractRepresentation representation)
         {
             // A null representation or one with no interpretation reference yields null rather
             // than an exception.
@@ -28,10 +28,10 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
             }
             // Single throws if no interpretation, or more than one, carries the referenced uuid,
             // so a dangling or duplicated reference fails here instead of returning null.
-            return Repository.Resqml.ContentItems.Select(x => x.ContentItem).OfType<reqsml.v201.AbstractFeatureInterpretation>().Single(x => x.uuid == representation.RepresentedInterpretation.UUID);
+            return Repository.Resqml.ContentItems.Select(x => x.ContentItem).OfType<resqml.v201.AbstractFeatureInterpretation>().Single(x => x.uuid == representation.RepresentedInterpretation.UUID);
         }
 
-        public reqsml.v201.AbstractFeature? GetFeature(reqsml.v201.AbstractFeatureInterpretation interpretation)
+        public resqml.v201.AbstractFeature? GetFeature(resqml.v201.AbstractFeatureInterpretation interpretation)
         {
             // A null interpretation or one with no feature reference yields null, which is what
             // lets the representation overload chain through without its own check.
@@ -40,35 +40,35 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
                 return null;
             }
 
-            return Repository.Resqml.ContentItems.Select(x => x.ContentItem).OfType<reqsml.v201.AbstractFeature>().Single(x => x.uuid == interpretation.InterpretedFeature.UUID);
+            return Repository.Resqml.ContentItems.Select(x => x.ContentItem).OfType<resqml.v201.AbstractFeature>().Single(x => x.uuid == interpretation.InterpretedFeature.UUID);
         }
 
-        public reqsml.v201.AbstractFeature? GetFeature(reqsml.v201.AbstractRepresentation representation)
+        public resqml.v201.AbstractFeature? GetFeature(resqml.v201.AbstractRepresentation representation)
         {
             var interpretation = GetInterpretation(representation);
             return GetFeature(interpretation);
         }
 
-        public IEnumerable<reqsml.v201.AbstractValuesProperty> GetProperties(reqsml.v201.AbstractRepresentation representation)
+        public IEnumerable<resqml.v201.AbstractValuesProperty> GetProperties(resqml.v201.AbstractRepresentation representation)
         {
-            return _relationsHelper.GetRelatedFromSelf<reqsml.v201.AbstractValuesProperty>(representation.uuid);
+            return _relationsHelper.GetRelatedFromSelf<resqml.v201.AbstractValuesProperty>(representation.uuid);
         }
 
-        public reqsml.v201.AbstractObject? GetSupportingRepresentation(reqsml.v201.obj_SubRepresentation subRepresentation)
+        public resqml.v201.AbstractObject? GetSupportingRepresentation(resqml.v201.obj_SubRepresentation subRepresentation)
         {
             // Matches only representation content items, so a supporting reference that points at
             // any other object type throws, as does a missing or duplicated uuid.
-            return Repository.Resqml.ContentItems.Select(x => x.ContentItem).OfType<reqsml.v201.AbstractRepresentation>().Single(x => x.uuid == subRepresentation.SupportingRepresentation.UUID);
+            return Repository.Resqml.ContentItems.Select(x => x.ContentItem).OfType<resqml.v201.AbstractRepresentation>().Single(x => x.uuid == subRepresentation.SupportingRepresentation.UUID);
         }
 
-        public IEnumerable<FirpDto<reqsml.v201.AbstractFeature, reqsml.v201.AbstractFeatureInterpretation, reqsml.v201.AbstractRepresentation>> GetAllFirDtos()
+        public IEnumerable<FirpDto<resqml.v201.AbstractFeature, resqml.v201.AbstractFeatureInterpretation, resqml.v201.AbstractRepresentation>> GetAllFirDtos()
         {
-            return GetAllFirDtos<reqsml.v201.AbstractFeature, reqsml.v201.AbstractFeatureInterpretation, reqsml.v201.AbstractRepresentation>(Repository.Resqml);
+            return GetAllFirDtos<resqml.v201.AbstractFeature, resqml.v201.AbstractFeatureInterpretation, resqml.v201.AbstractRepresentation>(Repository.Resqml);
         }
 
         private TInterpretation? GetInterpretation<TRepresentation, TInterpretation>(TRepresentation representation, Readers.IResqmlStoreV201 resqmlStoreV201)
-            where TRepresentation : reqsml.v201.AbstractRepresentation
-            where TInterpretation : reqsml.v201.AbstractFeatureInterpretation
+            where TRepresentation : resqml.v201.AbstractRepresentation
+            where TInterpretation : resqml.v201.AbstractFeatureInterpretation
         {
             // Unlike the public overload this does not guard against a null representation;
             // callers pass items taken from the store, which the OfType filter has already made
@@ -84,8 +84,8 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         }
 
         private TFeature? GetFeature<TInterpretation, TFeature>(TInterpretation interpretation, Readers.IResqmlStoreV201 resqmlStoreV201)
-            where TInterpretation : reqsml.v201.AbstractFeatureInterpretation
-            where TFeature : reqsml.v201.AbstractFeature
+            where TInterpretation : resqml.v201.AbstractFeatureInterpretation
+            where TFeature : resqml.v201.AbstractFeature
         {
             if (interpretation.InterpretedFeature == null)
             {
@@ -96,8 +96,8 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         }
 
         private IEnumerable<TRepresentation> GetRepresentations<TInterpretation, TRepresentation>(TInterpretation interpretation, Readers.IResqmlStoreV201 resqmlStoreV201)
-            where TInterpretation : reqsml.v201.AbstractFeatureInterpretation
-            where TRepresentation : reqsml.v201.AbstractRepresentation
+            where TInterpretation : resqml.v201.AbstractFeatureInterpretation
+            where TRepresentation : resqml.v201.AbstractRepresentation
         {
             return _relationsHelper.GetRelatedFromSelf<TRepresentation>(interpretation.uuid);
         }
@@ -107,9 +107,9 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         /// on each enumeration of the sequence.
         /// </summary>
         private IEnumerable<FirpDto<TFeature, TInterpretation, TRepresentation>> GetAllFirDtos<TFeature, TInterpretation, TRepresentation>(Readers.IResqmlStoreV201 resqmlStoreV201)
-            where TFeature : reqsml.v201.AbstractFeature
-            where TInterpretation : reqsml.v201.AbstractFeatureInterpretation
-            where TRepresentation : reqsml.v201.AbstractRepresentation
+            where TFeature : resqml.v201.AbstractFeature
+            where TInterpretation : resqml.v201.AbstractFeatureInterpretation
+            where TRepresentation : resqml.v201.AbstractRepresentation
 
         {
             foreach (var representation in resqmlStoreV201.ContentItems.Select(x => x.ContentItem).OfType<TRepresentation>())
@@ -125,7 +125,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
 
                 // Properties are found through relations from the representation's uuid, not by
                 // scanning the content items.
-                var abstractValuesProperties = _relationsHelper.GetRelatedFromSelf<reqsml.v201.AbstractValuesProperty>(representation.uuid);
+                var abstractValuesProperties = _relationsHelper.GetRelatedFromSelf<resqml.v201.AbstractValuesProperty>(representation.uuid);
 
 
                 yield return new FirpDto<TFeature, TInterpretation, TRepresentation>(feature, interpretation, representation, abstractValuesProperties);
@@ -137,19 +137,19 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
     /// Representation is always set; feature, interpretation and properties may each be null.
     /// </summary>
     public class FirpDto<TFeature, TInterpretation, TRepresentation> : IFirpDto
-        where TFeature : reqsml.v201.AbstractFeature
-        where TInterpretation : reqsml.v201.AbstractFeatureInterpretation
-        where TRepresentation : reqsml.v201.AbstractRepresentation
+        where TFeature : resqml.v201.AbstractFeature
+        where TInterpretation : resqml.v201.AbstractFeatureInterpretation
+        where TRepresentation : resqml.v201.AbstractRepresentation
     {
         public TFeature? Feature { get; }
-        reqsml.v201.AbstractFeature? IFirpDto.Feature => Feature;
+        resqml.v201.AbstractFeature? IFirpDto.Feature => Feature;
         public TInterpretation? Interpretation { get; }
-        reqsml.v201.AbstractFeatureInterpretation? IFirpDto.Interpretation => Interpretation;
+        resqml.v201.AbstractFeatureInterpretation? IFirpDto.Interpretation => Interpretation;
         public TRepresentation Representation { get; }
-        reqsml.v201.AbstractRepresentation IFirpDto.Representation => Representation;
+        resqml.v201.AbstractRepresentation IFirpDto.Representation => Representation;
 
-        public IEnumerable<reqsml.v201.AbstractValuesProperty>? AbstractValuesProperties { get; }
-        public FirpDto(TFeature? feature, TInterpretation? interpretation, TRepresentation representation, IEnumerable<reqsml.v201.AbstractValuesProperty>? properties)
+        public IEnumerable<resqml.v201.AbstractValuesProperty>? AbstractValuesProperties { get; }
+        public FirpDto(TFeature? feature, TInterpretation? interpretation, TRepresentation representation, IEnumerable<resqml.v201.AbstractValuesProperty>? properties)
         {
             Interpretation = interpretation;
             Feature = feature;

@@ -10,7 +10,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
             _valuesHelper = valuesHelper;
             _firpHelper = firpHelper;
         }
-        public double[,] GetZValues(reqsml.v201.obj_Grid2dRepresentation grid2DRepresentation)
+        public double[,] GetZValues(resqml.v201.obj_Grid2dRepresentation grid2DRepresentation)
         {
             // The cast assumes the point reader returns a two-dimensional array of doubles; any
             // other shape throws InvalidCastException.
@@ -18,7 +18,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
             return zValues;
         }
 
-        public Grid2DDimensions ReadGridDimensions(reqsml.v201.obj_Grid2dRepresentation grid2DRepresentation)
+        public Grid2DDimensions ReadGridDimensions(resqml.v201.obj_Grid2dRepresentation grid2DRepresentation)
         {
             var gridData = grid2DRepresentation.Grid2dPatch;
 
@@ -38,7 +38,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
             };
         }
 
-        public IEnumerable<reqsml.v201.AbstractValuesProperty> GetProperties(reqsml.v201.obj_Grid2dRepresentation grid)
+        public IEnumerable<resqml.v201.AbstractValuesProperty> GetProperties(resqml.v201.obj_Grid2dRepresentation grid)
         {
             return _firpHelper.GetProperties(grid);
         }

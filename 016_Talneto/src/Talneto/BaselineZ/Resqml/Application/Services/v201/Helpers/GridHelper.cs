@@ -6,7 +6,7 @@ using Talneto.BaselineZ.Client.Core.Simplifiers.Grid3D;
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.Data;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {

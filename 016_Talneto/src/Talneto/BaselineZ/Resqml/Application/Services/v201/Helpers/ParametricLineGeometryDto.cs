@@ -1,5 +1,5 @@
 using Talneto.BaselineZ.Data.Geometry;
-using reqsml.v201;
+using resqml.v201;
 using System.Collections.Generic;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers

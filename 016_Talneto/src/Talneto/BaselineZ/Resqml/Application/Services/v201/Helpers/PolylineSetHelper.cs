@@ -16,29 +16,29 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         /// <summary>
         /// Only single-patch polyline sets are read; zero patches and several patches each throw.
         /// </summary>
-        public double[,] GetNodes(reqsml.v201.obj_PolylineSetRepresentation representation)
+        public double[,] GetNodes(resqml.v201.obj_PolylineSetRepresentation representation)
         {
             var patches = representation.LinePatch;
             if (patches.Length == 0) throw new NotSupportedException();
             if (patches.Length > 1) throw new NotImplementedException();
             var patch = patches[0];
             // Points are cast to an HDF5 point array, so any other geometry kind fails the cast.
-            return ReadNodes((reqsml.v201.Point3dHdf5Array)patch.Geometry.Points);
+            return ReadNodes((resqml.v201.Point3dHdf5Array)patch.Geometry.Points);
         }
 
         /// <summary>
         /// Same one-patch rule as GetNodes, so node counts and nodes come from the same patch.
         /// </summary>
-        public uint[] GetNodeCounts(reqsml.v201.obj_PolylineSetRepresentation representation)
+        public uint[] GetNodeCounts(resqml.v201.obj_PolylineSetRepresentation representation)
         {
             var nodes = representation.LinePatch;
             if (nodes.Length == 0) throw new NotSupportedException();
             if (nodes.Length > 1) throw new NotImplementedException();
             var node = nodes[0];
-            return ReadNodeCounts((reqsml.v201.IntegerHdf5Array)node.NodeCountPerPolyline);
+            return ReadNodeCounts((resqml.v201.IntegerHdf5Array)node.NodeCountPerPolyline);
         }
 
-        private uint[] ReadNodeCounts(reqsml.v201.IntegerHdf5Array nodeCounts)
+        private uint[] ReadNodeCounts(resqml.v201.IntegerHdf5Array nodeCounts)
         {
             var path = nodeCounts.Values.PathInHdfFile;
             var data = Hdf5Reader.ReadDataSet(m_raftRepository.Hd5FilePath, path);
@@ -50,7 +50,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
             throw new NotImplementedException();
         }
 
-        private double[,] ReadNodes(reqsml.v201.Point3dHdf5Array nodes)
+        private double[,] ReadNodes(resqml.v201.Point3dHdf5Array nodes)
         {
             var path = nodes.Coordinates.PathInHdfFile;
             var data = Hdf5Reader.ReadDataSet(m_raftRepository.Hd5FilePath, path);

@@ -1,5 +1,5 @@
 using Talneto.BaselineZ.Resqml.Application.Services.Data;
-using reqsml.v201;
+using resqml.v201;
 using System.ComponentModel;
 
 namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
@@ -104,7 +104,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         /// <summary>
         /// Reads a 2D grid property as floats indexed [i, j], the reverse of the 3D reader's order.
         /// </summary>
-        public float[,] ReadPropertyValuesFloat(reqsml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions)
+        public float[,] ReadPropertyValuesFloat(resqml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions)
         {
             var title = property.Citation.Description;
             var propertyValues = property.PatchOfValues[0].Values;
@@ -287,7 +287,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         /// Integer counterpart of the 2D float reader, with the same [i, j] order and i-fastest
         /// unrolling for flat datasets.
         /// </summary>
-        public int[,] ReadPropertyValuesInt(reqsml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions)
+        public int[,] ReadPropertyValuesInt(resqml.v201.AbstractValuesProperty property, Grid2DDimensions dimensions)
         {
             var title = property.Citation.Description;
             var propertyValues = property.PatchOfValues[0].Values;

@@ -1,5 +1,5 @@
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
 {

@@ -15,7 +15,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
         /// Maps each patch index to its element indices, keeping only the first element-index entry
         /// per patch.
         /// </summary>
-        public Dictionary<uint, Array> GetIndices(reqsml.v201.obj_SubRepresentation subRepresentation)
+        public Dictionary<uint, Array> GetIndices(resqml.v201.obj_SubRepresentation subRepresentation)
         {
             var dictionary = new Dictionary<uint, Array>();
             foreach (var item in subRepresentation.SubRepresentationPatch)
@@ -31,7 +31,7 @@ namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers
             return dictionary;
         }
 
-        public IEnumerable<reqsml.v201.AbstractValuesProperty> GetProperties(reqsml.v201.obj_SubRepresentation subRepresentation)
+        public IEnumerable<resqml.v201.AbstractValuesProperty> GetProperties(resqml.v201.obj_SubRepresentation subRepresentation)
         {
             return m_firpHelper.GetProperties(subRepresentation);
         }

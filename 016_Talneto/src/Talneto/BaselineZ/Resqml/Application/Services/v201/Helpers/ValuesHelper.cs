@@ -1,6 +1,6 @@
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Helpers
 {

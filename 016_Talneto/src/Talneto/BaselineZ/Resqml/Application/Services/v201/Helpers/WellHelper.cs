@@ -1,7 +1,7 @@
 using Talneto.BaselineZ.Data.Geometry;
 using Talneto.BaselineZ.Formats.Application.Resqml.Converters;
 using Talneto.BaselineZ.Formats.Application.Resqml.Services.HDF5;
-using reqsml.v201;
+using resqml.v201;
 using System;
 using System.ComponentModel;
 using System.Linq;

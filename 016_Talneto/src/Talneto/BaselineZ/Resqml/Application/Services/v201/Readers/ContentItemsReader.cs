@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using reqsml.v201.contenttypes;
+using resqml.v201.contenttypes;
 
 namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
 
@@ -53,7 +53,7 @@ public static class ContentItemsReader
     }
 
     /// <summary>
-    /// Maps the text after "type=" to a reqsml.v201 class; only resqml content types resolve, and
+    /// Maps the text after "type=" to a resqml.v201 class; only resqml content types resolve, and
     /// it returns null otherwise.
     /// </summary>
     public static Type GetTypeFromContentTypeString(string contentTypeString)
@@ -66,7 +66,7 @@ public static class ContentItemsReader
 
         Type type = null;
         if (contentTypeString.Contains("application/x-resqml+xml"))
-            type = Type.GetType("reqsml.v201." + typeString);
+            type = Type.GetType("resqml.v201." + typeString);
         else if (contentTypeString.Contains("application/x-witsml+xml"))
             type = null;
         else if (contentTypeString.Contains("application/x-eml+xml"))

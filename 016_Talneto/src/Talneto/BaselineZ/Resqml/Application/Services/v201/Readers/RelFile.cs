@@ -1,4 +1,4 @@
-using reqsml.v201.rels;
+using resqml.v201.rels;
 
 namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using reqsml.v201.rels;
+using resqml.v201.rels;
 
 namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
 

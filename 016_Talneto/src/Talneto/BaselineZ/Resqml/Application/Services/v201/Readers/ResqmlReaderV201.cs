@@ -7,7 +7,7 @@ using Talneto.BaselineZ.Data;
 using Talneto.BaselineZ.Data.Db;
 using Talneto.BaselineZ.Resqml.Application.Events;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Visitors;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
 

@@ -8,7 +8,7 @@ using Talneto.BaselineZ.Resqml.Application.Helpers;
 using Talneto.BaselineZ.Resqml.Application.Models;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Helpers;
 using Talneto.BaselineZ.Resqml.Application.Services.v201.Readers;
-using reqsml.v201;
+using resqml.v201;
 
 namespace Talneto.BaselineZ.Resqml.Application.Services.v201.Writers;
 
