@@ -137,17 +137,17 @@ internal sealed class SeismicVolumeSimplifier : ISeismicVolumeSimplifier
         StepsInLine = ((EndInLine - StartInLine) + 1) / UpscaleInLine;
         StepsTrace = ((EndTrace - StartTrace) + 1) / UpscaleTrace;
 
-        var num = (StepsCrossLine - 1) * UpscaleCrossLine;
-        var num2 = (EndCrossLine - StartCrossLine) - num;
-        StepsCrossLine += num2 >= UpscaleCrossLine ? 1 : 0;
+        var lastSampled = (StepsCrossLine - 1) * UpscaleCrossLine;
+        var remaining = (EndCrossLine - StartCrossLine) - lastSampled;
+        StepsCrossLine += remaining >= UpscaleCrossLine ? 1 : 0;
 
-        num = (StepsInLine - 1) * UpscaleInLine;
-        num2 = (EndInLine - StartInLine) - num;
-        StepsInLine += num2 >= UpscaleInLine ? 1 : 0;
+        lastSampled = (StepsInLine - 1) * UpscaleInLine;
+        remaining = (EndInLine - StartInLine) - lastSampled;
+        StepsInLine += remaining >= UpscaleInLine ? 1 : 0;
 
-        num = (StepsTrace - 1) * UpscaleTrace;
-        num2 = (EndTrace - StartTrace) - num;
-        StepsTrace += num2 >= UpscaleTrace ? 1 : 0;
+        lastSampled = (StepsTrace - 1) * UpscaleTrace;
+        remaining = (EndTrace - StartTrace) - lastSampled;
+        StepsTrace += remaining >= UpscaleTrace ? 1 : 0;
     }
 
     /// <summary>
