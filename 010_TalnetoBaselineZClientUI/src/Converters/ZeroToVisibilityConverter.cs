@@ -6,7 +6,7 @@ using System.Windows.Markup;
 
 namespace Talneto.BaselineZ.Client.UI.Converters
 {
-    public sealed class ZeroToVisibilityConverterBooleanToVisibilityConverter : MarkupExtension, IValueConverter
+    public sealed class ZeroToVisibilityConverter : MarkupExtension, IValueConverter
     {
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
