@@ -56,8 +56,8 @@ internal class OptimizationService : IOptimizationService
         var div = scale / (ratioX * ratioY);
         div = Math.Pow(div, 1.0 / 2.0);
 
-        var newX = (double)ratioX * div;
-        var newY = (double)ratioY * div;
+        var newX = ratioX * div;
+        var newY = ratioY * div;
 
         // Rounding up keeps the result at or under the cell limit, at the cost of some extra
         // reduction.
@@ -122,9 +122,9 @@ internal class OptimizationService : IOptimizationService
         var div = scale / (ratioX * ratioY * ratioZ);
         div = Math.Pow(div, 1.0 / 3.0);
 
-        var newX = (double)ratioX * div;
-        var newY = (double)ratioY * div;
-        var newZ = (double)ratioZ * div;
+        var newX = ratioX * div;
+        var newY = ratioY * div;
+        var newZ = ratioZ * div;
 
         index = (int)Math.Ceiling(newX);
         jndex = (int)Math.Ceiling(newY);
