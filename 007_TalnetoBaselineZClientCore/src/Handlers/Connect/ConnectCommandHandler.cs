@@ -23,7 +23,6 @@ internal sealed class ConnectCommandHandler : ICommandHandler<ConnectCommand, Is
         if (command.Server == null)
             throw new ArgumentNullException(nameof(command.Server));
 
-        var result = await m_client.Connect(command.Server);
-        return result;
+        return await m_client.Connect(command.Server);
     }
 }

@@ -13,7 +13,6 @@ internal static class ContentTypesReader
     {
         XmlSerializer xs = new XmlSerializer(typeof(Types));
         using var fs = new FileStream(fileName, FileMode.Open);
-        var types = xs.Deserialize(fs) as Types;
-        return types;
+        return xs.Deserialize(fs) as Types;
     }
 }
