@@ -153,7 +153,7 @@ namespace Talneto.BaselineZ.Data.Geometry
             // The bias of 127 plus Up undoes the rebase, so byte 4 reads back as (1 + 4/8) × 2^2 =
             // 6.
             exponent = exponent + 127 + Up;
-            return BitConverter.ToSingle(BitConverter.GetBytes((sign ? int.MinValue : 0) | (exponent << 23) | (mantissa << 20)), 0);
+            return BitConverter.ToSingle(BitConverter.GetBytes((sign ? int.MinValue : 0) | (exponent << 23) | (mantissa << M20M3)), 0);
         }
     }
 }

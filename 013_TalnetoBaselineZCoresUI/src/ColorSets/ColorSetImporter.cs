@@ -67,8 +67,8 @@ internal sealed class ColorSetImporter: IColorSetImporter
     {
         var colorSet = ServiceRoot.Resolve<ColorSet>();
         colorSet.Name = name;
-        var bytes = new byte[256, 3];
-        for (var i = 0; i < 256; i++)
+        var bytes = new byte[ColorSet.NrOfColors, 3];
+        for (var i = 0; i < ColorSet.NrOfColors; i++)
         {
             var labda = (double)i / 255;
             var (index1, index2) = GetInterval(byteColors, labda);

@@ -59,9 +59,9 @@ public static class SegyScan
             if (i == 0)
             {
                 // The scalar applies to the whole file.
-                scalar = (settings.CoordinateScalar ?? ToScalar(file.Int16At(header, 0x47)))
+                scalar = (settings.CoordinateScalar ?? ToScalar(file.Int16At(header, SegyHeaderMap.CoordinateScalar)))
                     * SegyImportSettings.Metres(settings.XyUnit);
-                interval = file.Int16At(header, 0x6d);
+                interval = file.Int16At(header, SegyHeaderMap.Delay);
             }
 
             // Every candidate map is read from the same header, so the file is read once however

@@ -603,7 +603,7 @@ public sealed class SegyImportViewModel : WorkflowViewModel
             // Trace-header bytes 71–72 hold the coordinate scalar: a negative value divides, so
             // -100 becomes 0.01; a positive value multiplies, so 10 stays 10; zero means no
             // scaling and is shown as 1.
-            var scalar = preview.TraceHeader.FirstOrDefault(x => x.Position == 71)?.First ?? 0;
+            var scalar = preview.TraceHeader.FirstOrDefault(x => x.Position == SegyHeaderMap.CoordinateScalar)?.First ?? 0;
 
             CoordinateScalar = scalar switch
             {
@@ -624,7 +624,7 @@ public sealed class SegyImportViewModel : WorkflowViewModel
         {
             // The first sample is taken from trace-header byte 109 of the scanned trace, or 0 when
             // the scan did not report that position.
-            FirstSample = preview.TraceHeader.FirstOrDefault(x => x.Position == 109)?.First ?? 0;
+            FirstSample = preview.TraceHeader.FirstOrDefault(x => x.Position == SegyHeaderMap.Delay)?.First ?? 0;
         }
     }
 
