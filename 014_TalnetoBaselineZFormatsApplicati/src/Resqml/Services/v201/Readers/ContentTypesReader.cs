@@ -1,6 +1,6 @@
 using System.IO;
 using System.Xml.Serialization;
-using reqsml.v201.contenttypes;
+using resqml.v201.contenttypes;
 
 namespace Talneto.BaselineZ.Formats.Application.Resqml.Services.v201.Readers;
 
@@ -13,7 +13,6 @@ internal static class ContentTypesReader
     {
         XmlSerializer xs = new XmlSerializer(typeof(Types));
         using var fs = new FileStream(fileName, FileMode.Open);
-        var types = xs.Deserialize(fs) as Types;
-        return types;
+        return xs.Deserialize(fs) as Types;
     }
 }
