@@ -115,25 +115,6 @@ internal sealed class AssimpMeshFileProcessor
     public static TextureData? LoadMaterialImage(Scene scene, string fileName, int materialIndex, OutcropTrimeshT mesh, MaxTextureSize compresion)
     {
         var material = scene.Materials[materialIndex];
-        // currentIndex counts only materials that have a diffuse texture.
-        int currentIndex = 0;
-
-        // The lookup selects the textured material at scene index materialIndex, and otherwise
-        // keeps scene.Materials[materialIndex].
-        for (int i = 0; i < scene.MaterialCount; i++)
-        {
-            var mat = scene.Materials[i];
-
-            if (mat.HasTextureDiffuse)
-            {
-                if (i == materialIndex)
-                {
-                    material = mat;
-                }
-
-                currentIndex++;
-            }
-        }
 
         if (!material.HasTextureDiffuse)
         {
