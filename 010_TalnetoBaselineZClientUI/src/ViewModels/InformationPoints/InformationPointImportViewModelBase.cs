@@ -41,8 +41,8 @@ public abstract class InformationPointImportViewModelBase<T> : DynamicBase
             Observable.FromEventPattern<PropertyChangedEventHandler, PropertyChangedEventArgs>(
                     h => newRow.PropertyChanged += h,
                     h => newRow.PropertyChanged -= h)
-                .Take(1)
                 .Where(x => x.EventArgs.PropertyName != "HasErrors")
+                .Take(1)
                 .DoAsync(async x =>
                 {
                     ((InformationPointRowViewModel)x.Sender!).IsSelected = true;
