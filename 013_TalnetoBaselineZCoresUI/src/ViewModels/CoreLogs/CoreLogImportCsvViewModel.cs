@@ -245,9 +245,13 @@ namespace Talneto.BaselineZ.Cores.UI.ViewModels.CoreLogs
 
             // Cloned from the invariant culture so that changing the separator never alters the
             // shared format; for example "1,5" is numeric when the separator is "," and discrete
-            // when it is ".".
+            // when it is ".". A cleared separator, which the format refuses, keeps the invariant
+            // "." until one is typed; the validator still requires one.
             var numberFormat = (NumberFormatInfo)CultureInfo.InvariantCulture.NumberFormat.Clone();
-            numberFormat.NumberDecimalSeparator = DecimalSeparator;
+            if (!string.IsNullOrEmpty(DecimalSeparator))
+            {
+                numberFormat.NumberDecimalSeparator = DecimalSeparator;
+            }
 
             // If the sample parses as a number under the edited decimal separator the
             // column is continuous; anything else is a discrete category.
