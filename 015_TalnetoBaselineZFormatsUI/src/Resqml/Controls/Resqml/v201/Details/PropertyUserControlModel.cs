@@ -55,13 +55,17 @@ public class PropertyUserControlModel : DynamicBase
 
 			var timeSeries = m_abstractObjectHelper.Get<resqml.v201.obj_TimeSeries>(property.TimeIndex.TimeSeries.UUID);
 
-			// The parsed index selects the entry in the series, so an index of 3 reads the fourth
-			// timestamp; an index past the end throws.
-			DateTime = timeSeries.Time[TimeIndex].DateTime;
+			// A series that is not in the package leaves the date and the series section unset.
+			if (timeSeries is not null)
+			{
+				// The parsed index selects the entry in the series, so an index of 3 reads the fourth
+				// timestamp; an index past the end throws.
+				DateTime = timeSeries.Time[TimeIndex].DateTime;
 
-			TimeSeriesUserControlModel = m_timeSeriesUserControlModelFactory();
+				TimeSeriesUserControlModel = m_timeSeriesUserControlModelFactory();
 
-			TimeSeriesUserControlModel.Reconcile(timeSeries);
+				TimeSeriesUserControlModel.Reconcile(timeSeries);
+			}
 		}
 		else
 		{
