@@ -34,11 +34,11 @@ internal static class RelsReader
     {
         var path = relsFilePath.Replace(basePath, "");
         path = path.Replace("\\", "/");
-        if (path.StartsWith("/")) path = path.Remove(0, 1);
         
         var rels = "/_rels";
         var pos = path.IndexOf(rels, StringComparison.OrdinalIgnoreCase);
         if (pos != -1) path = path.Remove(pos, rels.Length);
+        if (path.StartsWith("/")) path = path.Remove(0, 1);
 
         return Path.ChangeExtension(path, null);
     }
