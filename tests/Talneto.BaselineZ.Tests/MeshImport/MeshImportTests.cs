@@ -123,6 +123,23 @@ public sealed class MeshImportTests : IDisposable
     }
 
     [Fact]
+    public async Task An_obj_file_with_faces_before_its_first_material_and_no_mtl_file_is_imported()
+    {
+        var file = Write("early.obj", Obj.Replace("usemtl", "f 1/1 3/3 4/4\nusemtl"));
+        var (_, found) = await Bus.SendAsync(new ValidateMeshFileCommand(file));
+
+        var result = await Bus.SendAsync(new ImportMeshFileCommand(file)
+        {
+            Name = "Early",
+            Meshes = [.. found.Materials.Select(x => new ImportMeshFileCommand.Mesh(x.Name, x.Color, x.TexturePath))]
+        });
+
+        Assert.False(result.Failed);
+        var meshes = Assert.Single(m_container.Resolve<CoresRepository>().Outcrops).Data.Trimeshes;
+        Assert.Equal([("", 3), ("rock", 3)], meshes.Select(x => (x.Material, x.Trimesh.Tris.Count)));
+    }
+
+    [Fact]
     public async Task A_ply_file_goes_through_assimp_with_its_texture()
     {
         using (var bitmap = new Bitmap(8, 8))

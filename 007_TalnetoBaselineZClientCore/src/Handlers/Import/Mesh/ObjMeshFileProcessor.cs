@@ -61,6 +61,14 @@ internal sealed class ObjMeshFileProcessor
                     if (record.Length < 4)
                         continue;
                     var t = ObjTriangle.Parse(record[1], record[2], record[3]);
+                    // Faces before the first usemtl go to a material without a name.
+                    if (matIndex < 0)
+                    {
+                        matIndex = materials.Count;
+                        materials.Add(string.Empty, matIndex);
+                        triangles.Add(new List<ObjTriangle>());
+                    }
+
                     triangles[matIndex].Add(t);
                     break;
             }
@@ -87,9 +95,12 @@ internal sealed class ObjMeshFileProcessor
             var tris = triangles[m];
             var mesh = CreateTrimeshT(materials.ElementAt(m).Key, tris, nodes, uvs);
             logger.InfoMessage($"Trimesh created: {mesh.Material} #Nodes = {mesh.Trimesh.Vertices.Count} #Triangles = {mesh.Trimesh.Tris.Count / 3}");
-            mesh.Color = command.Meshes[m].Color.ToColorT();
+            // The settings are found by material name: the list holds only the mtl file's textured
+            // materials, in its order, and a material not in it gets no colour and no texture.
+            var settings = command.Meshes.FirstOrDefault(x => x.Name == mesh.Material);
+            mesh.Color = settings?.Color.ToColorT();
             trimeshes[m] = mesh;
-            textures[m] = ReadImageData(mesh, command.Meshes[m].Texture, command.Compression);
+            textures[m] = ReadImageData(mesh, settings?.Texture, command.Compression);
         });
 
         var outcrop = new OutcropT

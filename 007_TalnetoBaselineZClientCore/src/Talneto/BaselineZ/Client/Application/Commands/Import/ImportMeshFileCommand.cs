@@ -8,7 +8,7 @@ using Talneto.BaselineZ.Contracts;
 namespace Talneto.BaselineZ.Client.Application.Commands.Import;
 
 /// <summary>
-/// Imports a mesh file as an outcrop surface. Meshes holds, per mesh of the file in its order, the
+/// Imports a mesh file as an outcrop surface. Meshes holds, per material that validation found, the
 /// colour and the texture file (null for none); Index is the 1-based axis order; units left null
 /// use the display units; Rotation is in degrees.
 /// </summary>
