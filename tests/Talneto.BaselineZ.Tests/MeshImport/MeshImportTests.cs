@@ -140,6 +140,17 @@ public sealed class MeshImportTests : IDisposable
     }
 
     [Fact]
+    public async Task Obj_texture_coordinates_of_one_stay_one_and_negative_ones_wrap_into_the_texture()
+    {
+        var file = Write("edge.obj", Obj + "vt -0.25 0.5\nf 1/5 3/3 4/4\n");
+
+        await Bus.SendAsync(new ImportMeshFileCommand(file) { Name = "Edge", Meshes = [new("rock", null, null)] });
+
+        var mesh = Assert.Single(Assert.Single(m_container.Resolve<CoresRepository>().Outcrops).Data.Trimeshes);
+        Assert.Equal([(0f, 0f), (1f, 0f), (1f, 1f), (0.75f, 0.5f), (0f, 1f)], mesh.Uvs.Select(v => (v.X, v.Y)));
+    }
+
+    [Fact]
     public async Task A_ply_file_goes_through_assimp_with_its_texture()
     {
         using (var bitmap = new Bitmap(8, 8))
@@ -159,7 +170,7 @@ public sealed class MeshImportTests : IDisposable
             element face 1
             property list uchar int vertex_indices
             end_header
-            0 0 0 0 0
+            0 0 0 -0.25 0
             2 0 0 1.25 0
             0 3 1 0 1
             3 0 1 2
@@ -186,7 +197,8 @@ public sealed class MeshImportTests : IDisposable
         var mesh = Assert.Single(outcrop.Data.Trimeshes);
         // The file's Y and Z swap places, and the new Z points down.
         Assert.Equal([(0f, 0f, 0f), (2f, 0f, 0f), (0f, 1f, -3f)], mesh.Trimesh.Vertices.Select(v => (v.X, v.Y, v.Z)));
-        Assert.Equal(0.25f, mesh.Uvs[1].X);
+        // 1.25 and -0.25 wrap into the texture; the edge at 1 stays at 1.
+        Assert.Equal([(0.75f, 0f), (0.25f, 0f), (0f, 1f)], mesh.Uvs.Select(v => (v.X, v.Y)));
         var texture = Assert.Single(outcrop.Textures);
         Assert.NotEmpty(texture.Data);
         Assert.NotNull(mesh.Texture);

@@ -85,8 +85,7 @@ internal sealed class AssimpMeshFileProcessor
 
             if (hasTexture)
             {
-                // The modulo keeps only the fraction, so 1.25 becomes 0.25 and -0.25 stays -0.25.
-                mshDomain.Uvs = [.. mesh.TextureCoordinateChannels[0].Select(v => new float2T { X = v.X % 1, Y = v.Y % 1 })];
+                mshDomain.Uvs = [.. mesh.TextureCoordinateChannels[0].Select(v => new float2T { X = ImportHelper.WrapUv(v.X), Y = ImportHelper.WrapUv(v.Y) })];
                 textures[m] = LoadMaterialImage(scene, command.FileName, materialIndex, mshDomain, command.Compression);
             }
 

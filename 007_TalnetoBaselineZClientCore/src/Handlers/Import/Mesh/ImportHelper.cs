@@ -149,6 +149,12 @@ internal static class ImportHelper
     }
 
     /// <summary>
+    /// Wraps a texture coordinate into the texture: values from 0 to 1 stay as they are, so the far
+    /// edge 1 stays 1; others keep their fraction, so 1.25 gives 0.25 and -0.25 gives 0.75.
+    /// </summary>
+    public static float WrapUv(float value) => value is >= 0 and <= 1 ? value : value - MathF.Floor(value);
+
+    /// <summary>
     /// Converts a three-dimensional vector to a float3T structure using the specified axis ordering.
     /// </summary>
     /// <param name="vector">The vector to convert.</param>

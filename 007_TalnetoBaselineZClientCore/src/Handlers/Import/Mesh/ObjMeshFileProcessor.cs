@@ -44,8 +44,8 @@ internal sealed class ObjMeshFileProcessor
                         continue;
                     var uv = new float2T
                     {
-                        X = float.Parse(record[1], Ns, Inv) % 1.0f,
-                        Y = float.Parse(record[2], Ns, Inv) % 1.0f
+                        X = ImportHelper.WrapUv(float.Parse(record[1], Ns, Inv)),
+                        Y = ImportHelper.WrapUv(float.Parse(record[2], Ns, Inv))
                     };
                     uvs.Add(uv);
                     break;
