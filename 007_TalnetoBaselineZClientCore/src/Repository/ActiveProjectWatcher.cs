@@ -162,7 +162,18 @@ internal sealed class ActiveProjectWatcher : DynamicBase, IActiveProjectWatcher
         // Open new repo
         if (!string.IsNullOrEmpty(id))
         {
-            var repo = await m_factory.OpenLazy(id);
+            IRepository repo;
+            // A failed open (e.g. not connected) leaves no repository open; the next project change
+            // opens again.
+            try
+            {
+                repo = await m_factory.OpenLazy(id);
+            }
+            catch
+            {
+                return m_current == null;
+            }
+
             // A later selection made during the open wins: this repository is dropped.
             if (token.IsCancellationRequested)
             {

@@ -84,6 +84,26 @@ public sealed class RepositoryCommandTests(ServerStandInFixture server) : IClass
         Assert.Equal(committed.Hash, watcher.CurrentHead);
     }
 
+    [Fact]
+    public async Task A_project_made_active_while_disconnected_leaves_the_watcher_following_the_next_selection()
+    {
+        using var container = ContainerFactory.CreateContainer<ClientRoot>();
+        var (alpha, _) = await CommitLocallyAsync(container);
+        var (beta, committed) = await CommitLocallyAsync(container);
+        var watcher = container.Resolve<IActiveProjectWatcher>();
+        var bus = container.Resolve<ICommandBus>();
+        await bus.SendAsync(new ProjectSelectCommand(beta));
+
+        // The page's OnActiveProjectChanged makes alpha active just after the connection drops, so
+        // its repository cannot be opened.
+        container.Resolve<IConnection>().Disconnect();
+        ((global::Talneto.BaselineZ.Client.Core.Client.Projects)container.Resolve<IProjects>()).SetActive(alpha, false);
+
+        await ConnectCommandTests.ConnectAsync(container, server);
+        await bus.SendAsync(new ProjectSelectCommand(beta));
+        await ConnectCommandTests.WaitFor(() => committed.Hash.Equals(watcher.CurrentHead));
+    }
+
     /// <summary>
     /// Connects, imports a project, waits for the project list to hold it and commits a note to
     /// its local repository.
